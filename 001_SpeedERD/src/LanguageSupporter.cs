@@ -1,0 +1,139 @@
+using System;
+using System.Xml;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraTab;
+using System.Windows.Forms;
+
+namespace SpeedERD
+{
+    /// <summary>
+    /// Each overload copies one XML attribute, named by value, into a caption or tooltip. Any
+    /// failure is swallowed and leaves the control's current text unchanged.
+    /// </summary>
+    public static class LanguageSupporter
+    {
+        
+
+            public static void changeText(System.Windows.Forms.Label obj, XmlNode node, String value)
+            {
+                try
+                {
+                    // A missing attribute, a null node or a node with no Attributes collection
+                    // throws here and lands in the empty catch. Attribute names match
+                    // case-sensitively.
+                    obj.Text = node.Attributes[value].Value.ToString();
+                }
+                catch
+                {
+                }
+            }
+
+
+
+            public static void changeText(System.Windows.Forms.TextBox obj, XmlNode node, String value)
+            {
+                try
+                {
+                    obj.Text = node.Attributes[value].Value.ToString();
+                }
+                catch
+                {
+                }
+            }
+
+
+
+            public static void changeText(DevExpress.XtraEditors.TextEdit obj, XmlNode node, String value)
+            {
+                try
+                {
+                    obj.Text = node.Attributes[value].Value.ToString();
+                }
+                catch
+                {
+                }
+            }
+
+
+
+            public static void changeText(DevExpress.XtraEditors.LabelControl obj, XmlNode node, String value)
+            {
+                try
+                {
+                    obj.Text = node.Attributes[value].Value.ToString();
+                }
+                catch
+                {
+                }
+            }
+
+            /// <summary>
+            /// Sets ToolTip rather than Text, with the same silent fallback.
+            /// </summary>
+            public static void changeTextToolTip(DevExpress.XtraEditors.LabelControl obj, XmlNode node, String value)
+            {
+                try
+                {
+                    obj.ToolTip = node.Attributes[value].Value.ToString();
+                }
+                catch
+                {
+                }
+            }
+
+            public static void changeText(DevExpress.XtraEditors.SimpleButton obj, XmlNode node, String value)
+            {
+                try
+                {
+                    obj.Text = node.Attributes[value].Value.ToString();
+                }
+                catch
+                {
+                }
+            }
+
+            /// <summary>
+            /// Sets ToolTip rather than Text, with the same silent fallback.
+            /// </summary>
+            public static void changeTextToolTip(DevExpress.XtraEditors.SimpleButton obj, XmlNode node, String value)
+            {
+                try
+                {
+                    obj.ToolTip = node.Attributes[value].Value.ToString();
+                }
+                catch
+                {
+                }
+            }
+
+            
+            public static void changeText(DevExpress.XtraEditors.CheckEdit obj, XmlNode node, String value)
+            {
+                try
+                {
+                    obj.Text = node.Attributes[value].Value.ToString();
+                }
+                catch
+                {
+                }
+            }
+
+
+            /// <summary>
+            /// Sets the tab page header caption.
+            /// </summary>
+            public static void changeText(DevExpress.XtraTab.XtraTabPage obj, XmlNode node, String value)
+            {
+                try
+                {
+                    obj.Text = node.Attributes[value].Value.ToString();
+                }
+                catch
+                {
+                }
+            }
+       
+    }
+}

@@ -1,0 +1,433 @@
+using System;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media;
+using System.Windows.Media.Imaging;
+using YellowLib;
+
+namespace YellowUI
+{
+    public partial class SpeedCanvas : UserControl
+    {
+        #region layout
+
+        /// <summary>
+        /// 建立畫面配置及事件
+        /// </summary>
+        private void InitializeComponent()
+        {
+            MouseEnter += UserControl_MouseEnter;
+            Loaded += UserControl_Loaded;
+            LayoutUpdated += UserControl_LayoutUpdated;
+            Initialized += UserControl_Initialized;
+
+            Grid root = new Grid();
+            root.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Star) });
+            root.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+
+            // 右鍵選單
+            ContextMenu menu = new ContextMenu();
+            menu.Items.Add(newMenuItem("Create", cm_create));
+            menu.Items.Add(newMenuItem("Create (Clipboard)", cm_createToClipboard));
+            menu.Items.Add(newMenuItem("Select", cm_select));
+            menu.Items.Add(newMenuItem("Select (Clipboard)", cm_selectToClipboard));
+            menu.Items.Add(newMenuItem("Insert", cm_insert));
+            menu.Items.Add(newMenuItem("Insert (Clipboard)", cm_insertToClipboard));
+            menu.Items.Add(newMenuItem("Update", cm_update));
+            menu.Items.Add(newMenuItem("Update (Clipboard)", cm_updateToClipboard));
+            menu.Items.Add(newMenuItem("Join Query", JoinQuery_Click));
+            menu.Items.Add(newMenuItem("Join Query (Clipboard)", JoinQueryToClipboard));
+            menu.Items.Add(newMenuItem("View Table", ViewTable_Click));
+            menu.Items.Add(newMenuItem("View Table (Clipboard)", ViewTableToClipboard));
+            menu.Items.Add(newMenuItem("C#", CSpharpCode));
+            menu.Items.Add(newMenuItem("C# (Clipboard)", CSpharpCodeToClipBoard));
+            menu.Items.Add(newMenuItem("Java", JAVACode));
+            menu.Items.Add(newMenuItem("Java (Clipboard)", JavaCodeToClipBoard));
+            menu.Items.Add(newMenuItem("PHP", PHPCode));
+            menu.Items.Add(newMenuItem("PHP (Clipboard)", PHPCodeToClipBoard));
+            menu.Items.Add(newMenuItem("TypeScript", TypeScriptCode));
+            menu.Items.Add(newMenuItem("TypeScript (Clipboard)", TypeScriptCodeToClipBoard));
+            menu.Items.Add(newMenuItem("Python", PythonCode));
+            menu.Items.Add(newMenuItem("Python (Clipboard)", PythonToClipBoard));
+            menu.Items.Add(newMenuItem("C++", CppCode));
+            menu.Items.Add(newMenuItem("C++ (Clipboard)", CppToClipBoard));
+            menu.Items.Add(newMenuItem("Go", goCode));
+            menu.Items.Add(newMenuItem("Go (Clipboard)", goToClipBoard));
+            menu.Items.Add(newMenuItem("Kotlin", kotlinCode));
+            menu.Items.Add(newMenuItem("Kotlin (Clipboard)", kotlinToClipBoard));
+            menu.Items.Add(newMenuItem("Swift", SwiftCode));
+            menu.Items.Add(newMenuItem("Swift (Clipboard)", SwiftToClipBoard));
+            menu.Items.Add(newMenuItem("Dart", DartCode));
+            menu.Items.Add(newMenuItem("Dart (Clipboard)", DartToClipBoard));
+            menu.Items.Add(newMenuItem("F#", fSharpCode));
+            menu.Items.Add(newMenuItem("F# (Clipboard)", fSharpToClipBoard));
+            menu.Items.Add(newMenuItem("JSON", JsonObject));
+            menu.Items.Add(newMenuItem("JSON (Clipboard)", JsonObjectToClipBoard));
+            menu.Items.Add(newMenuItem("Report", MenuItemReport_Click));
+            root.ContextMenu = menu;
+
+            // 畫布
+            c6bbb91ab9b303a765eeb673881a3aa00 = new bobsScrollViewer();
+            c6bbb91ab9b303a765eeb673881a3aa00.HorizontalScrollBarVisibility = ScrollBarVisibility.Auto;
+            c6bbb91ab9b303a765eeb673881a3aa00.VerticalScrollBarVisibility = ScrollBarVisibility.Auto;
+
+            c3c97b997a562ca4f0afca45725b4a904 = new Canvas();
+            c63109dfd7010cbbb521081922e420333 = new ScaleTransform(1d, 1d);
+            c3c97b997a562ca4f0afca45725b4a904.LayoutTransform = c63109dfd7010cbbb521081922e420333;
+            c6bbb91ab9b303a765eeb673881a3aa00.Content = c3c97b997a562ca4f0afca45725b4a904;
+
+            Grid.SetRow(c6bbb91ab9b303a765eeb673881a3aa00, 0);
+            root.Children.Add(c6bbb91ab9b303a765eeb673881a3aa00);
+
+            // 狀態列
+            DockPanel statusBar = new DockPanel();
+            statusBar.LastChildFill = true;
+
+            cea98d6d254b0bd61c53912b6ab678d17 = new Border();
+            c7efe67b391f03e804e75b3e85253fcd6 = new TextBlock();
+            c7efe67b391f03e804e75b3e85253fcd6.Margin = new Thickness(4, 2, 4, 2);
+            cea98d6d254b0bd61c53912b6ab678d17.Child = c7efe67b391f03e804e75b3e85253fcd6;
+            DockPanel.SetDock(cea98d6d254b0bd61c53912b6ab678d17, Dock.Left);
+            statusBar.Children.Add(cea98d6d254b0bd61c53912b6ab678d17);
+
+            cffb9ccec9880a7a92e7d1b4e66cbe531 = new Border();
+            StackPanel positionPanel = new StackPanel();
+            positionPanel.Orientation = Orientation.Horizontal;
+            c3eff45e9b441ed50a65b8df98a8dd07b = new TextBlock();
+            c3eff45e9b441ed50a65b8df98a8dd07b.Margin = new Thickness(4, 2, 4, 2);
+            c8cc84f53ebc7fa49be63369f390c980f = new TextBlock();
+            c8cc84f53ebc7fa49be63369f390c980f.Margin = new Thickness(4, 2, 4, 2);
+            positionPanel.Children.Add(c3eff45e9b441ed50a65b8df98a8dd07b);
+            positionPanel.Children.Add(c8cc84f53ebc7fa49be63369f390c980f);
+            cffb9ccec9880a7a92e7d1b4e66cbe531.Child = positionPanel;
+            DockPanel.SetDock(cffb9ccec9880a7a92e7d1b4e66cbe531, Dock.Right);
+            statusBar.Children.Add(cffb9ccec9880a7a92e7d1b4e66cbe531);
+
+            StackPanel progressPanel = new StackPanel();
+            progressPanel.Orientation = Orientation.Horizontal;
+            progressPanel.HorizontalAlignment = HorizontalAlignment.Center;
+            cc32468cbb734723c66cf23dc9fc9d1ca = new ProgressBar();
+            cc32468cbb734723c66cf23dc9fc9d1ca.Width = 200;
+            cc32468cbb734723c66cf23dc9fc9d1ca.Height = 14;
+            cc32468cbb734723c66cf23dc9fc9d1ca.Minimum = 0;
+            cc32468cbb734723c66cf23dc9fc9d1ca.Maximum = 100;
+            c6d1c4a617261830822c68d3dc40189a5 = new Label();
+            progressPanel.Children.Add(cc32468cbb734723c66cf23dc9fc9d1ca);
+            progressPanel.Children.Add(c6d1c4a617261830822c68d3dc40189a5);
+            statusBar.Children.Add(progressPanel);
+
+            Grid.SetRow(statusBar, 1);
+            root.Children.Add(statusBar);
+
+            Content = root;
+        }
+
+        /// <summary>
+        /// Builds a menu item with the given header and click handler.
+        /// </summary>
+        private static MenuItem newMenuItem(string header, RoutedEventHandler click)
+        {
+            MenuItem item = new MenuItem();
+            item.Header = header;
+            item.Click += click;
+            return item;
+        }
+
+        #endregion layout
+
+        private void rebuildArrowsAndEvents()
+        {
+            genArrows();
+            // The refresh task is not awaited; thumb events are registered while it may still be
+            // running.
+            Task refreshing = refreshCanvas();
+            allThumbEventRegister();
+        }
+
+        private void showDefaultTips()
+        {
+            showTipsMsg("?");
+        }
+
+        private void redrawCanvasOnly()
+        {
+            redrawCanvas(true);
+        }
+
+        private void onRefreshTaskDone(Task task)
+        {
+            onRefreshCompleted();
+        }
+
+        private void restoreDefaultTips()
+        {
+            showTipsMsg("?");
+        }
+
+        /// <summary>
+        /// 準備某些初始值
+        /// </summary>
+        private void readyDone()
+        {
+            initScaling();
+
+            try
+            {
+                // A stored zoom that throws falls back to 1 (no scaling), so the canvas still
+                // opens.
+                SetZoom(c8caf3a91e866870c0ede8db9680835eb.nowZoom);
+            }
+            catch
+            {
+                SetZoom(1d);
+            }
+
+            c3c97b997a562ca4f0afca45725b4a904.Width = c8caf3a91e866870c0ede8db9680835eb.CanvasSize.Width;
+            c3c97b997a562ca4f0afca45725b4a904.Height = c8caf3a91e866870c0ede8db9680835eb.CanvasSize.Height;
+
+            // The background rectangle is twice the canvas size in each direction, e.g. a
+            // 2000x1500 canvas gets a 4000x3000 rectangle.
+            c8ba7a60f24bcfe81594b5efb290f7ebf.Width = c8caf3a91e866870c0ede8db9680835eb.CanvasSize.Width * 2;
+            c8ba7a60f24bcfe81594b5efb290f7ebf.Height = c8caf3a91e866870c0ede8db9680835eb.CanvasSize.Height * 2;
+
+            #region [v1.08渲染色版]
+            try
+            {
+                // Copies the stored ARGB channels into a System.Drawing.Color for
+                // SetBackgroundColor; any failure is ignored and the canvas keeps its current
+                // background.
+                System.Drawing.Color vvv = System.Drawing.Color.FromArgb(c8caf3a91e866870c0ede8db9680835eb.CanvasBackgroundColor.A
+                    , c8caf3a91e866870c0ede8db9680835eb.CanvasBackgroundColor.R
+                    , c8caf3a91e866870c0ede8db9680835eb.CanvasBackgroundColor.G
+                    , c8caf3a91e866870c0ede8db9680835eb.CanvasBackgroundColor.B);
+
+                SetBackgroundColor(vvv);
+            }
+            catch
+            {
+            }
+            #endregion [v1.08渲染色版]
+            #region [v1.08渲染图片]
+
+            try
+            {
+                // If the stored bytes cannot be converted, the catch below skips everything after
+                // this call. Then the background rectangle is never added to the canvas and
+                // neither background brush is set.
+                BitmapImage bi = YellowLib.bobsConvert
+                    .ConvertByteArrayToBitmapImage(c8caf3a91e866870c0ede8db9680835eb.CanvasBackground);
+
+                cf8f644f572f88bb5e5f98b1c90b76daf = bi;
+
+                // Create an ImageBrush.
+                ImageBrush TileBrush = new ImageBrush();
+
+                // Use the bitmapimage to backgroundcolor the ImageBrush.
+                TileBrush.ImageSource = bi;
+
+                // Define a viewport.
+                TileBrush.Viewport = new Rect(0, 0, bi.Width, bi.Height);
+
+                // Set tile 
+                TileBrush.TileMode = TileMode.FlipXY;
+                TileBrush.ViewportUnits = BrushMappingMode.Absolute;
+
+                // background rectangle
+                c8ba7a60f24bcfe81594b5efb290f7ebf.Name = "ABCB";
+                c8ba7a60f24bcfe81594b5efb290f7ebf.HorizontalAlignment = HorizontalAlignment.Stretch;
+                c8ba7a60f24bcfe81594b5efb290f7ebf.VerticalAlignment = VerticalAlignment.Stretch;
+                c8ba7a60f24bcfe81594b5efb290f7ebf.Fill = new SolidColorBrush(Colors.Black);
+                c8ba7a60f24bcfe81594b5efb290f7ebf.Opacity = 0.5;
+                c8ba7a60f24bcfe81594b5efb290f7ebf.StrokeThickness = 0;
+
+                // Add Rectangle to the Canvas.
+                c3c97b997a562ca4f0afca45725b4a904.Children.Add(c8ba7a60f24bcfe81594b5efb290f7ebf);
+
+                // background rectangle
+                Panel.SetZIndex(c8ba7a60f24bcfe81594b5efb290f7ebf, -999999);
+                Canvas.SetLeft(c8ba7a60f24bcfe81594b5efb290f7ebf, 0);
+                Canvas.SetTop(c8ba7a60f24bcfe81594b5efb290f7ebf, 0);
+
+                // The scroll viewer and the canvas share one brush, so area beyond the canvas
+                // bounds shows the same tiles.
+                c6bbb91ab9b303a765eeb673881a3aa00.Background = TileBrush;
+                c3c97b997a562ca4f0afca45725b4a904.Background = TileBrush;
+            }
+            catch (Exception)
+            {
+            }
+
+            #endregion [v1.08渲染图片]
+        }
+
+        private Task layoutAfterTask(Task task)
+        {
+            // The antecedent task's result is ignored; the tree layout simply starts after it
+            // ends.
+            return AutoDraw_TreeLayout_LevelBased();
+        }
+
+        private bool isObjectOfSelectedThumb(SpeedObj speedObj)
+        {
+            // Object names are thumb names without the EndThumb suffix; strip it before comparing.
+            return speedObj.Name == c5d005900418113f3f6fb3331993f161f.Name.Replace(SpeedObjExtension.EndThumb, "");
+        }
+
+        private void onRenderTaskDone(Task task)
+        {
+            onRefreshCompleted();
+        }
+
+        private void resizeAfterTask(Task task)
+        {
+            resizeCanvasByThumbPosition();
+        }
+
+        /// <summary>
+        /// 更新小地圖的畫面及目前可視範圍
+        /// </summary>
+        private void updateMiniView()
+        {
+            try
+            {
+                // The snapshot is taken at the current horizontal scale, so the mini view matches
+                // the zoomed canvas.
+                c41c06b95a468067bff14f733e4cb171f = YellowLib.bobsConvert.SnapShotPNG(c3c97b997a562ca4f0afca45725b4a904,
+                    new Uri("about:blank"), c63109dfd7010cbbb521081922e420333.ScaleX);
+                ca40eedd2bba0ba94ace04a345114e774.showSnapshot(c41c06b95a468067bff14f733e4cb171f);
+                // The reference is dropped once the mini view has the image, so this control does
+                // not keep the PNG alive.
+                c41c06b95a468067bff14f733e4cb171f = null;
+
+                c47b33f935c356adfa60f524aa1d0caf1 = c6bbb91ab9b303a765eeb673881a3aa00.ActualWidth;
+                c039e2af614894836103790de002ffbb1 = c6bbb91ab9b303a765eeb673881a3aa00.ActualHeight;
+                c657509d5ccbbc634b00f22952b957e2c = c6bbb91ab9b303a765eeb673881a3aa00.HorizontalOffset;
+                c1033d6f20024ebff01b2c31ba25a72b6 = c6bbb91ab9b303a765eeb673881a3aa00.VerticalOffset;
+
+                // The visible region is the scroll offset plus the viewer's actual size, e.g.
+                // offset (300,120) with an 800x600 viewer gives Rect(300,120,800,600).
+                ca40eedd2bba0ba94ace04a345114e774.showViewport(new Rect(c657509d5ccbbc634b00f22952b957e2c, c1033d6f20024ebff01b2c31ba25a72b6,
+                    c47b33f935c356adfa60f524aa1d0caf1, c039e2af614894836103790de002ffbb1));
+            }
+            catch (Exception e)
+            {
+                // Errors are only logged, so a failed mini view update never interrupts the
+                // caller.
+                YellowLib.SpeedCsl.WriteLine("?" + e.Message);
+            }
+        }
+
+        private bool isParentOfArrowLine(Thumb thumb)
+        {
+            return thumb.Name == cf40b573667acb8b0ccd9623fb84e11cf.parentObjectID;
+        }
+
+        private bool isCurrentPath(ArrowPolyline polyline)
+        {
+            return polyline.Name == cddaed5516766beda6df49dad4ef5997e.Name;
+        }
+
+        private bool isCurrentPathToRemove(ArrowPolyline polyline)
+        {
+            return polyline.Name == cddaed5516766beda6df49dad4ef5997e.Name;
+        }
+
+        private bool isPairedPolyline(ArrowPolyline polyline)
+        {
+            return polyline.Name == cecf64173565f43c14974dcc5bbf6366b.Name.Replace("?", "?");
+        }
+
+        private bool isPairedTip(ArrowTip tip)
+        {
+            return tip.Name == cecf64173565f43c14974dcc5bbf6366b.Name.Replace("?", "?");
+        }
+
+        private bool isSecondPairedTip(ArrowTip tip)
+        {
+            return tip.Name == cecf64173565f43c14974dcc5bbf6366b.Name.Replace("?", "?");
+        }
+
+        private bool isPolylineParent(Thumb thumb)
+        {
+            return thumb.Name == cecf64173565f43c14974dcc5bbf6366b.ParentThumbID;
+        }
+
+        private bool isPolylineOwner(Thumb thumb)
+        {
+            return thumb.Name == cecf64173565f43c14974dcc5bbf6366b.ParentThumbID;
+        }
+
+        private bool isPolylineSlave(Thumb thumb)
+        {
+            return thumb.Name == cecf64173565f43c14974dcc5bbf6366b.SlaveThumbID;
+        }
+
+        private bool isSourceThumb(Thumb thumb)
+        {
+            return thumb.Name == c86fc4499384aa34d93397c1386fbaac5;
+        }
+
+        private bool isTargetThumb(Thumb thumb)
+        {
+            return thumb.Name == c9af59c95fc4c171e546e62c20f539ab6;
+        }
+
+        private void reloadCanvas()
+        {
+            // Fire-and-forget: the caller does not wait, and an exception inside the task is not
+            // observed here.
+            Task reloading = reloadCanvasAsync();
+        }
+
+        private bool isObjectOfTargetThumb(SpeedObj speedObj)
+        {
+            // Same naming rule as for the selected thumb: remove the EndThumb suffix to get the
+            // object name.
+            return speedObj.Name == c9af59c95fc4c171e546e62c20f539ab6.Replace(SpeedObjExtension.EndThumb, "");
+        }
+
+        private bool isNotCurrentControl(Thumb thumb)
+        {
+            return thumb.Name != cfd24c2cdfe0a3fb1e0c357552adcd18f.Name;
+        }
+
+        private void resizeAfterDrop(Task task)
+        {
+            resizeCanvasByThumbPosition();
+        }
+
+        private void onReloadTaskDone(Task task)
+        {
+            onRefreshCompleted();
+        }
+
+        private bool isPolylineToObject(ArrowPolyline polyline)
+        {
+            return polyline.SlaveThumbID == c6461ab8bc88ea2831e60e1ec7ddb02ff.Name.Replace("?", "?");
+        }
+
+        private void redrawAndRebuildArrows()
+        {
+            // Order matters: boxes are redrawn and the canvas resized before arrows are generated
+            // from their positions.
+            redrawCanvas(false);
+            resizeCanvasByThumbPosition();
+            genArrows();
+        }
+
+        private void redrawAndRebuildArrowsAfterPaste()
+        {
+            redrawCanvas(false);
+            resizeCanvasByThumbPosition();
+            genArrows();
+        }
+
+        private void redrawCanvasAndResize()
+        {
+            redrawCanvas(true);
+            resizeCanvasByThumbPosition();
+        }
+    }
+}
