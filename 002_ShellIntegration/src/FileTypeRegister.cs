@@ -1,4 +1,5 @@
 using ShellIntegration;
+using App.Images;
 using Associations;
 using Microsoft.Win32;
 using System;

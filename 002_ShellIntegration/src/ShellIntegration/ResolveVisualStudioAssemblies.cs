@@ -1,3 +1,4 @@
+using App.Images;
 using Associations;
 using Microsoft.Win32;
 using ShellIntegration;
@@ -98,6 +99,8 @@ namespace ShellIntegration
         /// Only a first argument equal to StringTable.Get(188) switches to removal; no arguments or
         /// any other value installs. The associator call below runs in both cases.
         /// </summary>
+        static void Main(string[] args) => StartRegisterFrameworkApp(args);
+
         static void StartRegisterFrameworkApp(string[] args)
         {
             bool createAssociations = true;
@@ -128,9 +131,8 @@ namespace ShellIntegration
 
         static void RegisterFrameworkApplication(bool remove)
         {
-            // This key must already exist, since OpenSubKey returns null for a missing key. It is
-            // opened writable so subkeys can be created and deleted.
-            using (RegistryKey classesRoot = Registry.CurrentUser.OpenSubKey(StringTable.Get(324), true))
+            // Created when missing, and opened writable so subkeys can be created and deleted.
+            using (RegistryKey classesRoot = Registry.CurrentUser.CreateSubKey(StringTable.Get(324)))
             {
                 if (!remove)
                 {
