@@ -122,6 +122,20 @@ namespace SpeedERD
 
 
             /// <summary>
+            /// Takes the attribute named like the control.
+            /// </summary>
+            public static void changeText(System.Windows.Forms.Control obj, XmlNode node)
+            {
+                try
+                {
+                    obj.Text = node.Attributes[obj.Name].Value.ToString();
+                }
+                catch
+                {
+                }
+            }
+
+            /// <summary>
             /// Sets the tab page header caption.
             /// </summary>
             public static void changeText(DevExpress.XtraTab.XtraTabPage obj, XmlNode node, String value)

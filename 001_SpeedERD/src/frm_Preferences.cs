@@ -10,6 +10,7 @@ namespace SpeedERD
     using System.Xml;
     using Newtonsoft.Json;
     using System.Diagnostics;
+    using YellowLib;
 
     /// <summary>
     /// Borderless preferences window. Thin docked panels around the edges act as resize handles,
@@ -437,14 +438,14 @@ namespace SpeedERD
             GlobalSettings.UseGPT = Config.UseGPT;
             Config.GPTApiKey = this.GPTApiKey.Text;
             GlobalSettings.GPTApiKey = Config.GPTApiKey;
-            // The JSON is encrypted with the key string from resource 23945. LoadConfig must use
-            // the same key, and this path must match strPath_GPT_Setting, or saved settings are
-            // never read back.
+            // The JSON is encrypted with the key string from resource 23945; LoadConfig and the
+            // main window's LoadConfig read this file with the same key.
             string txtConfigs = 
                 CAES.encryptFromStringToBse64(
                 JsonConvert.SerializeObject(Config), 
                 Lookup.StringResources.Get(23945));
-            File.WriteAllText(Application.StartupPath + "\\Preferences\\Configs.secureyellow", txtConfigs);
+            Directory.CreateDirectory(strPath);
+            File.WriteAllText(strPath_GPT_Setting, txtConfigs);
             MessageBox.Show(Lookup.StringResources.Get(18095));
         }
 

@@ -23,7 +23,7 @@ namespace YellowUI
         {
             // Removing the visuals first takes every card and line off the canvas before the lists
             // that track them are emptied.
-            cvMainCanvas.Children.Clear();
+            mainCanvas.Children.Clear();
             try
             {
                 // Each pass below has its own try block, so an exception in one pass skips the
@@ -158,14 +158,14 @@ namespace YellowUI
             AllHistoryObj.Clear();
             // Detaches the scroll viewer handlers; the canvas gets no more scroll, size, mouse or
             // key events after teardown.
-            cvParent.ScrollChanged -= cvScrollParent_ScrollChanged;
-            cvParent.SizeChanged -= cvScrollParent_SizeChanged;
-            cvParent.MouseLeftButtonUp -= cvScrollParent_MouseLeftButtonUp;
-            cvParent.PreviewMouseLeftButtonUp -= cvScrollParent_PreviewMouseLeftButtonUp;
-            cvParent.PreviewMouseLeftButtonDown -= cvScrollParent_PreviewMouseLeftButtonDown;
-            cvParent.PreviewKeyDown -= cvScrollParent_PreviewKeyDown;
-            cvParent.PreviewMouseMove -= cvScrollParent_PreviewMouseMove;
-            cvParent.PreviewKeyUp -= cvScrollParent_PreviewKeyUp;
+            scrollViewer.ScrollChanged -= cvScrollParent_ScrollChanged;
+            scrollViewer.SizeChanged -= cvScrollParent_SizeChanged;
+            scrollViewer.MouseLeftButtonUp -= cvScrollParent_MouseLeftButtonUp;
+            scrollViewer.PreviewMouseLeftButtonUp -= cvScrollParent_PreviewMouseLeftButtonUp;
+            scrollViewer.PreviewMouseLeftButtonDown -= cvScrollParent_PreviewMouseLeftButtonDown;
+            scrollViewer.PreviewKeyDown -= cvScrollParent_PreviewKeyDown;
+            scrollViewer.PreviewMouseMove -= cvScrollParent_PreviewMouseMove;
+            scrollViewer.PreviewKeyUp -= cvScrollParent_PreviewKeyUp;
         }
         void RemoveArrowThroughCommentName(string e)
         {
@@ -175,7 +175,7 @@ namespace YellowUI
             {
                 ArrowLine al = AllArrowLine.Where(m => m.Name == e).First();
                 AllArrowLine.Remove(al);
-                cvMainCanvas.Children.Remove(al);
+                mainCanvas.Children.Remove(al);
             }
         }
         /// <summary>
@@ -200,7 +200,7 @@ namespace YellowUI
             line.Stroke = new SolidColorBrush(co);
 
             AllArrowLine.Add(line);
-            int idx = cvMainCanvas.Children.Add(line);
+            int idx = mainCanvas.Children.Add(line);
             // A high z-index draws comment arrows above the cards and the other lines.
             Panel.SetZIndex(line, 9999);
 
@@ -270,8 +270,8 @@ namespace YellowUI
         /// </summary>
         public void SetTheme(YellowLib.Theme theme)
         {
-            cvParent.Background = new SolidColorBrush(theme.CanvasBackground);
-            cvMainCanvas.Background = new SolidColorBrush(theme.CanvasBackground);
+            scrollViewer.Background = new SolidColorBrush(theme.CanvasBackground);
+            mainCanvas.Background = new SolidColorBrush(theme.CanvasBackground);
             CanvasTheme = theme;
             applyThemeToAllObjects();
             _edited = true;
@@ -439,13 +439,13 @@ namespace YellowUI
         }
         public void CloseMiniView()
         {
-            miniViewForm.StopUpdate();
-            miniViewForm.Close();
-            miniViewForm = null;
+            _frmMiniView.StopUpdate();
+            _frmMiniView.Close();
+            _frmMiniView = null;
         }
         public void SetFocus()
         {
-            cvMainCanvas.Focus();
+            mainCanvas.Focus();
         }
         /// <summary>
         /// Scrolls only when the card lies partly or wholly outside the visible area. The new
@@ -460,10 +460,10 @@ namespace YellowUI
             double thumbTop = Canvas.GetTop(thumb);
             double thumbWidth = thumb.ActualWidth;
             double thumbHeight = thumb.ActualHeight;
-            double horizontalOffset = cvParent.HorizontalOffset;
-            double verticalOffset = cvParent.VerticalOffset;
-            double viewWidth = cvParent.ActualWidth;
-            double viewHeight = cvParent.ActualHeight;
+            double horizontalOffset = scrollViewer.HorizontalOffset;
+            double verticalOffset = scrollViewer.VerticalOffset;
+            double viewWidth = scrollViewer.ActualWidth;
+            double viewHeight = scrollViewer.ActualHeight;
             double restWidth = viewWidth - horizontalOffset;
             double restHeight = viewHeight - verticalOffset;
             YellowLib.SpeedCsl.WriteLine("" + horizontalOffset.ToString());
@@ -504,7 +504,7 @@ namespace YellowUI
         }
         /// <summary>
         /// Stops entity threads and removes every card from the canvas, then releases the canvas
-        /// itself. The canvas is set to null, so any later use of cvMainCanvas on this instance
+        /// itself. The canvas is set to null, so any later use of mainCanvas on this instance
         /// fails.
         /// </summary>
         public void ThreadAllStop()
@@ -527,14 +527,14 @@ namespace YellowUI
 
                     }
                 }
-                cvMainCanvas.Children.Remove(t.Key);
+                mainCanvas.Children.Remove(t.Key);
             }
             historyForm.Dispose();
             this._cvFrmEntityEdit = null;
             this._cvFrmIdentityConfig = null;
             this._cvFrmSelector = null;
-            cvMainCanvas.Children.Clear();
-            cvMainCanvas = null;
+            mainCanvas.Children.Clear();
+            mainCanvas = null;
         }
     }
 }

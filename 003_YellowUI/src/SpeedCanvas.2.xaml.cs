@@ -121,8 +121,8 @@ namespace YellowUI
 
             arrowLinesList.Remove(question);
             ArrowheadShapeList.Remove(question2);
-            myCanvas.Children.Remove(question);
-            myCanvas.Children.Remove(question2);
+            mainCanvas.Children.Remove(question);
+            mainCanvas.Children.Remove(question2);
 
             // 부모 슬레이브
             var objectId = question.Name.Split('_')[1];
@@ -132,8 +132,8 @@ namespace YellowUI
             var question4 = RefLineSlaveList.Where(p => p.Name == ("REFSLAVE_" + objectId)).First();
             bool aaa = RefLineParentList.Remove(question3);
             RefLineSlaveList.Remove(question4);
-            myCanvas.Children.Remove(question3);
-            myCanvas.Children.Remove(question4);
+            mainCanvas.Children.Remove(question3);
+            mainCanvas.Children.Remove(question4);
 
             // 착수시기 라벨 제거
             if (speedObjList.Where(p => p._insertedObjectType == SpeedObjType.EntityDeclaration).Count() > 0)
@@ -151,7 +151,7 @@ namespace YellowUI
             get
             {
                 // This is null when the scroll viewer's content is not a FrameworkElement.
-                return myScrollViewer.Content as FrameworkElement;
+                return scrollViewer.Content as FrameworkElement;
             }
         }
 
@@ -170,10 +170,10 @@ namespace YellowUI
         /// <returns></returns>
         private Point GetCenterPointElement()
         {
-            Point vPoint = new Point(myScrollViewer.ViewportWidth / 2, myScrollViewer.ViewportHeight / 2);
+            Point vPoint = new Point(scrollViewer.ViewportWidth / 2, scrollViewer.ViewportHeight / 2);
             // This converts the visible centre from viewport coordinates to content coordinates,
             // so the result stays correct after scrolling or zooming.
-            return myScrollViewer.TranslatePoint(vPoint, ContentElement);
+            return scrollViewer.TranslatePoint(vPoint, ContentElement);
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace YellowUI
         /// </summary>
         internal void FocusCanvasAndRefresh()
         {
-            myCanvas.Focus();
+            mainCanvas.Focus();
             this.UpdateLayout();
             this.InvalidateVisual();
         }
@@ -466,10 +466,10 @@ namespace YellowUI
             {
                 // One progress step is counted per saved object. With an empty list the maximum is
                 // 0.
-                pbProgressProjectLoad.Maximum = (double)project.SpeedObjSaveDataList.Count;
+                progressBar.Maximum = (double)project.SpeedObjSaveDataList.Count;
 
                 #region SpeedObjSave 개체를 인자로 받은 project개체에서 긁어온다
-                loadingProject = project;
+                _cvCurrentProject = project;
 
                 a = "68600";
                 #endregion
@@ -478,18 +478,18 @@ namespace YellowUI
                 // The overlay is sized in canvas units, so the screen size is divided by the saved
                 // zoom. For example, a 1920 x 1080 screen at zoom 0.5 gives 3840 x 2260, which
                 // includes the extra 100 in height.
-                loadingBackground.Width = screenSizeState.Width / loadingProject.nowZoom;
-                loadingBackground.Height = screenSizeState.Height / loadingProject.nowZoom + 100d;
+                _wpfLoading.Width = screenSizeState.Width / _cvCurrentProject.nowZoom;
+                _wpfLoading.Height = screenSizeState.Height / _cvCurrentProject.nowZoom + 100d;
                 try
                 {
                     // The overlay may still be a child of the canvas from an earlier load. Adding
                     // it again throws, and that exception is ignored here.
-                    myCanvas.Children.Add(loadingBackground);
+                    mainCanvas.Children.Add(_wpfLoading);
                 }
                 catch { }
                 // The very high Z-index keeps the overlay above every object while the load is
                 // running.
-                System.Windows.Controls.Panel.SetZIndex(loadingBackground, 999999);
+                System.Windows.Controls.Panel.SetZIndex(_wpfLoading, 999999);
                 a = "68635";
                 #endregion
 
@@ -523,8 +523,8 @@ namespace YellowUI
             // scroll viewer both get it so that no area outside the canvas shows a different
             // colour.
             _backgroundColor = System.Windows.Media.Color.FromArgb(color.A, color.R, color.G, color.B);
-            this.myCanvas.Background = new SolidColorBrush(System.Windows.Media.Color.FromArgb(color.A,color.R,color.G,color.B));
-            this.myScrollViewer.Background = new SolidColorBrush(System.Windows.Media.Color.FromArgb(color.A, color.R, color.G, color.B));
+            this.mainCanvas.Background = new SolidColorBrush(System.Windows.Media.Color.FromArgb(color.A,color.R,color.G,color.B));
+            this.scrollViewer.Background = new SolidColorBrush(System.Windows.Media.Color.FromArgb(color.A, color.R, color.G, color.B));
 
             // Setting the background marks the diagram as edited and restarts the change timer.
             ThumbChangeTimer.Start();
@@ -533,7 +533,7 @@ namespace YellowUI
 
         public System.Windows.Size GetCanvasSize()
         {
-            return new System.Windows.Size(myCanvas.ActualWidth, myCanvas.ActualHeight);
+            return new System.Windows.Size(mainCanvas.ActualWidth, mainCanvas.ActualHeight);
         }
 
         // 배경 이미지 제거
@@ -542,13 +542,13 @@ namespace YellowUI
             _backgroundImageSource = null;
             try
             {
-                myCanvas.Children.Remove(backImage);
+                mainCanvas.Children.Remove(backImage);
             }
             catch { }
             // With the image gone, both surfaces fall back to the last colour set through
             // SetBackgroundColor.
-            this.myScrollViewer.Background = new SolidColorBrush(this._backgroundColor);
-            this.myCanvas.Background = new SolidColorBrush(this._backgroundColor);
+            this.scrollViewer.Background = new SolidColorBrush(this._backgroundColor);
+            this.mainCanvas.Background = new SolidColorBrush(this._backgroundColor);
             ThumbChangeTimer.Start();
         }
     }

@@ -217,7 +217,7 @@ public partial class SpeedCanvas : UserControl
 		try
 		{
 			// On failure the rubber band starts at the canvas origin instead of ending the click.
-			_selectionStartPoint = e.GetPosition(_mainCanvas);
+			_selectionStartPoint = e.GetPosition(mainCanvas);
 		}
 		catch
 		{
@@ -230,7 +230,7 @@ public partial class SpeedCanvas : UserControl
 			_selectionRectangle.Fill = new SolidColorBrush(Color.FromArgb(100, 1, 1, 1));
 			// Children.Add throws if the rectangle is already a child (e.g. it was never removed);
 			// the empty catch then skips the reset of position and size below as well.
-			_mainCanvas.Children.Add(_selectionRectangle);
+			mainCanvas.Children.Add(_selectionRectangle);
 			_isSelectionBoxCompleted = false;
 			Canvas.SetLeft(_selectionRectangle, _selectionStartPoint.X);
 			Canvas.SetTop(_selectionRectangle, _selectionStartPoint.Y);
@@ -395,7 +395,7 @@ public partial class SpeedCanvas : UserControl
 		thumb.PreviewMouseLeftButtonDown += Thumb_PreviewMouseLeftButtonDown;
 		thumb.PreviewMouseUp += Thumb_PreviewMouseUp;
 		thumb.MouseLeftButtonDown += Thumb_MouseLeftButtonDown;
-		_mainCanvas.Children.Add(thumb);
+		mainCanvas.Children.Add(thumb);
 		// Restored thumbs get no Z index and no right-click handler, unlike newly created ones.
 		Canvas.SetLeft(thumb, location.X);
 		Canvas.SetTop(thumb, location.Y);
@@ -438,7 +438,7 @@ public partial class SpeedCanvas : UserControl
 		thumb.PreviewMouseLeftButtonDown += Thumb_PreviewMouseLeftButtonDown;
 		thumb.PreviewMouseUp += Thumb_PreviewMouseUp;
 		thumb.MouseLeftButtonDown += Thumb_MouseLeftButtonDown;
-		_mainCanvas.Children.Add(thumb);
+		mainCanvas.Children.Add(thumb);
 		Canvas.SetLeft(thumb, _insertPosition.X);
 		Canvas.SetTop(thumb, _insertPosition.Y);
 		_maxZIndex++;

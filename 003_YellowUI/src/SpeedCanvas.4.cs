@@ -41,12 +41,12 @@ namespace YellowUI
                 IsBusyinDrawingRefLines = true;
                 foreach (var line in RefLineListInSideBoundry)
                 {
-                    MainCanvas.Children.Remove(line);
+                    mainCanvas.Children.Remove(line);
                 }
                 RefLineListInSideBoundry.Clear();
                 foreach (var hitLine in RefLineListOutSideBoundry)
                 {
-                    MainCanvas.Children.Remove(hitLine);
+                    mainCanvas.Children.Remove(hitLine);
                 }
                 RefLineListOutSideBoundry.Clear();
                 // Old paths are removed before this check, so with a non-curved style the canvas
@@ -151,8 +151,8 @@ namespace YellowUI
                         RefLineListInSideBoundry.Add(line);
                         // The hit path is added first so the visible line sits above it in
                         // z-order.
-                        MainCanvas.Children.Add(hitLine);
-                        MainCanvas.Children.Add(line);
+                        mainCanvas.Children.Add(hitLine);
+                        mainCanvas.Children.Add(line);
                     }
                 }
                 ClearAllRfLineHilight();
@@ -185,12 +185,12 @@ namespace YellowUI
                 foreach (var line in RefLineListInSideBoundry.Where(t => t.Name == r.Name).ToList())
                 {
                     RefLineListInSideBoundry.Remove(line);
-                    MainCanvas.Children.Remove(line);
+                    mainCanvas.Children.Remove(line);
                 }
                 foreach (var hitLine in RefLineListOutSideBoundry.Where(t => t.Name == r.Name).ToList())
                 {
                     RefLineListOutSideBoundry.Remove(hitLine);
-                    MainCanvas.Children.Remove(hitLine);
+                    mainCanvas.Children.Remove(hitLine);
                 }
                 var parentThumb = ListThumbs.Where(t => t.Name == r.ParentEntityThumbID).First();
                 var childThumb = ListThumbs.Where(t => t.Name == r.childEntityThumbID).First();
@@ -262,8 +262,8 @@ namespace YellowUI
                     }
                     RefLineListOutSideBoundry.Add(hitLine);
                     RefLineListInSideBoundry.Add(line);
-                    MainCanvas.Children.Add(hitLine);
-                    MainCanvas.Children.Add(line);
+                    mainCanvas.Children.Add(hitLine);
+                    mainCanvas.Children.Add(line);
                 }
                 ClearAllRfLineHilight();
             }

@@ -53,7 +53,7 @@ namespace YellowUI
         internal void SpeedCanvas_OnPreviewMouseWheel(MouseWheelEventArgs e)
         {
             // A positive wheel delta scrolls up, because the offset is reduced by that delta.
-            c6bbb91ab9b303a765eeb673881a3aa00.ScrollToVerticalOffset(c6bbb91ab9b303a765eeb673881a3aa00.VerticalOffset + (e.Delta * -1));
+            scrollViewer.ScrollToVerticalOffset(scrollViewer.VerticalOffset + (e.Delta * -1));
         }
 
         /// <summary>
@@ -79,10 +79,10 @@ namespace YellowUI
             {
                 // The mouse position and scroll offsets are stored when panning starts, and mouse
                 // capture keeps the moves coming even outside the viewer.
-                c5f494968ab39d4c5cff965aaab6c7dd2 = Mouse.GetPosition(c6bbb91ab9b303a765eeb673881a3aa00);
-                cff2fa15ef5d4e804d979d684992c8870 = c6bbb91ab9b303a765eeb673881a3aa00.HorizontalOffset;
-                c5d73d13fc43c2fbde17dafcb3f6eead0 = c6bbb91ab9b303a765eeb673881a3aa00.VerticalOffset;
-                bool c = c6bbb91ab9b303a765eeb673881a3aa00.CaptureMouse();
+                c5f494968ab39d4c5cff965aaab6c7dd2 = Mouse.GetPosition(scrollViewer);
+                cff2fa15ef5d4e804d979d684992c8870 = scrollViewer.HorizontalOffset;
+                c5d73d13fc43c2fbde17dafcb3f6eead0 = scrollViewer.VerticalOffset;
+                bool c = scrollViewer.CaptureMouse();
                 cd087ff3edfb556a0cedf2ea6034d6d1e = true;
             }
         }
@@ -96,7 +96,7 @@ namespace YellowUI
             c6490cc58102ea8c6cdd1597bae42cb99 = false;
             this.Cursor = null;
             // Capture is released even if panning never started.
-            c6bbb91ab9b303a765eeb673881a3aa00.ReleaseMouseCapture();
+            scrollViewer.ReleaseMouseCapture();
         }
 
         /// <summary>
@@ -180,10 +180,10 @@ namespace YellowUI
                         // do not reset the anchor point or the starting offsets.
                         if (cd087ff3edfb556a0cedf2ea6034d6d1e == false)
                         {
-                            c5f494968ab39d4c5cff965aaab6c7dd2 = Mouse.GetPosition(c6bbb91ab9b303a765eeb673881a3aa00);
-                            cff2fa15ef5d4e804d979d684992c8870 = c6bbb91ab9b303a765eeb673881a3aa00.HorizontalOffset;
-                            c5d73d13fc43c2fbde17dafcb3f6eead0 = c6bbb91ab9b303a765eeb673881a3aa00.VerticalOffset;
-                            bool c = c6bbb91ab9b303a765eeb673881a3aa00.CaptureMouse();
+                            c5f494968ab39d4c5cff965aaab6c7dd2 = Mouse.GetPosition(scrollViewer);
+                            cff2fa15ef5d4e804d979d684992c8870 = scrollViewer.HorizontalOffset;
+                            c5d73d13fc43c2fbde17dafcb3f6eead0 = scrollViewer.VerticalOffset;
+                            bool c = scrollViewer.CaptureMouse();
                             cd087ff3edfb556a0cedf2ea6034d6d1e = true;
                         }
                     }
@@ -203,7 +203,7 @@ namespace YellowUI
                             // Paste happens only when the mouse is over empty canvas of the
                             // expected type or over nothing at all. Over any other element it is
                             // cancelled.
-                            UIElement topElement = UIHelper.GetTopElementUnderMouse(c3c97b997a562ca4f0afca45725b4a904);
+                            UIElement topElement = UIHelper.GetTopElementUnderMouse(mainCanvas);
                             if (topElement != null)
                             {
                                 if (topElement.GetType().ToString() != "<paste-target-type>")
@@ -298,8 +298,8 @@ namespace YellowUI
                 return;
             }
 
-            c8caf3a91e866870c0ede8db9680835eb = new Project();
-            c8caf3a91e866870c0ede8db9680835eb.SpeedObjSaveDataList = new List<SpeedObjSaveData>();
+            _cvCurrentProject = new Project();
+            _cvCurrentProject.SpeedObjSaveDataList = new List<SpeedObjSaveData>();
 
             List<SpeedObjSaveData> dataList = new List<SpeedObjSaveData>();
 
@@ -378,7 +378,7 @@ namespace YellowUI
 
             SpeedCsl.WriteLine("getGapBetweenCopiedObjectAndPasteObject : " + gap.ToString());
 
-            Point p = Mouse.GetPosition(c3c97b997a562ca4f0afca45725b4a904); //붙여넣을 마우스 포인터의 위치
+            Point p = Mouse.GetPosition(mainCanvas); //붙여넣을 마우스 포인터의 위치
 
             // This is the offset that moves the first copied object onto the mouse point, and
             // every other object is shifted by the same amount, so their relative layout is kept.
@@ -408,7 +408,7 @@ namespace YellowUI
 
                 c94def66a7800b9416f9eaacf477b0742[speedObj.ThumbId] = speedObj;
                 c880bb226bccdca37b874c59a727a0adb.Add(speedObj.ThumbId);
-                c8caf3a91e866870c0ede8db9680835eb.SpeedObjSaveDataList.Add(speedObj);
+                _cvCurrentProject.SpeedObjSaveDataList.Add(speedObj);
                 
                 speedObj.Location = new Point(speedObj.Location.X + copyLocation.X, speedObj.Location.Y + copyLocation.Y);
 

@@ -69,53 +69,53 @@ namespace YellowUI
             root.ContextMenu = menu;
 
             // 畫布
-            c6bbb91ab9b303a765eeb673881a3aa00 = new bobsScrollViewer();
-            c6bbb91ab9b303a765eeb673881a3aa00.HorizontalScrollBarVisibility = ScrollBarVisibility.Auto;
-            c6bbb91ab9b303a765eeb673881a3aa00.VerticalScrollBarVisibility = ScrollBarVisibility.Auto;
+            scrollViewer = new bobsScrollViewer();
+            scrollViewer.HorizontalScrollBarVisibility = ScrollBarVisibility.Auto;
+            scrollViewer.VerticalScrollBarVisibility = ScrollBarVisibility.Auto;
 
-            c3c97b997a562ca4f0afca45725b4a904 = new Canvas();
-            c63109dfd7010cbbb521081922e420333 = new ScaleTransform(1d, 1d);
-            c3c97b997a562ca4f0afca45725b4a904.LayoutTransform = c63109dfd7010cbbb521081922e420333;
-            c6bbb91ab9b303a765eeb673881a3aa00.Content = c3c97b997a562ca4f0afca45725b4a904;
+            mainCanvas = new Canvas();
+            canvasScaleTransform = new ScaleTransform(1d, 1d);
+            mainCanvas.LayoutTransform = canvasScaleTransform;
+            scrollViewer.Content = mainCanvas;
 
-            Grid.SetRow(c6bbb91ab9b303a765eeb673881a3aa00, 0);
-            root.Children.Add(c6bbb91ab9b303a765eeb673881a3aa00);
+            Grid.SetRow(scrollViewer, 0);
+            root.Children.Add(scrollViewer);
 
             // 狀態列
             DockPanel statusBar = new DockPanel();
             statusBar.LastChildFill = true;
 
-            cea98d6d254b0bd61c53912b6ab678d17 = new Border();
-            c7efe67b391f03e804e75b3e85253fcd6 = new TextBlock();
-            c7efe67b391f03e804e75b3e85253fcd6.Margin = new Thickness(4, 2, 4, 2);
-            cea98d6d254b0bd61c53912b6ab678d17.Child = c7efe67b391f03e804e75b3e85253fcd6;
-            DockPanel.SetDock(cea98d6d254b0bd61c53912b6ab678d17, Dock.Left);
-            statusBar.Children.Add(cea98d6d254b0bd61c53912b6ab678d17);
+            HomeStatusBar = new Border();
+            HomeStatusBarText = new TextBlock();
+            HomeStatusBarText.Margin = new Thickness(4, 2, 4, 2);
+            HomeStatusBar.Child = HomeStatusBarText;
+            DockPanel.SetDock(HomeStatusBar, Dock.Left);
+            statusBar.Children.Add(HomeStatusBar);
 
-            cffb9ccec9880a7a92e7d1b4e66cbe531 = new Border();
+            countersBorder = new Border();
             StackPanel positionPanel = new StackPanel();
             positionPanel.Orientation = Orientation.Horizontal;
-            c3eff45e9b441ed50a65b8df98a8dd07b = new TextBlock();
-            c3eff45e9b441ed50a65b8df98a8dd07b.Margin = new Thickness(4, 2, 4, 2);
-            c8cc84f53ebc7fa49be63369f390c980f = new TextBlock();
-            c8cc84f53ebc7fa49be63369f390c980f.Margin = new Thickness(4, 2, 4, 2);
-            positionPanel.Children.Add(c3eff45e9b441ed50a65b8df98a8dd07b);
-            positionPanel.Children.Add(c8cc84f53ebc7fa49be63369f390c980f);
-            cffb9ccec9880a7a92e7d1b4e66cbe531.Child = positionPanel;
-            DockPanel.SetDock(cffb9ccec9880a7a92e7d1b4e66cbe531, Dock.Right);
-            statusBar.Children.Add(cffb9ccec9880a7a92e7d1b4e66cbe531);
+            _tableCntTxt = new TextBlock();
+            _tableCntTxt.Margin = new Thickness(4, 2, 4, 2);
+            _n_NoteCntTxt = new TextBlock();
+            _n_NoteCntTxt.Margin = new Thickness(4, 2, 4, 2);
+            positionPanel.Children.Add(_tableCntTxt);
+            positionPanel.Children.Add(_n_NoteCntTxt);
+            countersBorder.Child = positionPanel;
+            DockPanel.SetDock(countersBorder, Dock.Right);
+            statusBar.Children.Add(countersBorder);
 
             StackPanel progressPanel = new StackPanel();
             progressPanel.Orientation = Orientation.Horizontal;
             progressPanel.HorizontalAlignment = HorizontalAlignment.Center;
-            cc32468cbb734723c66cf23dc9fc9d1ca = new ProgressBar();
-            cc32468cbb734723c66cf23dc9fc9d1ca.Width = 200;
-            cc32468cbb734723c66cf23dc9fc9d1ca.Height = 14;
-            cc32468cbb734723c66cf23dc9fc9d1ca.Minimum = 0;
-            cc32468cbb734723c66cf23dc9fc9d1ca.Maximum = 100;
-            c6d1c4a617261830822c68d3dc40189a5 = new Label();
-            progressPanel.Children.Add(cc32468cbb734723c66cf23dc9fc9d1ca);
-            progressPanel.Children.Add(c6d1c4a617261830822c68d3dc40189a5);
+            progressBar = new ProgressBar();
+            progressBar.Width = 200;
+            progressBar.Height = 14;
+            progressBar.Minimum = 0;
+            progressBar.Maximum = 100;
+            lblProgress = new Label();
+            progressPanel.Children.Add(progressBar);
+            progressPanel.Children.Add(lblProgress);
             statusBar.Children.Add(progressPanel);
 
             Grid.SetRow(statusBar, 1);
@@ -177,20 +177,20 @@ namespace YellowUI
             {
                 // A stored zoom that throws falls back to 1 (no scaling), so the canvas still
                 // opens.
-                SetZoom(c8caf3a91e866870c0ede8db9680835eb.nowZoom);
+                SetZoom(_cvCurrentProject.nowZoom);
             }
             catch
             {
                 SetZoom(1d);
             }
 
-            c3c97b997a562ca4f0afca45725b4a904.Width = c8caf3a91e866870c0ede8db9680835eb.CanvasSize.Width;
-            c3c97b997a562ca4f0afca45725b4a904.Height = c8caf3a91e866870c0ede8db9680835eb.CanvasSize.Height;
+            mainCanvas.Width = _cvCurrentProject.CanvasSize.Width;
+            mainCanvas.Height = _cvCurrentProject.CanvasSize.Height;
 
             // The background rectangle is twice the canvas size in each direction, e.g. a
             // 2000x1500 canvas gets a 4000x3000 rectangle.
-            c8ba7a60f24bcfe81594b5efb290f7ebf.Width = c8caf3a91e866870c0ede8db9680835eb.CanvasSize.Width * 2;
-            c8ba7a60f24bcfe81594b5efb290f7ebf.Height = c8caf3a91e866870c0ede8db9680835eb.CanvasSize.Height * 2;
+            invisibleBlackRect.Width = _cvCurrentProject.CanvasSize.Width * 2;
+            invisibleBlackRect.Height = _cvCurrentProject.CanvasSize.Height * 2;
 
             #region [v1.08渲染色版]
             try
@@ -198,10 +198,10 @@ namespace YellowUI
                 // Copies the stored ARGB channels into a System.Drawing.Color for
                 // SetBackgroundColor; any failure is ignored and the canvas keeps its current
                 // background.
-                System.Drawing.Color vvv = System.Drawing.Color.FromArgb(c8caf3a91e866870c0ede8db9680835eb.CanvasBackgroundColor.A
-                    , c8caf3a91e866870c0ede8db9680835eb.CanvasBackgroundColor.R
-                    , c8caf3a91e866870c0ede8db9680835eb.CanvasBackgroundColor.G
-                    , c8caf3a91e866870c0ede8db9680835eb.CanvasBackgroundColor.B);
+                System.Drawing.Color vvv = System.Drawing.Color.FromArgb(_cvCurrentProject.CanvasBackgroundColor.A
+                    , _cvCurrentProject.CanvasBackgroundColor.R
+                    , _cvCurrentProject.CanvasBackgroundColor.G
+                    , _cvCurrentProject.CanvasBackgroundColor.B);
 
                 SetBackgroundColor(vvv);
             }
@@ -217,7 +217,7 @@ namespace YellowUI
                 // this call. Then the background rectangle is never added to the canvas and
                 // neither background brush is set.
                 BitmapImage bi = YellowLib.bobsConvert
-                    .ConvertByteArrayToBitmapImage(c8caf3a91e866870c0ede8db9680835eb.CanvasBackground);
+                    .ConvertByteArrayToBitmapImage(_cvCurrentProject.CanvasBackground);
 
                 cf8f644f572f88bb5e5f98b1c90b76daf = bi;
 
@@ -235,25 +235,25 @@ namespace YellowUI
                 TileBrush.ViewportUnits = BrushMappingMode.Absolute;
 
                 // background rectangle
-                c8ba7a60f24bcfe81594b5efb290f7ebf.Name = "ABCB";
-                c8ba7a60f24bcfe81594b5efb290f7ebf.HorizontalAlignment = HorizontalAlignment.Stretch;
-                c8ba7a60f24bcfe81594b5efb290f7ebf.VerticalAlignment = VerticalAlignment.Stretch;
-                c8ba7a60f24bcfe81594b5efb290f7ebf.Fill = new SolidColorBrush(Colors.Black);
-                c8ba7a60f24bcfe81594b5efb290f7ebf.Opacity = 0.5;
-                c8ba7a60f24bcfe81594b5efb290f7ebf.StrokeThickness = 0;
+                invisibleBlackRect.Name = "ABCB";
+                invisibleBlackRect.HorizontalAlignment = HorizontalAlignment.Stretch;
+                invisibleBlackRect.VerticalAlignment = VerticalAlignment.Stretch;
+                invisibleBlackRect.Fill = new SolidColorBrush(Colors.Black);
+                invisibleBlackRect.Opacity = 0.5;
+                invisibleBlackRect.StrokeThickness = 0;
 
                 // Add Rectangle to the Canvas.
-                c3c97b997a562ca4f0afca45725b4a904.Children.Add(c8ba7a60f24bcfe81594b5efb290f7ebf);
+                mainCanvas.Children.Add(invisibleBlackRect);
 
                 // background rectangle
-                Panel.SetZIndex(c8ba7a60f24bcfe81594b5efb290f7ebf, -999999);
-                Canvas.SetLeft(c8ba7a60f24bcfe81594b5efb290f7ebf, 0);
-                Canvas.SetTop(c8ba7a60f24bcfe81594b5efb290f7ebf, 0);
+                Panel.SetZIndex(invisibleBlackRect, -999999);
+                Canvas.SetLeft(invisibleBlackRect, 0);
+                Canvas.SetTop(invisibleBlackRect, 0);
 
                 // The scroll viewer and the canvas share one brush, so area beyond the canvas
                 // bounds shows the same tiles.
-                c6bbb91ab9b303a765eeb673881a3aa00.Background = TileBrush;
-                c3c97b997a562ca4f0afca45725b4a904.Background = TileBrush;
+                scrollViewer.Background = TileBrush;
+                mainCanvas.Background = TileBrush;
             }
             catch (Exception)
             {
@@ -294,22 +294,22 @@ namespace YellowUI
             {
                 // The snapshot is taken at the current horizontal scale, so the mini view matches
                 // the zoomed canvas.
-                c41c06b95a468067bff14f733e4cb171f = YellowLib.bobsConvert.SnapShotPNG(c3c97b997a562ca4f0afca45725b4a904,
-                    new Uri("about:blank"), c63109dfd7010cbbb521081922e420333.ScaleX);
-                ca40eedd2bba0ba94ace04a345114e774.showSnapshot(c41c06b95a468067bff14f733e4cb171f);
+                _snapshot = YellowLib.bobsConvert.SnapShotPNG(mainCanvas,
+                    new Uri("about:blank"), canvasScaleTransform.ScaleX);
+                _frmMiniView.showSnapshot(_snapshot);
                 // The reference is dropped once the mini view has the image, so this control does
                 // not keep the PNG alive.
-                c41c06b95a468067bff14f733e4cb171f = null;
+                _snapshot = null;
 
-                c47b33f935c356adfa60f524aa1d0caf1 = c6bbb91ab9b303a765eeb673881a3aa00.ActualWidth;
-                c039e2af614894836103790de002ffbb1 = c6bbb91ab9b303a765eeb673881a3aa00.ActualHeight;
-                c657509d5ccbbc634b00f22952b957e2c = c6bbb91ab9b303a765eeb673881a3aa00.HorizontalOffset;
-                c1033d6f20024ebff01b2c31ba25a72b6 = c6bbb91ab9b303a765eeb673881a3aa00.VerticalOffset;
+                _viewportWidth = scrollViewer.ActualWidth;
+                _viewportHeight = scrollViewer.ActualHeight;
+                _scrollOffsetX = scrollViewer.HorizontalOffset;
+                _scrollOffsetY = scrollViewer.VerticalOffset;
 
                 // The visible region is the scroll offset plus the viewer's actual size, e.g.
                 // offset (300,120) with an 800x600 viewer gives Rect(300,120,800,600).
-                ca40eedd2bba0ba94ace04a345114e774.showViewport(new Rect(c657509d5ccbbc634b00f22952b957e2c, c1033d6f20024ebff01b2c31ba25a72b6,
-                    c47b33f935c356adfa60f524aa1d0caf1, c039e2af614894836103790de002ffbb1));
+                _frmMiniView.showViewport(new Rect(_scrollOffsetX, _scrollOffsetY,
+                    _viewportWidth, _viewportHeight));
             }
             catch (Exception e)
             {

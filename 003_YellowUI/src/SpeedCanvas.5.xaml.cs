@@ -39,12 +39,12 @@ namespace YellowUI {
             invisibleBlackRect.VerticalAlignment = VerticalAlignment.Stretch;
             invisibleBlackRect.Fill = new SolidColorBrush(Colors.Black);
             invisibleBlackRect.Opacity = 0.5;
-            invisibleBlackRect.Width = _row.ActualWidth;
-            invisibleBlackRect.Height = _row.ActualHeight;
+            invisibleBlackRect.Width = mainCanvas.ActualWidth;
+            invisibleBlackRect.Height = mainCanvas.ActualHeight;
             // The same rectangle instance is reused on every call; adding it again to the same
             // panel throws, which is ignored here so a repeated call only updates its properties.
             try {
-                _row.Children.Add(invisibleBlackRect);
+                mainCanvas.Children.Add(invisibleBlackRect);
             } catch { }
             // A very low z-index keeps the half-transparent black overlay behind every other child
             // of the panel.
@@ -52,8 +52,8 @@ namespace YellowUI {
             Canvas.SetLeft(invisibleBlackRect, 0);
             Canvas.SetTop(invisibleBlackRect, 0);
 
-            _rctBackground.Background = bgBrush;
-            _row.Background = bgBrush;
+            scrollViewer.Background = bgBrush;
+            mainCanvas.Background = bgBrush;
             SetCanvasEntityName();
         }
 
@@ -141,21 +141,21 @@ namespace YellowUI {
 
                 // The panel is enlarged so the crop rectangle lies inside the rendered bitmap;
                 // CroppedBitmap needs the rectangle within the source size.
-                if ((int)_row.ActualWidth < width + left) {
-                    _row.Width = width + left;
+                if ((int)mainCanvas.ActualWidth < width + left) {
+                    mainCanvas.Width = width + left;
                 }
-                if ((int)_row.ActualHeight < height + top) {
-                    _row.Height = height + top;
+                if ((int)mainCanvas.ActualHeight < height + top) {
+                    mainCanvas.Height = height + top;
                 }
                 // Measure and Arrange force a layout pass with the new size before rendering,
                 // otherwise Render would use the old layout.
-                _row.Measure(new Size((int)_row.Width, (int)_row.Height));
-                _row.Arrange(new Rect(0, 0, _row.Width, _row.Height));
+                mainCanvas.Measure(new Size((int)mainCanvas.Width, (int)mainCanvas.Height));
+                mainCanvas.Arrange(new Rect(0, 0, mainCanvas.Width, mainCanvas.Height));
 
                 // 96 DPI makes one bitmap pixel equal one device-independent unit, matching the
                 // coordinates used for the crop.
-                RenderTargetBitmap renderBitmap = new RenderTargetBitmap((int)_row.Width, (int)_row.Height, 96, 96, PixelFormats.Default);
-                renderBitmap.Render(_row);
+                RenderTargetBitmap renderBitmap = new RenderTargetBitmap((int)mainCanvas.Width, (int)mainCanvas.Height, 96, 96, PixelFormats.Default);
+                renderBitmap.Render(mainCanvas);
 
                 using (Stream stream = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite)) {
                     CroppedBitmap cropped = new CroppedBitmap(renderBitmap, new Int32Rect(left, top, width, height));
@@ -315,12 +315,12 @@ namespace YellowUI {
             // Listeners are notified before the scale transform changes.
             ZoomChanged?.Invoke(zoom);
 
-            _reverseExcept.ScaleX = zoom;
-            _reverseExcept.ScaleY = zoom;
+            canvasScaleTransform.ScaleX = zoom;
+            canvasScaleTransform.ScaleY = zoom;
 
 
-            var width = _row.ActualWidth;
-            var height = _row.ActualHeight;
+            var width = mainCanvas.ActualWidth;
+            var height = mainCanvas.ActualHeight;
 
             // Mouse and viewport centre positions are stored before the canvas is resized to fit
             // the thumbs.
@@ -423,7 +423,7 @@ namespace YellowUI {
             spaceBarCallCount++;
             lineSetMode = 2;
             forSetSelectedDragRectangle = SpeedCanvas.selectedDragRectangle.Slave;
-            clickedPointInObjects = e.GetPosition(_row);
+            clickedPointInObjects = e.GetPosition(mainCanvas);
 
 
             e.Handled = true;
@@ -434,7 +434,7 @@ namespace YellowUI {
 
             lineSetMode = 2;
             forSetSelectedDragRectangle = SpeedCanvas.selectedDragRectangle.Middle;
-            clickedPointInObjects = e.GetPosition(_row);
+            clickedPointInObjects = e.GetPosition(mainCanvas);
             e.Handled = true;
         }
         private void _middle2_RctForLine_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
@@ -442,7 +442,7 @@ namespace YellowUI {
 
             lineSetMode = 2;
             forSetSelectedDragRectangle = SpeedCanvas.selectedDragRectangle.Middle2;
-            clickedPointInObjects = e.GetPosition(_row);
+            clickedPointInObjects = e.GetPosition(mainCanvas);
             e.Handled = true;
         }
 
@@ -452,7 +452,7 @@ namespace YellowUI {
 
             lineSetMode = 2;    
             forSetSelectedDragRectangle = SpeedCanvas.selectedDragRectangle.Parent;
-            clickedPointInObjects = e.GetPosition(_row);
+            clickedPointInObjects = e.GetPosition(mainCanvas);
             e.Handled = true;
         }
 

@@ -63,7 +63,7 @@ namespace YellowUI
 
             try
             {
-                foreach (Thumb spd in c3c97b997a562ca4f0afca45725b4a904.Children.OfType<Thumb>())
+                foreach (Thumb spd in mainCanvas.Children.OfType<Thumb>())
                 {
                     if (spd.Name == e.ParentThumbID)
                     {
@@ -110,8 +110,8 @@ namespace YellowUI
             // has already returned when either is missing, so in practice the first pass breaks.
             while (true)
             {
-                if (c3c97b997a562ca4f0afca45725b4a904.Children.OfType<Thumb>().Where(c => c.Name == r.ParentThumbID).Count() > 0
-                    && c3c97b997a562ca4f0afca45725b4a904.Children.OfType<Thumb>().Where(c => c.Name == r.SlaveThumbID).Count() > 0)
+                if (mainCanvas.Children.OfType<Thumb>().Where(c => c.Name == r.ParentThumbID).Count() > 0
+                    && mainCanvas.Children.OfType<Thumb>().Where(c => c.Name == r.SlaveThumbID).Count() > 0)
                 {
                     break;
                 }
@@ -164,7 +164,7 @@ namespace YellowUI
             // The line is added to both the tracking list and the canvas; lookups by Name
             // elsewhere use the list, and rendering uses the canvas.
             cc86cf776e72f09fbc1b57a84212c44f7.Add(r);
-            c3c97b997a562ca4f0afca45725b4a904.Children.Add(r);
+            mainCanvas.Children.Add(r);
 
         }
         /// <summary>
@@ -579,7 +579,7 @@ namespace YellowUI
                         // canvas objects while drawing.
                         Panel.SetZIndex(ca418be347ac37409bf33ef3a01cc8ca3, 9999);
                         Panel.SetZIndex(c8b7e746ed4e6fa026b203dfc9a3222d6, 9999);
-                        c3c97b997a562ca4f0afca45725b4a904.Children.Add(ca418be347ac37409bf33ef3a01cc8ca3);
+                        mainCanvas.Children.Add(ca418be347ac37409bf33ef3a01cc8ca3);
                     }
                     catch (Exception)
                     {

@@ -106,8 +106,8 @@ namespace YellowUI
                 refPolyLineBack.Visibility = System.Windows.Visibility.Hidden;
             }
 
-            int lineIndex = this.DrawCanvas.Children.Add(refPolyLineInvsible);
-            int backLineIndex = this.DrawCanvas.Children.Add(refPolyLineBack);
+            int lineIndex = this.mainCanvas.Children.Add(refPolyLineInvsible);
+            int backLineIndex = this.mainCanvas.Children.Add(refPolyLineBack);
 
             refPolyLineInvsible.ArrowEnds = ArrowEnds.Both;
 
@@ -150,7 +150,7 @@ namespace YellowUI
                 backShape.Cursor = Cursors.Hand;
                 backShape.PreviewMouseLeftButtonDown += this.SelfShapeBack_PreviewMouseLeftButtonDown;
                 this.SelfShapeBacks.Add(backShape);
-                this.DrawCanvas.Children.Add(backShape);
+                this.mainCanvas.Children.Add(backShape);
 
                 SelfShapeBack backShape1 = new SelfShapeBack();
                 backShape1.ParentThumbName = refLine.ParentThumbID;
@@ -160,7 +160,7 @@ namespace YellowUI
                 backShape1.Cursor = Cursors.Hand;
                 backShape1.PreviewMouseLeftButtonDown += this.SelfShapeBack_PreviewMouseLeftButtonDown;
                 this.SelfShapeBacks.Add(backShape1);
-                int index = this.DrawCanvas.Children.Add(backShape1);
+                int index = this.mainCanvas.Children.Add(backShape1);
                 Panel.SetZIndex(backShape1, -9999);
             }
             refPolyLineInvsible.Stroke = new SolidColorBrush(global.LineStroke);
@@ -177,7 +177,7 @@ namespace YellowUI
 
             parentShape.StrokeThickness = this._refLineStrokeThinkess;
             this.RefLineParentShapes.Add(parentShape);
-            this.DrawCanvas.Children.Add(parentShape);
+            this.mainCanvas.Children.Add(parentShape);
             Panel.SetZIndex(parentShape, -9999);
             RefLineSlaveShape slaveShape = new RefLineSlaveShape();
             slaveShape.Name = "RefSlaveShape" + pointer;
@@ -187,7 +187,7 @@ namespace YellowUI
 
             slaveShape.StrokeThickness = this._refLineStrokeThinkess;
             this.RefLineSlaveShapes.Add(slaveShape);
-            this.DrawCanvas.Children.Add(slaveShape);
+            this.mainCanvas.Children.Add(slaveShape);
             Panel.SetZIndex(slaveShape, -9999);
             this.loadingFromSaveFile = false;
 

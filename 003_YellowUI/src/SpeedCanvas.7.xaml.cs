@@ -20,7 +20,7 @@ using YellowUI.objects;
 
 namespace YellowUI
 {
-    public partial class SpeedCanvas : UserControl, IComponentConnector
+    public partial class SpeedCanvas : UserControl
     {
         /// <summary>
         /// Lines up every thumb in thmLst against the group's outer edges or common centre. Edges
@@ -174,16 +174,16 @@ namespace YellowUI
             {
                 this.isResizing = true;
                 this.isFocus = true;
-                this.start = Mouse.GetPosition(this.cvScroll);
-                this.originalHO = this.cvScroll.HorizontalOffset;
-                this.originalVO = this.cvScroll.VerticalOffset;
-                this.cvScroll.CaptureMouse();
+                this.start = Mouse.GetPosition(this.scrollViewer);
+                this.originalHO = this.scrollViewer.HorizontalOffset;
+                this.originalVO = this.scrollViewer.VerticalOffset;
+                this.scrollViewer.CaptureMouse();
             }
         }
 
         /// <summary>
         /// Holding space records the anchor point and the current scroll offsets, then captures the
-        /// mouse to cvScroll. Key repeat fires this again and moves the anchor each time.
+        /// mouse to scrollViewer. Key repeat fires this again and moves the anchor each time.
         /// </summary>
         private void cvScrollParent_PreviewKeyDown(object sender, KeyEventArgs e)
         {
@@ -191,27 +191,27 @@ namespace YellowUI
             if (e.Key == System.Windows.Input.Key.Space)
             {
                 this.isFocus = true;
-                this.start = Mouse.GetPosition(this.cvScroll);
-                this.originalHO = this.cvScroll.HorizontalOffset;
-                this.originalVO = this.cvScroll.VerticalOffset;
-                bool cap = cvScroll.CaptureMouse();
+                this.start = Mouse.GetPosition(this.scrollViewer);
+                this.originalHO = this.scrollViewer.HorizontalOffset;
+                this.originalVO = this.scrollViewer.VerticalOffset;
+                bool cap = scrollViewer.CaptureMouse();
             }
         }
 
         /// <summary>
-        /// Scrolls only while cvScroll holds the capture and a click has set isResizing. Offsets
+        /// Scrolls only while scrollViewer holds the capture and a click has set isResizing. Offsets
         /// move opposite to the mouse. With originalHO 100, start X 500 and current X 450, the new
         /// offset is 150.
         /// </summary>
         private void cvScrollParent_PreviewMouseMove(object sender, MouseEventArgs e)
         {
-            if (cvScroll.IsMouseCaptured)
+            if (scrollViewer.IsMouseCaptured)
             {
                 if (this.isResizing)
                 {
                     YellowLib.SpeedCsl.WriteLine("스크롤 시작");
-                    cvScroll.ScrollToHorizontalOffset(this.originalHO + (this.start.X - e.GetPosition(this.cvScroll).X));
-                    cvScroll.ScrollToVerticalOffset(this.originalVO + (this.start.Y - e.GetPosition(this.cvScroll).Y));
+                    scrollViewer.ScrollToHorizontalOffset(this.originalHO + (this.start.X - e.GetPosition(this.scrollViewer).X));
+                    scrollViewer.ScrollToVerticalOffset(this.originalVO + (this.start.Y - e.GetPosition(this.scrollViewer).Y));
                 }
             }
         }
@@ -224,7 +224,7 @@ namespace YellowUI
         {
             YellowLib.SpeedCsl.WriteLine("스크롤 종료");
             this.isFocus = false;
-            this.cvScroll.ReleaseMouseCapture();
+            this.scrollViewer.ReleaseMouseCapture();
         }
 
         /// <summary>

@@ -264,7 +264,7 @@ namespace YellowUI
         {
             // Ensure CanvasInit has been called at least once
             CanvasInit();
-            double canvasWidth = xCtrl.ActualWidth;
+            double canvasWidth = mainCanvas.ActualWidth;
             var parentChildMap = _db.자식들();
 
             // 2. 전체 트리 구조를 Dictionary로 캐싱 (context 기반 탐색 제거)

@@ -52,7 +52,7 @@ namespace YellowUI
 
             _frmGPT2 = new frmGPT2();
             _frmGPT_wpf = new frmGPT_wpf();
-            _ucLoading = new ucLoading();
+            _wpfLoading = new ucLoading();
             _theme = new Theme();
 
             _parentLineMarker = new Ellipse();
@@ -381,12 +381,12 @@ namespace YellowUI
             if (!this.Dispatcher.CheckAccess())
             {
                 // When called from a pool thread, the method replays itself on the UI thread,
-                // because _myTask may only be touched there.
+                // because _wpfLoading may only be touched there.
                 this.Dispatcher.Invoke(HideLoadingIndicator);
                 return;
             }
 
-            this._myTask.Visibility = Visibility.Collapsed;
+            this._wpfLoading.Visibility = Visibility.Collapsed;
             ReloadDataFromOODB();
         }
 
@@ -397,7 +397,7 @@ namespace YellowUI
             await Task.Delay(1000);
             if ((Keyboard.Modifiers & ModifierKeys.Alt) > 0)
             {
-                this._ucLoading.Visibility = Visibility.Collapsed;
+                this._wpfLoading.Visibility = Visibility.Collapsed;
                 ShowStatusMessage();
             }
         }
@@ -464,9 +464,9 @@ namespace YellowUI
             {
                 // The indicator is hidden only when the import finishes without throwing; errors
                 // go to a message box instead.
-                this.CaptureUpdatedIndicator.Visibility = Visibility.Visible;
+                this._wpfLoading.Visibility = Visibility.Visible;
                 await ImportChartFile(value);
-                this.CaptureUpdatedIndicator.Visibility = Visibility.Hidden;
+                this._wpfLoading.Visibility = Visibility.Hidden;
             }
             catch (Exception ee)
             {

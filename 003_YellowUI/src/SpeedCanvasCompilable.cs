@@ -23,7 +23,7 @@ using Rectangle = System.Windows.Shapes.Rectangle;
 
 namespace YellowUI
 {
-    public partial class SpeedCanvas : UserControl, IComponentConnector
+    public partial class SpeedCanvas : UserControl
     {
         private void MakeRefPointerVisible(ArrowPolyline e)
 
@@ -208,7 +208,7 @@ namespace YellowUI
             Point boundaryBoxLocation = new Point(Canvas.GetLeft(cfa8a398dd202b4f0d94a229e7a6fa534), Canvas.GetTop(cfa8a398dd202b4f0d94a229e7a6fa534));
             Size boundaryBoxSize = new Size(cfa8a398dd202b4f0d94a229e7a6fa534.Width, cfa8a398dd202b4f0d94a229e7a6fa534.Height);
 
-            c3c97b997a562ca4f0afca45725b4a904.Children.Remove(cfa8a398dd202b4f0d94a229e7a6fa534);
+            mainCanvas.Children.Remove(cfa8a398dd202b4f0d94a229e7a6fa534);
 
             c18439530b2d0c7a449cb0bbc3526892a = true;
 

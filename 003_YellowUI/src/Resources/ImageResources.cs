@@ -27,10 +27,8 @@ namespace Resources {
                 // The manager is created on first access and then cached, so later property reads
                 // reuse the same instance.
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    // The base name comes from cc57b2cecc8aefb403c90d4a5377d4699(18759). It must
-                    // match the embedded .resources name in this assembly, or each GetObject call
-                    // below throws MissingManifestResourceException.
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager(c5a34b5a54340ee546f005dec5ce50340.cc57b2cecc8aefb403c90d4a5377d4699(18759), typeof(ImageResources).Assembly);
+                    // The images come from the one image class, which gives blank placeholders.
+                    global::System.Resources.ResourceManager temp = global::App.Images.ImageResources.ResourceManager;
                     resourceMan = temp;
                 }
                 return resourceMan;
