@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Json;
 using System.Web;
+using YellowLib;
 
 namespace SpeedERD
 {

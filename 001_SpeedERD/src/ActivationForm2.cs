@@ -10,7 +10,7 @@ using System.Net.NetworkInformation;
 using System.IO;
 using App.Images;
 using YellowUI.objects;
-using comm;
+using YellowLib;
 using System.Json;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -121,72 +121,80 @@ namespace SpeedERD
             }
             catch { }
 
-            dynamic checkResult = JsonValue.Parse(webClient.DownloadString(string.Format(checkUrl, macAddress)));
-
-            // The stored data must split into at least eight parts in this fixed order, or the
-            // indexing below throws. PANEL.div is used as a regex pattern, not as literal text.
-            var parts = Regex.Split(dataParsed.DATA, PANEL.div);
-
-            byte[] isOkBytes = PANEL.StringToByteArray(parts[0]);
-            byte[] macAddressBytes = PANEL.StringToByteArray(parts[1]);
-            byte[] emailBytes = PANEL.StringToByteArray(parts[2]);
-            byte[] trialStartBytes = PANEL.StringToByteArray(parts[3]);
-            byte[] trialEndBytes = PANEL.StringToByteArray(parts[4]);
-            byte[] activateCodeBytes = PANEL.StringToByteArray(parts[5]);
-            byte[] activateVersionBytes = PANEL.StringToByteArray(parts[6]);
-            byte[] messageBytes = PANEL.StringToByteArray(parts[7]);
-
-            // Each field has its own key and IV pair, so a part decrypted with the wrong pair
-            // gives no usable value.
-            string isOk = CAES.DecryptStringFromBytes(isOkBytes, Encoding.UTF8.GetBytes(PANEL.ISOK_KEY), Encoding.UTF8.GetBytes(PANEL.ISOK_IV));
-            string registeredMacAddress = CAES.DecryptStringFromBytes(macAddressBytes, Encoding.UTF8.GetBytes(PANEL.MACAddress_KEY), Encoding.UTF8.GetBytes(PANEL.MACAddress_IV));
-            string email = CAES.DecryptStringFromBytes(emailBytes, Encoding.UTF8.GetBytes(PANEL.EMail_KEY), Encoding.UTF8.GetBytes(PANEL.EMail_IV));
-            string trialStart = CAES.DecryptStringFromBytes(trialStartBytes, Encoding.UTF8.GetBytes(PANEL.TrialStart_KEY), Encoding.UTF8.GetBytes(PANEL.TrialStart_IV));
-            string trialEnd = CAES.DecryptStringFromBytes(trialEndBytes, Encoding.UTF8.GetBytes(PANEL.TrialEnd_KEY), Encoding.UTF8.GetBytes(PANEL.TrialEnd_IV));
-            string activateCode = CAES.DecryptStringFromBytes(activateCodeBytes, Encoding.UTF8.GetBytes(PANEL.ActivateCode_KEY), Encoding.UTF8.GetBytes(PANEL.ActivateCode_IV));
-            string activateVersion = CAES.DecryptStringFromBytes(activateVersionBytes, Encoding.UTF8.GetBytes(PANEL.ActivateVersion_KEY), Encoding.UTF8.GetBytes(PANEL.ActivateVersion_IV));
-            string message = CAES.DecryptStringFromBytes(messageBytes, Encoding.UTF8.GetBytes(PANEL.Message_KEY), Encoding.UTF8.GetBytes(PANEL.Message_IV));
-
-            // activateUrl takes three placeholders: the activation code, the registered MAC
-            // address and a value from the check response.
-            string requestUrl = string.Format(
-                activateUrl,
-                HttpUtility.UrlEncode(activateCode),
-                registeredMacAddress,
-                HttpUtility.UrlEncode(checkResult[StringTable.GetString(8303)]));
-
-            JsonValue activateResult = JsonValue.Parse(webClient.DownloadString(requestUrl));
-
-            // On success, the registry keys are cleared and the form closes with OK so the caller
-            // can tell activation succeeded.
-            if ((bool)activateResult[StringTable.GetString(8427)])
+            // A network or reply error after the guards shows the connection message instead of escaping.
+            try
             {
-                mainForm.ClearRegistryKeys();
-                DialogResult successResult = MessageBox.Show(successMessage);
+                dynamic checkResult = JsonValue.Parse(webClient.DownloadString(string.Format(checkUrl, macAddress)));
 
-                this.DialogResult = DialogResult.OK;
-                this.Close();
-                return;
+                // The stored data must split into at least eight parts in this fixed order, or the
+                // indexing below throws. PANEL.div is used as a regex pattern, not as literal text.
+                var parts = Regex.Split(dataParsed.DATA, PANEL.div);
+
+                byte[] isOkBytes = PANEL.StringToByteArray(parts[0]);
+                byte[] macAddressBytes = PANEL.StringToByteArray(parts[1]);
+                byte[] emailBytes = PANEL.StringToByteArray(parts[2]);
+                byte[] trialStartBytes = PANEL.StringToByteArray(parts[3]);
+                byte[] trialEndBytes = PANEL.StringToByteArray(parts[4]);
+                byte[] activateCodeBytes = PANEL.StringToByteArray(parts[5]);
+                byte[] activateVersionBytes = PANEL.StringToByteArray(parts[6]);
+                byte[] messageBytes = PANEL.StringToByteArray(parts[7]);
+
+                // Each field has its own key and IV pair, so a part decrypted with the wrong pair
+                // gives no usable value.
+                string isOk = CAES.DecryptStringFromBytes(isOkBytes, Encoding.UTF8.GetBytes(PANEL.ISOK_KEY), Encoding.UTF8.GetBytes(PANEL.ISOK_IV));
+                string registeredMacAddress = CAES.DecryptStringFromBytes(macAddressBytes, Encoding.UTF8.GetBytes(PANEL.MACAddress_KEY), Encoding.UTF8.GetBytes(PANEL.MACAddress_IV));
+                string email = CAES.DecryptStringFromBytes(emailBytes, Encoding.UTF8.GetBytes(PANEL.EMail_KEY), Encoding.UTF8.GetBytes(PANEL.EMail_IV));
+                string trialStart = CAES.DecryptStringFromBytes(trialStartBytes, Encoding.UTF8.GetBytes(PANEL.TrialStart_KEY), Encoding.UTF8.GetBytes(PANEL.TrialStart_IV));
+                string trialEnd = CAES.DecryptStringFromBytes(trialEndBytes, Encoding.UTF8.GetBytes(PANEL.TrialEnd_KEY), Encoding.UTF8.GetBytes(PANEL.TrialEnd_IV));
+                string activateCode = CAES.DecryptStringFromBytes(activateCodeBytes, Encoding.UTF8.GetBytes(PANEL.ActivateCode_KEY), Encoding.UTF8.GetBytes(PANEL.ActivateCode_IV));
+                string activateVersion = CAES.DecryptStringFromBytes(activateVersionBytes, Encoding.UTF8.GetBytes(PANEL.ActivateVersion_KEY), Encoding.UTF8.GetBytes(PANEL.ActivateVersion_IV));
+                string message = CAES.DecryptStringFromBytes(messageBytes, Encoding.UTF8.GetBytes(PANEL.Message_KEY), Encoding.UTF8.GetBytes(PANEL.Message_IV));
+
+                // activateUrl takes three placeholders: the activation code, the registered MAC
+                // address and a value from the check response.
+                string requestUrl = string.Format(
+                    activateUrl,
+                    HttpUtility.UrlEncode(activateCode),
+                    registeredMacAddress,
+                    HttpUtility.UrlEncode(checkResult[StringTable.GetString(8303)]));
+
+                JsonValue activateResult = JsonValue.Parse(webClient.DownloadString(requestUrl));
+
+                // On success, the registry keys are cleared and the form closes with OK so the caller
+                // can tell activation succeeded.
+                if ((bool)activateResult[StringTable.GetString(8427)])
+                {
+                    mainForm.ClearRegistryKeys();
+                    DialogResult successResult = MessageBox.Show(successMessage);
+
+                    this.DialogResult = DialogResult.OK;
+                    this.Close();
+                    return;
+                }
+
+                string resultCode = (string)activateResult[StringTable.GetString(8436)];
+                // Known result codes get fixed messages. The third shows text sent by the server, and
+                // any other code falls back to a generic failure.
+                if (resultCode == StringTable.GetString(30492))
+                {
+                    DialogResult alreadyUsedResult = MessageBox.Show(StringTable.GetString(30547));
+                }
+                else if (resultCode == StringTable.GetString(30519))
+                {
+                    DialogResult expiredResult = MessageBox.Show(StringTable.GetString(30598));
+                }
+                else if (resultCode == StringTable.GetString(30540))
+                {
+                    DialogResult serverMessageResult = MessageBox.Show((string)activateResult[StringTable.GetString(8497)]);
+                }
+                else
+                {
+                    DialogResult failedResult = MessageBox.Show(StringTable.GetString(30744));
+                }
             }
-
-            string resultCode = (string)activateResult[StringTable.GetString(8436)];
-            // Known result codes get fixed messages. The third shows text sent by the server, and
-            // any other code falls back to a generic failure.
-            if (resultCode == StringTable.GetString(30492))
+            catch (Exception)
             {
-                DialogResult alreadyUsedResult = MessageBox.Show(StringTable.GetString(30547));
-            }
-            else if (resultCode == StringTable.GetString(30519))
-            {
-                DialogResult expiredResult = MessageBox.Show(StringTable.GetString(30598));
-            }
-            else if (resultCode == StringTable.GetString(30540))
-            {
-                DialogResult serverMessageResult = MessageBox.Show((string)activateResult[StringTable.GetString(8497)]);
-            }
-            else
-            {
-                DialogResult failedResult = MessageBox.Show(StringTable.GetString(30744));
+                MessageBox.Show(connectionErrorMessage);
             }
 
         }

@@ -7,6 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml;
 using App.Images;
+using YellowLib;
 using DevExpress.XtraEditors;
 
 namespace SpeedERD

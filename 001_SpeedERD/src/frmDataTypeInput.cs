@@ -7,7 +7,7 @@ namespace SpeedERD
 {
     public partial class frmDataTypeInput : XtraForm
     {
-        private ucColumnRow_type2 _parentColumnRow_type2;
+        private ucColumnRow_PK _parentColumnRow_type2;
         public frmDataTypeInput()
         {
             InitializeComponent();
@@ -23,13 +23,13 @@ namespace SpeedERD
             // Nothing is preselected here; LoadColumnRow later sets the text.
             this.comboDataType.SelectedIndex = -1;
         }
-        internal void LoadColumnRow(ucColumnRow_type2 parent)
+        internal void LoadColumnRow(ucColumnRow_PK parent)
         {
             this._parentColumnRow_type2 = parent;
 
-            this.comboDataType.Text = _parentColumnRow_type2.GetColumn().TypeInfo.TypeName.ToString();
-            this.txtSize.Text = _parentColumnRow_type2.GetColumn().TypeInfo.Size.ToString();
-            this.txtDecimalSize.Text = _parentColumnRow_type2.GetColumn().TypeInfo.DecimalSize.ToString();
+            this.comboDataType.Text = _parentColumnRow_type2.BuildColumn().TypeInfo.TypeName.ToString();
+            this.txtSize.Text = _parentColumnRow_type2.BuildColumn().TypeInfo.Size.ToString();
+            this.txtDecimalSize.Text = _parentColumnRow_type2.BuildColumn().TypeInfo.DecimalSize.ToString();
         }
 
         private void frmDataTypeInput_Load(object sender, EventArgs e)
@@ -38,9 +38,9 @@ namespace SpeedERD
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // LoadColumnRow must have been called first. The three texts are passed to SetDataType
+            // LoadColumnRow must have been called first. The three texts are passed to SetTypeInfo
             // as raw strings, unparsed.
-            this._parentColumnRow_type2.SetDataType(this.comboDataType.Text, txtSize.Text, txtDecimalSize.Text);
+            this._parentColumnRow_type2.SetTypeInfo(this.comboDataType.Text, txtSize.Text, txtDecimalSize.Text);
             this.Hide();
         }
 

@@ -73,10 +73,10 @@ namespace SpeedERD
 			this.tabPane1 = new DevExpress.XtraBars.Navigation.TabPane();
 			this.tabNavigationPage1 = new DevExpress.XtraBars.Navigation.TabNavigationPage();
 			this.pPL2_ColumnInfo = new ColumnPanel();
-			this.ucColumnRow_type22 = new ucColumnRow_type2();
-			this.ucColumnRow_type21 = new ucColumnRow_type2();
+			this.ucColumnRow_type22 = new ucColumnRow_PK();
+			this.ucColumnRow_type21 = new ucColumnRow_PK();
 			this.pPL3_PK = new ColumnPanel();
-			this.ucColumnHeader_type21 = new ucColumnHeader_type2();
+			this.ucColumnHeader_type21 = new ucColumnRow_PK();
 			((System.ComponentModel.ISupportInitialize)(this.pnlEntity)).BeginInit();
 			this.pnlEntity.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.txtDescription.Properties)).BeginInit();
@@ -822,10 +822,10 @@ namespace SpeedERD
 		private DevExpress.XtraEditors.LabelControl lblName;
 		private DevExpress.XtraEditors.TextEdit txtName;
 		private ColumnPanel pPL2_ColumnInfo;
-		private ucColumnRow_type2 ucColumnRow_type21;
+		private ucColumnRow_PK ucColumnRow_type21;
 		private DevExpress.XtraEditors.TextEdit txtDescription;
 		private DevExpress.XtraEditors.LabelControl lblDescription;
-		private ucColumnRow_type2 ucColumnRow_type22;
+		private ucColumnRow_PK ucColumnRow_type22;
 		private System.Windows.Forms.Label lblCount;
 		private DevExpress.XtraEditors.PanelControl pnlColumnEdit;
 		private System.Windows.Forms.ListBox listBox1;
@@ -857,7 +857,7 @@ namespace SpeedERD
 		private DevExpress.XtraEditors.PanelControl pnlButtons;
 		private DevExpress.XtraEditors.SimpleButton btnCloseWithOutUpdate;
 		private DevExpress.XtraEditors.SimpleButton btnOK;
-		private ucColumnHeader_type2 ucColumnHeader_type21;
+		private ucColumnRow_PK ucColumnHeader_type21;
 		private DevExpress.XtraEditors.PanelControl pnlHeaderOptions;
 		private System.Windows.Forms.PictureBox pictureBox1;
 		private DevExpress.XtraEditors.CheckEdit chkUK;

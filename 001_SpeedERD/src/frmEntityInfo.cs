@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -51,7 +50,7 @@ namespace SpeedERD
 
 		// Shift 키가 눌려졌는지 확인
 		public bool isLShiftKeyDown => _LShiftDown;
-		ucColumnRow_type2 selectedRow = new ucColumnRow_type2 ();
+		ucColumnRow_PK selectedRow = new ucColumnRow_PK ();
 
 		internal void SetEntityName(string e)
 		{
@@ -160,7 +159,7 @@ namespace SpeedERD
 
 			foreach (EntityColumn column in this._entity.ColumnList)
 			{
-				ucColumnRow_type2 newRow = new ucColumnRow_type2 ();
+				ucColumnRow_PK newRow = new ucColumnRow_PK ();
 				newRow.Name = "uc" + DateTime.Now.Ticks.ToString ();
 				newRow.SetEntityForm (this);
 				newRow.LoadColumn (column);
@@ -183,10 +182,10 @@ namespace SpeedERD
 		private void Row_ColoumnNameEnterCreated(object sender, KeyPressEventArgs e)
 		{
 			columnEditClear ();
-			string ColumnName = ((ucColumnRow_type2)sender).ColumnName;
+			string ColumnName = ((ucColumnRow_PK)sender).ColumnName;
 			int i = -1;
-			ucColumnRow_type2 senderControl = new ucColumnRow_type2 ();
-			foreach (ucColumnRow_type2 item in pPL2_ColumnInfo.Controls)
+			ucColumnRow_PK senderControl = new ucColumnRow_PK ();
+			foreach (ucColumnRow_PK item in pPL2_ColumnInfo.Controls)
 			{
 				i++;
 				// Matching is by ColumnName, so with duplicate names the first match in panel
@@ -195,19 +194,19 @@ namespace SpeedERD
 				{
 					try
 					{
-						((ucColumnRow_type2)pPL2_ColumnInfo.Controls[i - 1]).BeginNameEdit();
-						senderControl = (ucColumnRow_type2)pPL2_ColumnInfo.Controls[i - 1];
+						((ucColumnRow_PK)pPL2_ColumnInfo.Controls[i - 1]).BeginNameEdit();
+						senderControl = (ucColumnRow_PK)pPL2_ColumnInfo.Controls[i - 1];
 						break;
 					}
 					catch
 					{
-						senderControl = (ucColumnRow_type2)pPL2_ColumnInfo.Controls[0];
+						senderControl = (ucColumnRow_PK)pPL2_ColumnInfo.Controls[0];
 						break;
 					}
 				}
 			}
 
-			foreach (ucColumnRow_type2 item in pPL2_ColumnInfo.Controls)
+			foreach (ucColumnRow_PK item in pPL2_ColumnInfo.Controls)
 			{
 				if (item.ColumnName != senderControl.ColumnName)
 				{
@@ -228,7 +227,7 @@ namespace SpeedERD
 			// 테이블 레이아웃에 열을 가지고 있지 않으면 비어있는 열을 만듬
 			if (pPL2_ColumnInfo.Controls.Count == 0)
 			{
-				ucColumnRow_type2 newRow = new ucColumnRow_type2();
+				ucColumnRow_PK newRow = new ucColumnRow_PK();
 				newRow.Name = "uc" + DateTime.Now.Ticks.ToString();
 				newRow.SetEntityForm(this);
 				newRow.rowSelected += Row_rowSelected;
@@ -249,7 +248,7 @@ namespace SpeedERD
 			{
 				// Controls[0] is the row drawn last at the bottom. A cast failure is caught and
 				// only passed to addMsg.
-				ucColumnRow_type2 lastRow = (ucColumnRow_type2)pPL2_ColumnInfo.Controls[0];
+				ucColumnRow_PK lastRow = (ucColumnRow_PK)pPL2_ColumnInfo.Controls[0];
 				if (this.Visible == true)
 				{
 					addMsg("lastRow : " + lastRow.ColumnName);
@@ -264,7 +263,7 @@ namespace SpeedERD
 
 					addMsg("lastRow : " + lastRow.ColumnName + " 리로드");
 					// 비어있는 열 만듬
-					ucColumnRow_type2 newRow = new ucColumnRow_type2();
+					ucColumnRow_PK newRow = new ucColumnRow_PK();
 					newRow.Name = "uc" + DateTime.Now.Ticks.ToString();
 					newRow.SetEntityForm(this);
 					newRow.rowSelected += Row_rowSelected;
@@ -293,11 +292,11 @@ namespace SpeedERD
 		private void NewRow_KeyPressed(object sender, PreviewKeyDownEventArgs e)
 		{
 			columnEditClear ();
-			ucColumnRow_type2 row = sender as ucColumnRow_type2;
+			ucColumnRow_PK row = sender as ucColumnRow_PK;
 			if (e.KeyCode == Keys.Up)
 			{
 				bool ok = false;
-				foreach (ucColumnRow_type2 item in this.pPL2_ColumnInfo.Controls)
+				foreach (ucColumnRow_PK item in this.pPL2_ColumnInfo.Controls)
 				{
 					// The control after the match has a higher index and is drawn just above, so
 					// Up moves name editing one row up. On the top row the loop ends and nothing
@@ -318,7 +317,7 @@ namespace SpeedERD
 
 		private void prepareHeaderAndColumn()
 		{
-			foreach (ucColumnRow_type2 item in this.pPL2_ColumnInfo.Controls)
+			foreach (ucColumnRow_PK item in this.pPL2_ColumnInfo.Controls)
 			{
 				item.SetEditPermissions(chkNullAble.Checked, chkHeaderPK.Checked, chkFK.Checked, chkUK.Checked);
 			}
@@ -357,7 +356,7 @@ namespace SpeedERD
 			{
 				try
 				{
-					((ucColumnRow_type2)item).SetColumnWidths(Width, ColumnName, Description, Type, lockWidth, lockColumnName, lockDescription, lockType); //속도저하 유발요소1
+					((ucColumnRow_PK)item).SetColumnWidths(Width, ColumnName, Description, Type, lockWidth, lockColumnName, lockDescription, lockType); //속도저하 유발요소1
 				}
 				catch { }
 			}
@@ -377,7 +376,7 @@ namespace SpeedERD
 
 		private void Row_rowSelected(object e, EventArgs v)
 		{
-			selectedRow = e as ucColumnRow_type2;
+			selectedRow = e as ucColumnRow_PK;
 			var t = selectedRow.BuildColumn ();
 			this.txtEditColumnName.Text = t.Name;
 			this.txtNewColumnName.Text = t.Name;
@@ -446,7 +445,7 @@ namespace SpeedERD
 		public void columnEditClear()
 		{
 			addMsg("컬럼명 목록을 뿌립니다. 컨트롤목록");
-			foreach (ucColumnRow_type2 item in tableColumns)
+			foreach (ucColumnRow_PK item in tableColumns)
 			{
 				addMsg(item.ColumnName);
 			}
@@ -454,13 +453,13 @@ namespace SpeedERD
 			string columnName = selectedRow.Name;
 			// A fresh, unattached row stands in for "no selection" so later edits do not touch a
 			// visible row.
-			selectedRow = new ucColumnRow_type2();
+			selectedRow = new ucColumnRow_PK();
 			selectedRow.Name = string.Empty;
 			foreach (Control item in pPL2_ColumnInfo.Controls)
 			{
 				try
 				{
-					((ucColumnRow_type2)item).ExitNameEditIfCursorOutside();
+					((ucColumnRow_PK)item).ExitNameEditIfCursorOutside();
 				}
 				catch
 				{
@@ -493,7 +492,7 @@ namespace SpeedERD
 			this._entity.ColumnList.Clear ();
 			foreach (Control item in this.pPL2_ColumnInfo.Controls)
 			{
-				ucColumnRow_type2 column = (ucColumnRow_type2)item;
+				ucColumnRow_PK column = (ucColumnRow_PK)item;
 				// Blank rows, including the bottom entry row, never become columns.
 				if (column.ColumnName != "")
 				{
@@ -510,7 +509,7 @@ namespace SpeedERD
 			int findCnt = 0;
 			foreach (Control item in this.tableColumns)
 			{
-				if (((ucColumnRow_type2)item).ColumnName == columnName)
+				if (((ucColumnRow_PK)item).ColumnName == columnName)
 				{
 					findCnt++;
 				}
@@ -533,7 +532,7 @@ namespace SpeedERD
 			int findCnt = 0;
 			foreach (Control item in this.tableColumns)
 			{
-				if (((ucColumnRow_type2)item).ColumnName == columnName)
+				if (((ucColumnRow_PK)item).ColumnName == columnName)
 				{
 					findCnt++;
 				}
@@ -656,7 +655,7 @@ namespace SpeedERD
 				vs.TypeInfo.AllowNull = false;
 			}
 
-			ucColumnRow_type2 newRow = new ucColumnRow_type2();
+			ucColumnRow_PK newRow = new ucColumnRow_PK();
 			newRow.Name = "uc" + DateTime.Now.Ticks.ToString();
 			newRow.SetEntityForm(this);
 
@@ -700,8 +699,8 @@ namespace SpeedERD
 
 		private void clearEmptyRow()
 		{
-			List<ucColumnRow_type2> buf = new List<ucColumnRow_type2>();
-			foreach (ucColumnRow_type2 item in this.tableColumns)
+			List<ucColumnRow_PK> buf = new List<ucColumnRow_PK>();
+			foreach (ucColumnRow_PK item in this.tableColumns)
 			{
 				if (item.ColumnName == "")
 				{
@@ -709,7 +708,7 @@ namespace SpeedERD
 				}
 			}
 
-			foreach (ucColumnRow_type2 item in buf)
+			foreach (ucColumnRow_PK item in buf)
 			{
 				tableColumns.Remove(item);
 			}
@@ -808,10 +807,10 @@ namespace SpeedERD
 		{
 			if (MessageBox.Show("Do you want to delete?", "Are you sure?", MessageBoxButtons.YesNo) != DialogResult.Yes) return;
 
-			ucColumnRow_type2 reomveRow = new ucColumnRow_type2();
+			ucColumnRow_PK reomveRow = new ucColumnRow_PK();
 			// If no row has the selected name, reomveRow is a detached control, and both Remove
 			// calls leave the collections unchanged.
-			foreach (ucColumnRow_type2 item in this.pPL2_ColumnInfo.Controls)
+			foreach (ucColumnRow_PK item in this.pPL2_ColumnInfo.Controls)
 			{
 				if (item.ColumnName == this.txtEditColumnName.Text)
 				{
@@ -823,7 +822,7 @@ namespace SpeedERD
 			this.tableColumns.Remove (reomveRow);
 		}
 
-		public void selectedElementUp(ucColumnRow_type2 sender)
+		public void selectedElementUp(ucColumnRow_PK sender)
 		{
 			// Rows that are blank apart from " * " are never moved.
 			if (sender.ColumnName.Replace (" * ", "") == "")
@@ -831,7 +830,7 @@ namespace SpeedERD
 				return;
 			}
 			int i = -1;
-			foreach (ucColumnRow_type2 item in pPL2_ColumnInfo.Controls)
+			foreach (ucColumnRow_PK item in pPL2_ColumnInfo.Controls)
 			{
 				i++;
 				if (item.ColumnName == sender.ColumnName)
@@ -848,15 +847,15 @@ namespace SpeedERD
 			this.tableColumns.Insert (i, sender);
 		}
 
-		public void selectedElementDown(ucColumnRow_type2 sender)
+		public void selectedElementDown(ucColumnRow_PK sender)
 		{
-			if (((ucColumnRow_type2)sender).ColumnName.Replace(" * ", "") == "")
+			if (((ucColumnRow_PK)sender).ColumnName.Replace(" * ", "") == "")
 			{
 				return;
 			}
 
 			int i = -1;
-			foreach (ucColumnRow_type2 item in pPL2_ColumnInfo.Controls)
+			foreach (ucColumnRow_PK item in pPL2_ColumnInfo.Controls)
 			{
 				i++;
 				if (item.ColumnName == sender.ColumnName)
@@ -890,7 +889,7 @@ namespace SpeedERD
 		{
 			this.addMsg(DateTime.Now.Ticks.ToString ());
 			// Runs on every key release, reapplying the current prefix text to every row.
-			foreach (ucColumnRow_type2 item in pPL2_ColumnInfo.Controls)
+			foreach (ucColumnRow_PK item in pPL2_ColumnInfo.Controls)
 			{
 				item.ReplaceNamePrefix(txtCopy.Text);
 				item.Invalidate();
@@ -922,7 +921,7 @@ namespace SpeedERD
 				// First() throws when nothing matches, for example on "<직접선택>". The catch turns
 				// that into no change to any row.
 				var item = this.usefulDataTypeList.Where (it => it.Text == this.cbSelectOtherDataType.Text).First ();
-				foreach (ucColumnRow_type2 vs in this.pPL2_ColumnInfo.Controls)
+				foreach (ucColumnRow_PK vs in this.pPL2_ColumnInfo.Controls)
 				{
 					vs.ApplyUsefulDataType(item);
 				}

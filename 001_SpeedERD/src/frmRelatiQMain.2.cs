@@ -1,10 +1,5 @@
 using App.Images;
 using DevExpress.XtraEditors;
-using RelatiQ.ControlForm;
-using RelatiQ.DatabaseDrivers;
-using RelatiQ.MyProject;
-using RelatiQ.Utility;
-using SpeedERD.ControlClass;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -18,14 +13,7 @@ using System.Threading;
 using System.Windows.Forms;
 using YellowLib;
 using YellowUI;
-using YellowUI.ButtonX;
-using YellowUI.MenuBtn;
-using YellowUI.PopMessageBox;
-using YellowUI.PopUI;
 using Newtonsoft.Json;
-using YellowLib.Json;
-using RelatiQ.MyFiles_NorTerminal_Server;
-using YellowUI.Model;
 
 namespace SpeedERD
 {
@@ -322,6 +310,7 @@ namespace SpeedERD
             // key, IV and encoding.
             byte[] data = CAES.EncryptStringToBytes(json, Encoding.UTF8.GetBytes(CGlobal.FileEncodingKY), Encoding.UTF8.GetBytes(CGlobal.FileEncodingIV));
             // The whole file is overwritten each time.
+            Directory.CreateDirectory(Path.GetDirectoryName(recentFilesPath));
             System.IO.File.WriteAllBytes(recentFilesPath, data);
             data = null;
         }
@@ -540,7 +529,6 @@ namespace SpeedERD
             Application.ExitThread();
         }
 
-        List<screenArea> screenAreas = new List<screenArea>();
 
 
         private void OnMaximizeClick(object sender, EventArgs e)

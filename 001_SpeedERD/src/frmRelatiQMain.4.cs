@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -10,7 +9,6 @@ using System.Net.NetworkInformation;
 using System.Text;
 using System.Windows.Forms;
 using YellowLib;
-using YellowUI.me;
 using YellowUI.objects;
 
 namespace SpeedERD

@@ -15,6 +15,9 @@ namespace SpeedERD
 {
     public partial class frmRelatiQMain : DevExpress.XtraEditors.XtraForm
     {
+        /// <summary>The licence file: the activation writes the accepted server answer here and CheckLicense reads it.</summary>
+        internal static readonly string LicenseFilePath = Path.Combine(Application.StartupPath, "Ccy680415567384103192138.kyj");
+
         DataParsed FetchAndParseLicense()
         {
             DataParsed dt = new DataParsed();
@@ -24,19 +27,10 @@ namespace SpeedERD
                 dynamic cfg = JsonValue.Parse(WebClient.DownloadString(string.Format(ApiUrlFormat, ClientId)));
                 string url = string.Concat(PrimaryText, ClientId, HttpUtility.UrlDecode(cfg["ENC74"]));
                 string v = WebClient.DownloadString(url);
-                try
-                {
-                    File.WriteAllText(Application.StartupPath + "\\Ccy680415567384103192138.kyj", v);
-                }
-                catch (Exception ex)
-                {
-                }
                 SpeedCsl.WriteLine(url);
                 dt.BYTES = Encoding.UTF8.GetBytes(v);
                 cur = "673";
-                const string pattern = "\\$\\$(\\d+)\\$\\$";
-
-                string[] ss = Regex.Split(v, pattern);
+                string[] ss = Regex.Split(v, PANEL.div);
                 byte[] b0 = StringToByteArray(ss[0]);
                 byte[] b1 = StringToByteArray(ss[1]);
                 byte[] b2 = StringToByteArray(ss[2]);
@@ -88,6 +82,13 @@ namespace SpeedERD
                 {
                     dt.parseOK = true;
                     dt.DATA = v;
+                    try
+                    {
+                        File.WriteAllText(LicenseFilePath, v);
+                    }
+                    catch (Exception ex)
+                    {
+                    }
                 }
                 else
                 {
@@ -107,7 +108,7 @@ namespace SpeedERD
         internal DataParsed FetchAndStoreLicense()
         {
             DataParsed dt = FetchAndParseLicense();
-            foreach (string k in PANEL.KEYS)
+            foreach (string k in dt.parseOK ? PANEL.KEYS : new string[0])
             {
                 Registry.CurrentUser.CreateSubKey(k.Split('|')[0]).SetValue(k.Split('|')[1], dt.BYTES);
             }
@@ -118,7 +119,7 @@ namespace SpeedERD
         {
             DataParsed dt = new DataParsed();
             List<string> clearValue = new List<string>();
-            const string pattern = "\\$\\$(\\d+)\\$\\$";
+            string pattern = PANEL.div;
             string cur = "89";
             bool tag = false;
             foreach (string k in PANEL.KEYS)
@@ -132,7 +133,7 @@ namespace SpeedERD
                     byte[] b0 = (byte[])rkey.GetValue(k.Split('|')[1]);
                     cur = "101";
                     cur = "895";
-                    string base64 = Encoding.Default.GetString(b0);
+                    string base64 = Encoding.UTF8.GetString(b0);
                     cur = "612";
                     string[] ss = Regex.Split(base64, pattern);
                     cur = "616";

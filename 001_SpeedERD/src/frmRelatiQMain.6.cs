@@ -4,7 +4,8 @@ using DevExpress.XtraEditors;
 using System.Net;
 using YellowUI;
 using YellowUI.objects;
-using YellowUI.misc;
+using YellowLib;
+using App.Images;
 using System.Diagnostics;
 using System.IO;
 
@@ -35,6 +36,49 @@ namespace SpeedERD
                 // every failure ends here as false.
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Start-up after the licence file: today's date from the network, kept from going back by the
+        /// stored trial date, then the server licence kept in HKCU. An ended licence opens StartupForm.
+        /// </summary>
+        internal void CheckStoredLicense()
+        {
+            CurrentDate = CNTP.GetNetTime();
+            try
+            {
+                CheckTrialDate(ref CurrentDate);
+            }
+            catch (Exception ex)
+            {
+                SpeedCsl.WriteLine(ex.Message);
+            }
+            if (licenseState == LicenseState.ACTIVATED)
+                return;
+
+            DataParsed stored = LoadStoredLicense();
+            if (stored.parseOK)
+            {
+                CheckLicense(stored);
+            }
+            else if (licenseState == LicenseState.EXPIRED)
+            {
+                StartupForm pfrm = new StartupForm();
+                pfrm.SetParentForm(this);
+                pfrm.CheckForUpdate();
+                pfrm.ShowDialog();
+            }
+        }
+
+        /// <summary>The one licence state behind every trial cap (canvas objects, entities, reverse-engineered tables).</summary>
+        internal bool IsLicenseActivated
+        {
+            get { return licenseState == LicenseState.ACTIVATED; }
+        }
+
+        internal SkinType rSkinType
+        {
+            get { return IsLicenseActivated ? SkinType.FULL_VERSION : SkinType.LITE_VERSION; }
         }
 
         #region events
@@ -108,6 +152,7 @@ namespace SpeedERD
             }
             // An owned form stays above this window and minimizes with it.
             this.linksForm.Owner = this;
+            this.linksForm.SetMainForm(this);
             this.linksForm.Show();
             this.linksForm.Focus();
         }

@@ -17,7 +17,6 @@ namespace SpeedERD
     {
         // DELEGATE STUBS
         delegate void LogMessageCallback(string s);
-        delegate void AddProjectCallback();
         delegate void NoArgHandler();
 
         /// <summary>

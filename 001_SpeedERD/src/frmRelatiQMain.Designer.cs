@@ -5,7 +5,6 @@ using App.Images;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 
-using SpeedERD.DataModeler;
 
 namespace SpeedERD
 {
@@ -171,8 +170,8 @@ namespace SpeedERD
             this.sidePanel.TabIndex = 4;
             this.sidePanel.Paint += new System.Windows.Forms.PaintEventHandler(this.OnPaintArea);
             this.sidePanel.DoubleClick += new System.EventHandler(this.OnStartupCompleted);
-            this.sidePanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnTitleBarMouseEnter);
-            this.sidePanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnTitleBarMouseLeave);
+            this.sidePanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnTitleBarMouseDown);
+            this.sidePanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnTitleBarMouseMove);
             this.sidePanel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnTitleBarMouseUp);
             // 
             // versionLabel
@@ -312,8 +311,8 @@ namespace SpeedERD
             this.statusPanel.TabIndex = 6;
             this.statusPanel.Visible = false;
             this.statusPanel.DoubleClick += new System.EventHandler(this.OnStartupCompleted);
-            this.statusPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnTitleBarMouseEnter);
-            this.statusPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnTitleBarMouseLeave);
+            this.statusPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnTitleBarMouseDown);
+            this.statusPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnTitleBarMouseMove);
             this.statusPanel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnTitleBarMouseUp);
             // 
             // saveProjectButton

@@ -112,22 +112,22 @@ namespace SpeedERD
 
         private string pendingOpenFile = string.Empty;
         private XmlDocument settingsXml = new XmlDocument();
-        private string settingsFilePath = Application.StartupPath + "";
+        private string settingsFilePath = Application.StartupPath + @"\Lang\Cur\settings.xml";
         private string lastOpenedPath = string.Empty;
         private List<RecentlyFile> recentFiles = new List<RecentlyFile>();
-        private string recentFilesPath = Application.StartupPath + "";
+        private string recentFilesPath = Application.StartupPath + "\\xml\\REcFile.speEncrypt";
         internal string licenseOuterPassword = "<LICENSE_OUTER_PASSWORD>";
         internal string licenseOuterSalt = "<LICENSE_OUTER_SALT>";
         internal string licenseInnerPassword = "<LICENSE_INNER_PASSWORD>";
         internal string licenseInnerSalt = "<LICENSE_INNER_SALT>";
-        private string licenseFilePath = Application.StartupPath + "";
+        private string licenseFilePath = Application.StartupPath + "\\Ccy680415567384103192138.kyj";
         internal KeyInfo licenseInfo = new KeyInfo();
         private string pendingProjectName = string.Empty;
         private string pendingProjectPath = string.Empty;
         private DatabaseType databaseType = DatabaseType.None;
         private bool isAutoOpenEnabled = true;
         private string defaultStatusText = "";
-        private string configFilePath = Application.StartupPath + "";
+        private string configFilePath = Application.StartupPath + "\\Preferences\\Configs.secureyellow";
 
         #endregion "member"
         internal void RaiseAboutClick()
@@ -162,13 +162,13 @@ namespace SpeedERD
             if (File.Exists(settingsFilePath))
             {
                 settingsXml.Load(settingsFilePath);
-                XmlNode node = settingsXml.SelectSingleNode("");
-                LanguageSupporter.changeText(HomeButton, node, "");
-                LanguageSupporter.changeText(ProjectButton, node, "");
-                LanguageSupporter.changeText(ReportButton, node, "");
-                LanguageSupporter.changeText(AboutButton, node, "");
-                LanguageSupporter.changeText(helpButton, node, "");
-                LanguageSupporter.changeText(aboutButton, node, "");
+                XmlNode node = settingsXml.SelectSingleNode("/Settings/frmRelatiQMain");
+                LanguageSupporter.changeText(HomeButton, node, "HomeButton");
+                LanguageSupporter.changeText(ProjectButton, node, "ProjectButton");
+                LanguageSupporter.changeText(ReportButton, node, "ReportButton");
+                LanguageSupporter.changeText(AboutButton, node, "AboutButton");
+                LanguageSupporter.changeText(helpButton, node, "helpButton");
+                LanguageSupporter.changeText(aboutButton, node, "aboutButton");
             }
         }
 
@@ -304,12 +304,6 @@ namespace SpeedERD
             }
 
             return macAddresses;
-        }
-        internal enum LicenseState
-        {
-            ACTIVATED,
-            EXPIRED,
-            TRIAL
         }
         internal LicenseState licenseState = LicenseState.EXPIRED;
         /// <summary>

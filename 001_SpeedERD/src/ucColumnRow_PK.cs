@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
+using YellowLib;
 
 
 
@@ -168,8 +169,10 @@ namespace SpeedERD
             _row.TypeInfo.TypeName = myDataType(type);
             _row.TypeInfo.Size = int.Parse(width);
             _row.TypeInfo.DecimalSize = int.Parse(decimalSize);
-            lblDataType.Text = string.Format(YellowLib.Strings.DataType_widthdecimal, type, width, decimalSize);
-            
+            cbDataTypes.Text = type;
+            txtWidth.Text = width;
+            txtDecimals.Text = decimalSize;
+            HideDataTypeEditor();
         }
 
         /// <summary>
@@ -465,7 +468,9 @@ namespace SpeedERD
 
         void lblDataType_Click(object sender, EventArgs e)
         {
-
+            if (!_isDataType) return;
+            _DataType_pop.LoadColumnRow(this);
+            _DataType_pop.ShowDialog(this);
         }
 
         void lblNull_NotNull_Click(object sender, EventArgs e)

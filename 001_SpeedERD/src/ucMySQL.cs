@@ -8,6 +8,7 @@ using Newtonsoft.Json;
 using System.IO;
 using System.Drawing;
 using System.Xml;
+using YellowLib;
 
 namespace SpeedERD
 {

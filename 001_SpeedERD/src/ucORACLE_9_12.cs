@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using System.Xml;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
+using YellowLib;
 
 namespace SpeedERD
 {

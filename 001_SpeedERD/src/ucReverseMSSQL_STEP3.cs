@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraEditors.Popup;
 using DevExpress.XtraEditors;
 using YellowLib;
 

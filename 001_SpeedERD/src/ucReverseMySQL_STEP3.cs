@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MySql.Data.MySqlClient;
+using YellowLib;
 namespace SpeedERD
 {
 	/// <summary>
@@ -104,7 +105,7 @@ namespace SpeedERD
 							list.Add(item);
 						}
 						reader.Close();
-						text = string.Format("SELECT table_name, column_name, data_type, is_nullable, column_default, character_maximum_length, extra \r\n FROM information_schema.columns \r\n WHERE table_schema = '{0}' \r\n AND table_name = '{1}'  \r\n ORDER BY ordinal_position ;", database, tableName);
+						text = string.Format("SELECT table_name, column_name, data_type, is_nullable, column_default, character_maximum_length, extra, numeric_precision, numeric_scale \r\n FROM information_schema.columns \r\n WHERE table_schema = '{0}' \r\n AND table_name = '{1}'  \r\n ORDER BY ordinal_position ;", database, tableName);
 						reader = mysqldbconn.ExecuteReader(text);
 						this.listBoxControl1.Items.Add("######  테이블명 : " + name + " 입니다.");
 						while (reader.Read())
@@ -116,9 +117,8 @@ namespace SpeedERD
 								(reader["character_maximum_length"] != DBNull.Value) ? reader["character_maximum_length"].ToString() : "",
 								(reader["column_default"] != DBNull.Value) ? reader["column_default"].ToString() : "",
 								reader["is_nullable"].ToString(),
-								reader["column_key"].ToString(),
 								reader["extra"].ToString(),
-								reader["column_comment"].ToString()
+								list.FirstOrDefault(c => c.columnName == reader["column_name"].ToString()).description
 							});
 							this.listBoxControl1.Items.Add(text2);
 							EntityColumn column = new EntityColumn();
@@ -195,7 +195,7 @@ namespace SpeedERD
 						reader = mysqldbconn.ExecuteReader(text);
 						while (reader.Read())
 						{
-							string columnName = reader["column_name"].ToString();
+							string columnName = reader["ColumnName"].ToString();
 							EntityColumn entityColumn = entity.ColumnList.Where((EntityColumn e) => e.Name == columnName).FirstOrDefault<EntityColumn>();
 							// Key rows that match no imported column are ignored.
 							if (entityColumn != null)
@@ -221,14 +221,13 @@ namespace SpeedERD
 					{
 						string childTableName = enumerator.Current;
 						// Each result row pairs a parent column from the referenced unique
-						// constraint with the child column from the foreign key. The collation
-						// filter keeps only rows whose two key columns have a utf8 collation.
-						text = string.Format("   SELECT \r\n n.constraint_name AS ConstraintName,\r\n kcu1.table_name AS ParentTableName,\r\n kcu1.column_name AS ParentColumnName,\r\n kcu2.table_name AS ChildTableName,\r\n kcu2.column_name AS ChildColumnName\r\n FROM \r\n information_schema.referential_constraints n \r\n INNER JOIN \r\n information_schema.key_column_usage kcu1 \r\n ON \r\n n.unique_constraint_name = kcu1.constraint_name \r\n INNER JOIN \r\n information_schema.key_column_usage kcu2 \r\n ON \r\n n.constraint_name = kcu2.constraint_name \r\n WHERE \r\n kcu1.collation_name LIKE 'utf8%' \r\n AND kcu2.collation_name LIKE 'utf8%'\r\n AND kcu2.table_schema = '{0}' \r\n AND kcu2.TABLE_NAME = '{1}' ;", database, EscapeSql(childTableName));
+						// constraint with the child column of the foreign key that refers to it.
+						text = string.Format("   SELECT \r\n n.constraint_name AS ConstraintName,\r\n kcu1.table_name AS ParentTableName,\r\n kcu1.column_name AS ParentColumnName,\r\n kcu2.table_name AS ChildTableName,\r\n kcu2.column_name AS ChildColumnName\r\n FROM \r\n information_schema.referential_constraints n \r\n INNER JOIN \r\n information_schema.key_column_usage kcu1 \r\n ON \r\n n.unique_constraint_name = kcu1.constraint_name \r\n INNER JOIN \r\n information_schema.key_column_usage kcu2 \r\n ON \r\n n.constraint_name = kcu2.constraint_name \r\n WHERE \r\n kcu1.table_schema = kcu2.referenced_table_schema \r\n AND kcu1.table_name = kcu2.referenced_table_name \r\n AND kcu1.column_name = kcu2.referenced_column_name \r\n AND n.constraint_schema = kcu2.table_schema\r\n AND kcu2.table_schema = '{0}' \r\n AND kcu2.TABLE_NAME = '{1}' ;", database, EscapeSql(childTableName));
 						reader = mysqldbconn.ExecuteReader(text);
 						RefLine refLine = null;
 						List<KeyPair> list2 = new List<KeyPair>();
 						string text4 = string.Empty;
-						// A new RefLine starts on the first row and whenever ChildTableName
+						// A new RefLine starts on the first row and whenever ConstraintName
 						// changes. The line that was open is then stored with the key pairs
 						// gathered so far.
 						bool flag3 = true;
@@ -251,13 +250,13 @@ namespace SpeedERD
 								// 200,100 is the centre of the 400x200 entity box.
 								refLine.ParentPoint = new System.Windows.Point(200.0, 100.0);
 								refLine.SlavePoint = new System.Windows.Point(200.0, 100.0);
-								text4 = reader["ChildTableName"].ToString();
+								text4 = reader["ConstraintName"].ToString();
 							}
-							else if (text4 != reader["ChildTableName"].ToString())
+							else if (text4 != reader["ConstraintName"].ToString())
 							{
 								refLine.KeyPairList = list2;
 								this.retSpeedERDProject.LineList.Add(refLine);
-								text4 = reader["ChildTableName"].ToString();
+								text4 = reader["ConstraintName"].ToString();
 								list2 = new List<KeyPair>();
 								refLine = new RefLine();
 								refLine.RefLineName = reader["ConstraintName"].ToString();
@@ -274,10 +273,10 @@ namespace SpeedERD
 							SpeedObjSaveData speedObjSaveData6 = this.retSpeedERDProject.SpeedObjSaveDataList.Where((SpeedObjSaveData e) => e.Entity.Name == reader["ParentTableName"].ToString()).First<SpeedObjSaveData>();
 							SpeedObjSaveData speedObjSaveData7 = this.retSpeedERDProject.SpeedObjSaveDataList.Where((SpeedObjSaveData e) => e.Entity.Name == reader["ChildTableName"].ToString()).First<SpeedObjSaveData>();
 							EntityColumn entityColumn2 = speedObjSaveData6.Entity.ColumnList.Where((EntityColumn e) => e.Name == reader["ParentColumnName"].ToString()).First<EntityColumn>();
-							EntityColumn entityColumn3 = speedObjSaveData7.Entity.ColumnList.Where((EntityColumn e) => e.Name == reader["column_name"].ToString()).First<EntityColumn>();
+							EntityColumn entityColumn3 = speedObjSaveData7.Entity.ColumnList.Where((EntityColumn e) => e.Name == reader["ChildColumnName"].ToString()).First<EntityColumn>();
 							// The child column takes the ID of the parent column it refers to.
 							entityColumn3.ParentColumnID = entityColumn2.ID;
-							KeyPair item2 = new KeyPair(entityColumn2.ID, reader["ParentColumnName"].ToString(), entityColumn3.ID, reader["column_name"].ToString());
+							KeyPair item2 = new KeyPair(entityColumn2.ID, reader["ParentColumnName"].ToString(), entityColumn3.ID, reader["ChildColumnName"].ToString());
 							list2.Add(item2);
 						}
 						reader.Close();

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Linq;
 using YellowLib;
 using DevExpress.XtraEditors;
-using DevExpress.Data;
 using DevExpress.Utils;
     using MySql.Data.MySqlClient;
 using Oracle.ManagedDataAccess.Client;
@@ -283,7 +282,7 @@ namespace SpeedERD
             btn_addSelectedTable.Name = "btn_addSelectedTable";
             btn_addSelectedTable.Size = new System.Drawing.Size(75, 54);
             btn_addSelectedTable.TabIndex = 1;
-            btn_addSelectedTable.Click += removeSelectedTableButton_Click;
+            btn_addSelectedTable.Click += addSelectedTableButton_Click;
             // 
             // btn_removeSelectedTable
             // 
@@ -293,7 +292,7 @@ namespace SpeedERD
             btn_removeSelectedTable.Name = "btn_removeSelectedTable";
             btn_removeSelectedTable.Size = new System.Drawing.Size(75, 47);
             btn_removeSelectedTable.TabIndex = 0;
-            btn_removeSelectedTable.Click += addSelectedTableButton_Click;
+            btn_removeSelectedTable.Click += removeSelectedTableButton_Click;
             // 
             // panel2
             // 

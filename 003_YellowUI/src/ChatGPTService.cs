@@ -4,6 +4,7 @@ using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using System.Windows;
+using YellowLib;
 
 public class ChatGPTService
 {

@@ -193,7 +193,7 @@ namespace YellowUI
 			GlobalMouseHandler.MouseMovedEvent -= GlobalMouse_Moved;
 			ucEntity.HeaderMouseDown -= UcEntity_HeaderMouseDown;
 			ucEntity.RowMouseDown -= UcEntity_RowMouseDown;
-			ucEntity.cc4151b824a7945aea929d6e197a4be1b();
+			ucEntity.clearEditMode();
 			elementHost.Dispose();
 		}
 
@@ -233,7 +233,7 @@ namespace YellowUI
 				System.Windows.Point startMouse = new System.Windows.Point(_separatorStartPoint.X, (double)_separatorStartPoint.Y);
 				Point nowMousePoint = PointToClient(Cursor.Position);
 				System.Windows.Vector subMouse = System.Windows.Point.Subtract(new System.Windows.Point(nowMousePoint.X, nowMousePoint.Y), startMouse);
-				ucEntity.ce0853381804c6a80b5e7f4049d332908(_separatorType, _separatorStartWidth + subMouse.X);
+				ucEntity.ChangeColumnWidthByHeader(_separatorType, _separatorStartWidth + subMouse.X);
 			}
 		}
 
@@ -242,7 +242,7 @@ namespace YellowUI
 			_isMouseDown = false;
 			// Clears the drag on any button release in the application, even one outside the grid.
 			_isSeparatorDragging = false;
-			ucEntity.c9b0f5d9d031e8e75d5d8150f51f7b4fc();
+			ucEntity.Refresh();
 		}
 
 		private void FrmEntityEdit_Load(object e, EventArgs m)
@@ -569,10 +569,10 @@ namespace YellowUI
 			SpeedCsl.WriteLine(Resources.StringTable.cc57b2cecc8aefb403c90d4a5377d4699(6051));
 			// The grid gets the database type and canvas before the entity, so both must already
 			// be set through SetDatabaseType and SetCanvas.
-			ucEntity.c62b4ec0d041b98ea26b82d16521f3632(_databaseType);
+			ucEntity.SetDBType(_databaseType);
 			SpeedCsl.WriteLine(Resources.StringTable.cc57b2cecc8aefb403c90d4a5377d4699(6082));
-			ucEntity.cbdddbc96b82d9fb9dfd7fa7bb93bf91e(_canvas);
-			ucEntity.ce4d4d78aeb0132922a48cd6b42d28807(ref _entity);
+			ucEntity.setSpeedCanvas(_canvas);
+			ucEntity.ReloadEntity(ref _entity);
 			SpeedCsl.WriteLine(Resources.StringTable.cc57b2cecc8aefb403c90d4a5377d4699(6113));
 		}
 
@@ -603,10 +603,10 @@ namespace YellowUI
 		{
 			// SaveChanged is set before Close so a caller checking it after ShowDialog sees true.
 			// _canvas must have been set, or this call fails.
-			ucEntity.c6101d8cded65dbf2be0afb8905e07086();
+			ucEntity.clearEditMode();
 			txtName.Focus();
 			SaveChanged = true;
-			_canvas.c79ec0e8a8aafb4356d6d8ccdd3ce4809();
+			_canvas.AddHistoryOnEdit();
 			Close();
 		}
 
@@ -618,7 +618,7 @@ namespace YellowUI
 			_entity.Name = txtName.Text;
 			_entity.Description = txtDescription.Text;
 			_entity.ColumnList.Clear();
-			_entity.ColumnList = ucEntity.c0fd04e5a20952e02613654b9cef01be0();
+			_entity.ColumnList = ucEntity.getTableNormalizedColumns();
 			return _entity;
 		}
 
@@ -632,7 +632,7 @@ namespace YellowUI
 		{
 			// Sends the prefix to the grid on every key release, so the grid follows the typing
 			// rather than waiting for save.
-			ucEntity.c3b82b826a830c3fce41c52db52c7aa95(txtColumnPrefix.Text);
+			ucEntity.ChangeColumnNameBy(txtColumnPrefix.Text);
 		}
 
 		private void BtnRefreshDataTypes_Click(object e, EventArgs m)
@@ -672,7 +672,7 @@ namespace YellowUI
 				// If no Name matches, First throws and the empty catch turns the pick into a
 				// no-op. The fixed first entry ends up on this path.
 				usefulDataType selectedUseful = _usefulDataTypes.Where(new Func<usefulDataType, bool>(MatchesName)).First();
-				ucEntity.ca074fda20e24dba148390e3abb604cd5(selectedUseful);
+				ucEntity.UpdateDataTypeByUserDataType(selectedUseful);
 				// Resetting the index raises this handler again; that nested call finishes in the
 				// catch when nothing matches.
 				cboDataType.SelectedIndex = 0;

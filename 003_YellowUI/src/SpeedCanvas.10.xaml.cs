@@ -40,15 +40,15 @@ namespace YellowUI
                     // Every item gets the same fixed size, replacing any saved size.
                     current.Size = new Size(400d, 100d);
 
-                    if (CurrentProject == null)
+                    if (_cvCurrentProject == null)
                     {
-                        CurrentProject = new Project();
+                        _cvCurrentProject = new Project();
                     }
-                    CurrentProject.SpeedObjSaveDataList.Add(current);
+                    _cvCurrentProject.SpeedObjSaveDataList.Add(current);
 
                     await LoadSpeedObjectAsync(current);
 
-                    Console.WriteLine(current.Entity.Name + Resources.c5a34b5a54340ee546f005dec5ce50340.cc57b2cecc8aefb403c90d4a5377d4699(34760));
+                    Console.WriteLine(current.Entity.Name + global::Resources.c5a34b5a54340ee546f005dec5ce50340.cc57b2cecc8aefb403c90d4a5377d4699(34760));
                 }
             }
             catch (Exception ex)
@@ -64,19 +64,7 @@ namespace YellowUI
                 return;
             }
 
-            LoadingIndicator.Visibility = Visibility.Visible;
-        }
-        private async Task HideLoadingIndicator()
-        {
-            SpeedCsl.WriteLine(Resources.c5a34b5a54340ee546f005dec5ce50340.cc57b2cecc8aefb403c90d4a5377d4699(12476));
-
-            if (!Dispatcher.CheckAccess())
-            {
-                await Dispatcher.Invoke<Task>(RunBackgroundAsync);
-                return;
-            }
-
-            LoadingIndicator.Visibility = Visibility.Collapsed;
+            _wpfLoading.Visibility = Visibility.Visible;
         }
 
     }

@@ -7,10 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Ink;
 using System.Windows.Threading;
-using YellowUI.Menus;
 using YellowUI.objects;
-using YellowMan.Pages.Admin;
-using YellowUI.elements;
 
 namespace YellowUI
 {

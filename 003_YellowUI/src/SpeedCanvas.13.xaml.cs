@@ -16,33 +16,33 @@ namespace YellowUI
 {
     public partial class SpeedCanvas : UserControl
     {
-        private async void LoadProjectMaster(Project pProject, bool onlyRollback)
+        internal async void LoadProjectMaster(Project pProject, bool onlyRollback)
         {
             LoadProject = "Loading Project : Starting";
 			Task tempTask = DeleteAll(); 
             canvasLoadingbool = onlyRollback;
-            nowProject = pProject;
-            maxcount = nowProject.SpeedObjSaveDataList.Count;
+            _cvCurrentProject = pProject;
+            maxcount = _cvCurrentProject.SpeedObjSaveDataList.Count;
 
             // The view size is divided by the saved zoom, so an 800-wide view at zoom 2 gives a
             // 400-wide image.
-            ImgLoading.Width = viewCanvas.Width / nowProject.nowZoom;
-            ImgLoading.Height = viewCanvas.Height / nowProject.nowZoom;
+            _wpfLoading.Width = scrollViewer.ActualWidth / _cvCurrentProject.nowZoom;
+            _wpfLoading.Height = scrollViewer.ActualHeight / _cvCurrentProject.nowZoom;
 
-            var Aa = setCanvas.Children.Add(ImgLoading);
-            nowThumbID = nowProject.SpeedObjSaveDataList[nowProject.SpeedObjSaveDataList.Count - 1].ThumbId;
+            if (!mainCanvas.Children.Contains(_wpfLoading)) mainCanvas.Children.Add(_wpfLoading);
+            nowThumbID = _cvCurrentProject.SpeedObjSaveDataList[_cvCurrentProject.SpeedObjSaveDataList.Count - 1].ThumbId;
 
 
-            Canvas.SetLeft(ImgLoading, 0);
-            Canvas.SetTop(ImgLoading, 0);
+            Canvas.SetLeft(_wpfLoading, 0);
+            Canvas.SetTop(_wpfLoading, 0);
             // The high ZIndex keeps the loading image above every object drawn during the load.
-            Panel.SetZIndex(ImgLoading, 999999);
+            Panel.SetZIndex(_wpfLoading, 999999);
             nowID = DateTime.Now.Ticks;
             LoadingBool = true;
 
 
             //핵심변수셋팅
-            PProjectInfo = nowProject.projectInfo;
+            _parentProject = _cvCurrentProject.projectInfo;
 
             // ExportBool stays true only while the saved objects are being drawn.
             ExportBool = true;
@@ -52,7 +52,7 @@ namespace YellowUI
             {
                 // An empty EntitySaveList makes this index throw, so the catch falls back to a
                 // tick-based id.
-                _tempCanvas = nowProject.EntitySaveList[nowProject.EntitySaveList.Count - 1].ThumbId;
+                _tempCanvas = _cvCurrentProject.EntitySaveList[_cvCurrentProject.EntitySaveList.Count - 1].ThumbId;
             }
             catch
             {
@@ -62,7 +62,7 @@ namespace YellowUI
 
             Hashtable hashtable = new Hashtable();
             var spinWait_count = 0;
-            foreach (var pModelStageDesign in nowProject.SpeedObjSaveDataList)
+            foreach (var pModelStageDesign in _cvCurrentProject.SpeedObjSaveDataList)
             {
                 spinWait_count += 1;
 
@@ -83,7 +83,7 @@ namespace YellowUI
 
             ExportBool = false;
 
-            foreach (var pLine in nowProject.LineList)
+            foreach (var pLine in _cvCurrentProject.LineList)
             {
                 // A rollback only re-registers each line's references and does not draw it.
                 if (onlyRollback)
@@ -92,7 +92,7 @@ namespace YellowUI
                     continue;
                 }
 
-                 await DrawArrowLine(pLine, nowProject.SpeedObjSaveDataList);
+                 await DrawArrowLine(pLine, _cvCurrentProject.SpeedObjSaveDataList);
 
             }
 
@@ -100,7 +100,7 @@ namespace YellowUI
             SetLoadingFinished();
             try
             {
-                SetZoom(nowProject.nowZoom);
+                SetZoom(_cvCurrentProject.nowZoom);
             }
             catch
             {
@@ -110,17 +110,17 @@ namespace YellowUI
 
 
             
-            setCanvas.Width = nowProject.CanvasSize.Width;
-            setCanvas.Height = nowProject.CanvasSize.Height;
+            mainCanvas.Width = _cvCurrentProject.CanvasSize.Width;
+            mainCanvas.Height = _cvCurrentProject.CanvasSize.Height;
 
-            // setCanvas3 is kept the same size as setCanvas.
-            setCanvas3.Width = setCanvas.Width;
-            setCanvas3.Height = setCanvas.Height;
+            // setCanvas3 is kept the same size as mainCanvas.
+            setCanvas3.Width = mainCanvas.Width;
+            setCanvas3.Height = mainCanvas.Height;
 
             try
             {
-                System.Drawing.Color tempColor = System.Drawing.Color.FromArgb(nowProject.CanvasBackgroundColor.A, nowProject.CanvasBackgroundColor.R,
-                    nowProject.CanvasBackgroundColor.G, nowProject.CanvasBackgroundColor.B);
+                System.Drawing.Color tempColor = System.Drawing.Color.FromArgb(_cvCurrentProject.CanvasBackgroundColor.A, _cvCurrentProject.CanvasBackgroundColor.R,
+                    _cvCurrentProject.CanvasBackgroundColor.G, _cvCurrentProject.CanvasBackgroundColor.B);
                 SetBackgroundColor(tempColor);
             }
             catch
@@ -130,7 +130,7 @@ namespace YellowUI
             try
             {
 
-                BitmapImage tempimg = YellowLib.bobsConvert.ConvertByteArrayToBitmapImage(nowProject.CanvasBackground);
+                BitmapImage tempimg = YellowLib.bobsConvert.ConvertByteArrayToBitmapImage(_cvCurrentProject.CanvasBackground);
                 backbitmap = tempimg;
                 ImageBrush ib = new ImageBrush(tempimg);
                 // The tile is sized in absolute units to the image itself, so a 64×48 image
@@ -139,7 +139,7 @@ namespace YellowUI
                 ib.TileMode = TileMode.FlipXY;
                 ib.ViewportUnits = BrushMappingMode.Absolute;
                 TheRubberBand.Background = ib;
-                setCanvas.Background = ib;
+                mainCanvas.Background = ib;
             }
             catch
             {

@@ -15,14 +15,11 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
 using System.Windows.Threading;
 using MessageBox = System.Windows.MessageBox;
-using YellowLib.Forms;
-using DevExpress.Data.Mask;
 using DevExpress.XtraGrid.Columns;
 using GemBox.Spreadsheet;
 using System.Data;
 using System.Net.Http;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.Xpf.Utils;
 
 namespace YellowUI
 {

@@ -13,7 +13,6 @@ using System.Windows.Media;
 using System.Windows.Shapes;
 using System.Windows.Threading;
 using YellowLib;
-using YellowLib.ViewModel;
 using YellowUI.objects;
 
 namespace YellowUI

@@ -24,10 +24,8 @@ namespace YellowUI {
     using System.Collections.ObjectModel;
     using Newtonsoft.Json;
     using static YellowLib.SpeedCsl;
-    using static YellowConst;
     using Microsoft.Win32;
     using Newtonsoft.Json.Linq;
-    using static YellowUI.StaticClasses;
 
     /// <summary>
     /// SpeedCanvas.xaml에 대한 상호 작용 논리

@@ -9,10 +9,7 @@ using System.Windows.Controls.Primitives;
 using Newtonsoft.Json;
 
 using YellowLib;
-using YellowUI.client;
-using YellowUI.entity;
 using YellowUI.objects;
-using YellowLib.entity;
 
 namespace YellowUI {
     public partial class SpeedCanvas : UserControl {

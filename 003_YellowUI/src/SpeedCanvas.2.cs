@@ -28,9 +28,9 @@ namespace YellowUI
             {
                 // Each pass below has its own try block, so an exception in one pass skips the
                 // rest of that pass but not the later passes.
-                for (int i = 0; i < AllSpeedObj.Count; i++)
+                for (int i = 0; i < speedObjList.Count; i++)
                 {
-                    SpeedObj obj = AllSpeedObj[i];
+                    SpeedObj obj = speedObjList[i];
                     if (obj._insertedObjectType == SpeedObjType.엔티티)
                     {
                         ucEntity entity = (ucEntity)obj.InsertedObject;
@@ -45,9 +45,9 @@ namespace YellowUI
 
             try
             {
-                for (int i = 0; i < AllThumb.Count; i++)
+                for (int i = 0; i < thumbList.Count; i++)
                 {
-                    Thumb thumb = AllThumb[i];
+                    Thumb thumb = thumbList[i];
                     // Every handler attached to a thumb and its SpeedObj is detached here so the
                     // canvas stops receiving their events.
                     thumb.DragStarted -= Thumb_DragStarted;
@@ -58,8 +58,8 @@ namespace YellowUI
                     thumb.PreviewMouseLeftButtonDown -= Thumb_PreviewMouseLeftButtonDown;
                     thumb.PreviewMouseUp -= Thumb_PreviewMouseUp;
                     // First() throws when a thumb has no matching SpeedObj; the shared catch then
-                    // ends the loop, and AllThumb and AllSpeedObj are not cleared.
-                    SpeedObj obj = AllSpeedObj.Where(s => s.tThumb == thumb).First();
+                    // ends the loop, and thumbList and speedObjList are not cleared.
+                    SpeedObj obj = speedObjList.Where(s => s.tThumb == thumb).First();
                     obj.MouseLeftButtonDown -= Sobj_MouseLeftButtonDown;
 
                     // 이벤트 핸들러 해제 (Loaded)
@@ -99,8 +99,8 @@ namespace YellowUI
                     obj.InsertedObject = null;
                     obj = null;
                 }
-                AllThumb.Clear();
-                AllSpeedObj.Clear();
+                thumbList.Clear();
+                speedObjList.Clear();
             }
             catch
             {
@@ -109,16 +109,16 @@ namespace YellowUI
 
             try
             {
-                for(int i=0;i< AllPolyLine.Count; i++)
+                for(int i=0;i< refLineList.Count; i++)
                 {
-                    AllPolyLine[i] = null;
+                    refLineList[i] = null;
                 }
             }
             catch
             {
 
             }
-            AllPolyLine.Clear();
+            refLineList.Clear();
 
             try
             {
@@ -132,30 +132,30 @@ namespace YellowUI
 
             }
             AllWFPLine.Clear();
-            AllRefLineSlaveShapes.Clear();
-            AllCommentPolyLine.Clear();
+            _refLineSlaveShapes.Clear();
+            _cmtArrowLines.Clear();
             try
             {
                 // Each stored snapshot's lists are emptied before the snapshot itself is released.
-                for (int i=0;i< AllProject.Count;i++)
+                for (int i=0;i< _projects.Count;i++)
                 {
-                    AllProject[i].SpeedObjSaveDataList.Clear();
-                    AllProject[i].LineList.Clear();
-                    AllProject[i].EntitySaveList.Clear();
-                    AllProject[i].MemoList.Clear();
-                    AllProject[i].PhotoList.Clear();
-                    AllProject[i].CmtArrowList.Clear();
+                    _projects[i].SpeedObjSaveDataList.Clear();
+                    _projects[i].LineList.Clear();
+                    _projects[i].EntitySaveList.Clear();
+                    _projects[i].MemoList.Clear();
+                    _projects[i].PhotoList.Clear();
+                    _projects[i].CmtArrowList.Clear();
 
-                    AllProject[i] = null;
+                    _projects[i] = null;
                 }
-                AllProject.Clear();
+                _projects.Clear();
                 
             }
             catch
             {
 
             }
-            AllHistoryObj.Clear();
+            _historyCanvases.Clear();
             // Detaches the scroll viewer handlers; the canvas gets no more scroll, size, mouse or
             // key events after teardown.
             scrollViewer.ScrollChanged -= cvScrollParent_ScrollChanged;
@@ -171,10 +171,10 @@ namespace YellowUI
         {
             YellowLib.SpeedCsl.WriteLine("removeArrowThroughCommentName called" + e);
             // Only the first arrow with a matching name is removed; an unknown name does nothing.
-            if(AllArrowLine.Where(m => m.Name == e).Count() > 0)
+            if(_cmtArrowLines.Where(m => m.Name == e).Count() > 0)
             {
-                ArrowLine al = AllArrowLine.Where(m => m.Name == e).First();
-                AllArrowLine.Remove(al);
+                ArrowLine al = _cmtArrowLines.Where(m => m.Name == e).First();
+                _cmtArrowLines.Remove(al);
                 mainCanvas.Children.Remove(al);
             }
         }
@@ -199,14 +199,14 @@ namespace YellowUI
             co.B = cmtarrow.userColor.B;
             line.Stroke = new SolidColorBrush(co);
 
-            AllArrowLine.Add(line);
+            _cmtArrowLines.Add(line);
             int idx = mainCanvas.Children.Add(line);
             // A high z-index draws comment arrows above the cards and the other lines.
             Panel.SetZIndex(line, 9999);
 
             // The parent card's thumb must already exist; First() throws if no thumb has that ID,
             // so the arrow's card has to be placed before its arrows are added.
-            Thumb mTh = AllThumb.Where(m => m.Name == cmtarrow.parentObjectID).First();
+            Thumb mTh = thumbList.Where(m => m.Name == cmtarrow.parentObjectID).First();
             // The returned task is not awaited; drawing the polyline continues after this method
             // returns.
             Task task = DrawSelectedPolyline(mTh);
@@ -218,22 +218,22 @@ namespace YellowUI
         /// </summary>
         internal void selectUsedProjectComboBox()
         {
-            AllProject = new List<Project>();
+            _projects = new List<Project>();
             currentMainProjectLine = -1;
-            currentUndoLine = -1;
+            _currentHistoryPos = -1;
             AddHistory();
         }
         public void OpenGPT()
         {
             // The form is reused while it is open and created again only after it has been
             // disposed.
-            if (GPTForm == null || GPTForm.IsDisposed)
+            if (frmGPT2 == null || frmGPT2.IsDisposed)
             {
-                GPTForm = new frmGPT2();
+                frmGPT2 = new frmGPT2();
                 
             }
-            GPTForm.setConnection(this);
-            GPTForm.Show();
+            frmGPT2.setConnection(this);
+            frmGPT2.Show();
         }
         private void newMapStart()
         {
@@ -251,12 +251,12 @@ namespace YellowUI
         {
             // The connection is set only when the form is created, unlike OpenGPT, which sets it
             // on every call.
-            if (AutoPlaceForm == null || AutoPlaceForm.IsDisposed)
+            if (_frmAutoPlaceEntities == null || _frmAutoPlaceEntities.IsDisposed)
             {
-                AutoPlaceForm= new frmAutoPlaceEntities();
-                AutoPlaceForm.setConnection(this);
+                _frmAutoPlaceEntities= new frmAutoPlaceEntities();
+                _frmAutoPlaceEntities.setConnection(this);
             }
-            AutoPlaceForm.Show();
+            _frmAutoPlaceEntities.Show();
         }
         internal void redohistory()
         {
@@ -266,13 +266,13 @@ namespace YellowUI
         /// <summary>
         /// Both the scroll viewer and the canvas get the background so that areas outside the
         /// canvas match it; the theme is stored before the objects are recoloured because
-        /// applyThemeToAllObjects reads CanvasTheme.
+        /// applyThemeToAllObjects reads _cvTheme.
         /// </summary>
         public void SetTheme(YellowLib.Theme theme)
         {
             scrollViewer.Background = new SolidColorBrush(theme.CanvasBackground);
             mainCanvas.Background = new SolidColorBrush(theme.CanvasBackground);
-            CanvasTheme = theme;
+            _cvTheme = theme;
             applyThemeToAllObjects();
             _edited = true;
         }
@@ -282,54 +282,54 @@ namespace YellowUI
             // forms and other types only get the outer theme.
             foreach (KeyValuePair<Thumb, SpeedObj> th in _thumbAndSpeedObj)
             {
-                th.Value.SetTheme(CanvasTheme);
+                th.Value.SetTheme(_cvTheme);
                 switch (th.Value._insertedObjectType)
                 {
                     case SpeedObjType.폼:
                         break;
                     case SpeedObjType.엔티티:
                         ucEntity uc = (ucEntity)th.Value.InsertedObject;
-                        uc.SetTheme(CanvasTheme);
+                        uc.SetTheme(_cvTheme);
                         break;
                     case SpeedObjType.설명카드:
                         ucDescription desc = (ucDescription)th.Value.InsertedObject;
-                        desc.SetTheme(CanvasTheme);
+                        desc.SetTheme(_cvTheme);
                         break;
                     case SpeedObjType.사진:
                         ucPhoto uap=(ucPhoto)th.Value.InsertedObject;
-                        uap.SetTheme(CanvasTheme);
+                        uap.SetTheme(_cvTheme);
                         break;
                     case SpeedObjType.그룹박스:
                         ucGroupbox ucGroupbox= (ucGroupbox)th.Value.InsertedObject;
-                        ucGroupbox.SetTheme(CanvasTheme);
+                        ucGroupbox.SetTheme(_cvTheme);
                         break;
                     default:
                         break;
                 }
             }
-            foreach (ArrowPolyline ap in AllPolyLine)
+            foreach (ArrowPolyline ap in refLineList)
             {
-                ap.Stroke = new SolidColorBrush(CanvasTheme.LineStroke);
+                ap.Stroke = new SolidColorBrush(_cvTheme.LineStroke);
             }
             //부착선
-            foreach(RefLineParentShape rl in AllRefLineParentShapes)
+            foreach(RefLineParentShape rl in _refLineParentShapes)
             {
-                rl.Stroke = new SolidColorBrush(CanvasTheme.LineStroke);
+                rl.Stroke = new SolidColorBrush(_cvTheme.LineStroke);
             }
             //부착대상객체선
-            foreach (RefLineSlaveShape rs in AllRefLineSlaveShapes)
+            foreach (RefLineSlaveShape rs in _refLineSlaveShapes)
             {
-                rs.Stroke = new SolidColorBrush(CanvasTheme.LineStroke);
+                rs.Stroke = new SolidColorBrush(_cvTheme.LineStroke);
             }
             foreach (YellowPolyline yp in AllWFPLine)
             {
-                yp.Stroke = new SolidColorBrush(CanvasTheme.LineStroke);
+                yp.Stroke = new SolidColorBrush(_cvTheme.LineStroke);
             }
             // Comment arrows use the theme's arrow colour instead of the line stroke used for
             // every other line type.
-            foreach (ArrowLine al in AllArrowLine)
+            foreach (ArrowLine al in _cmtArrowLines)
             {
-                al.Stroke = new SolidColorBrush(CanvasTheme.ArrowLineColior);
+                al.Stroke = new SolidColorBrush(_cvTheme.ArrowLineColior);
             }
         }
 
@@ -350,7 +350,7 @@ namespace YellowUI
             AddHistory();
         }
         /// <summary>
-        /// Builds a full snapshot of the canvas state and appends it to AllProject, the list the
+        /// Builds a full snapshot of the canvas state and appends it to _projects, the list the
         /// history window shows.
         /// </summary>
         private void AddHistory()
@@ -371,7 +371,7 @@ namespace YellowUI
             project.projectInfo = GetPRojectInfo();
             project.SpeedObjSaveDataList = GetObjSaveDataList();
             project.CmtArrowList = GetCmtArrowList();
-            project.lastViewStyle = lastViewStyle;
+            project.lastViewStyle = _entityViewStyle;
             project.nowZoom = CanvasZoom;
             // The stored snapshot is a deep copy, so later changes to the lists built above cannot
             // alter a history entry already kept.
@@ -382,7 +382,7 @@ namespace YellowUI
             {
                 // Compares the new state with the newest stored snapshot through their JSON text;
                 // an identical state adds no history entry.
-                JObject lastObject = JObject.FromObject(AllProject[AllProject.Count - 1]);
+                JObject lastObject = JObject.FromObject(_projects[_projects.Count - 1]);
                 JObject newObject = JObject.FromObject(project);
                 lastObject.Remove("");
                 newObject.Remove("");
@@ -395,17 +395,17 @@ namespace YellowUI
             // position onward is dropped before the new one is added. Example: 5 snapshots, undo
             // position 2: RemoveRange(2, 3) leaves indexes 0 and 1, and the new snapshot becomes
             // index 2.
-            if (currentUndoLine != currentMainProjectLine)
+            if (_currentHistoryPos != currentMainProjectLine)
             {
-                AllProject.RemoveRange(currentUndoLine, AllProject.Count - currentUndoLine);
+                _projects.RemoveRange(_currentHistoryPos, _projects.Count - _currentHistoryPos);
             }
-            AllProject.Add(copiedProject);
+            _projects.Add(copiedProject);
             // After a new snapshot both positions point at the end of the list, which is the
             // condition the redo-branch check above relies on.
-            currentMainProjectLine = AllProject.Count - 1;
-            currentUndoLine = currentMainProjectLine;
-            historyForm.setConnection(this);
-            historyForm.InitHistory(AllProject);
+            currentMainProjectLine = _projects.Count - 1;
+            _currentHistoryPos = currentMainProjectLine;
+            _frmHistory.setConnection(this);
+            _frmHistory.InitHistory(_projects);
             YellowLib.SpeedCsl.WriteLine("" + currentMainProjectLine);
         }
         private void AddMiniObject(int e)
@@ -416,12 +416,12 @@ namespace YellowUI
         }
         internal List<YellowLib.HistoryObject> GetAllHistoryObj()
         {
-            return AllHistoryObj;
+            return _historyCanvases;
         }
         private bool IsSameHistory(YellowLib.HistoryObject e)
         {
             bool same = false;
-            YellowLib.HistoryObject last = AllHistoryObj[AllHistoryObj.Count - 1];
+            YellowLib.HistoryObject last = _historyCanvases[_historyCanvases.Count - 1];
             return same;
         }
         private void reloadProject5()
@@ -455,7 +455,7 @@ namespace YellowUI
         internal void ShowObjectInView(string id)
         {
             // Throws if no thumb has this ID.
-            Thumb thumb = AllThumb.Where(t => t.Name == id).First();
+            Thumb thumb = thumbList.Where(t => t.Name == id).First();
             double thumbLeft = Canvas.GetLeft(thumb);
             double thumbTop = Canvas.GetTop(thumb);
             double thumbWidth = thumb.ActualWidth;
@@ -500,7 +500,7 @@ namespace YellowUI
         {
             // Throws if the ID is missing, and also if the matching object does not contain a
             // ucEntity.
-            return ((ucEntity)AllSpeedObj.Where(s => s.Name == id).First().InsertedObject).GetEntityInfo();
+            return ((ucEntity)speedObjList.Where(s => s.Name == id).First().InsertedObject).GetEntityInfo();
         }
         /// <summary>
         /// Stops entity threads and removes every card from the canvas, then releases the canvas
@@ -529,7 +529,7 @@ namespace YellowUI
                 }
                 mainCanvas.Children.Remove(t.Key);
             }
-            historyForm.Dispose();
+            _frmHistory.Dispose();
             this._cvFrmEntityEdit = null;
             this._cvFrmIdentityConfig = null;
             this._cvFrmSelector = null;

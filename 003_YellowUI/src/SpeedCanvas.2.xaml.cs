@@ -2,6 +2,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Newtonsoft.Json.Linq;
 using System;
+using YellowLib;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -36,7 +37,7 @@ namespace YellowUI
         {
             var list = new List<CommentArrow>();
 
-            foreach (var arrow in cmtArrowLinesList)
+            foreach (var arrow in _cmtArrowLines)
             {
                 var c = new CommentArrow();
 
@@ -51,7 +52,7 @@ namespace YellowUI
                 c.TargetY = arrow.Y2;
 
                 var userColor = new CanvasColor();
-                // The stroke must be a SolidColorBrush, or the cast throws. Arrows recoloured
+                // The stroke must be a SolidColorBrush, or the cast throws. refLineList recoloured
                 // through ChangeLineColor always have one.
                 userColor.A = ((SolidColorBrush)arrow.Stroke).Color.A;
                 userColor.R = ((SolidColorBrush)arrow.Stroke).Color.R;
@@ -67,13 +68,13 @@ namespace YellowUI
 
         public void clearSelectBox()
         {
-            foreach (var thumb in selectedThumbsList)
+            foreach (var thumb in _selectedThumbs)
             {
                 // Every selected thumb must be a key in _thumbAndSpeedObj, or First throws.
                 var kvp = _thumbAndSpeedObj.Where(p => p.Key == thumb).First();
                 kvp.Value.hideSizeChrome();
             }
-            selectedThumbsList.Clear();
+            _selectedThumbs.Clear();
         }
 
         // 선 색상을 바꿔줌
@@ -83,17 +84,17 @@ namespace YellowUI
             // brush instance.
             _lineColor = System.Windows.Media.Color.FromArgb(color.A, color.R, color.G, color.B);
 
-            foreach (var arrow in arrowLinesList)
+            foreach (var arrow in refLineList)
             {
                 arrow.Stroke = new SolidColorBrush(_lineColor);
             }
 
-            foreach (RefLineParentShape parent in RefLineParentList)
+            foreach (RefLineParentShape parent in _refLineParentShapes)
             {
                 parent.Stroke = new SolidColorBrush(_lineColor);
             }
 
-            foreach (RefLineSlaveShape slave in RefLineSlaveList)
+            foreach (RefLineSlaveShape slave in _refLineSlaveShapes)
             {
                 slave.Stroke = new SolidColorBrush(_lineColor);
             }
@@ -104,7 +105,7 @@ namespace YellowUI
         /// </summary>
         private void hideSelectedSizeChrome()
         {
-            foreach (var thumb in selectedThumbsList)
+            foreach (var thumb in _selectedThumbs)
             {
                 // The same rule holds here: a selected thumb with no entry throws. Unlike
                 // clearSelectBox, this keeps the selection list as it is.
@@ -116,10 +117,10 @@ namespace YellowUI
         private void removeLine(String objectIdandGubun)
         {
             // 화살표만
-            var question = arrowLinesList.Where(p => p.Name == ("ARROW_" + objectIdandGubun)).First();
+            var question = refLineList.Where(p => p.Name == ("ARROW_" + objectIdandGubun)).First();
             var question2 = ArrowheadShapeList.Where(p => p.Name == ("ARROWHEAD_" + objectIdandGubun)).First();
 
-            arrowLinesList.Remove(question);
+            refLineList.Remove(question);
             ArrowheadShapeList.Remove(question2);
             mainCanvas.Children.Remove(question);
             mainCanvas.Children.Remove(question2);
@@ -128,10 +129,10 @@ namespace YellowUI
             var objectId = question.Name.Split('_')[1];
             // First also throws here unless both a reference parent and a reference slave line
             // exist for the object id.
-            var question3 = RefLineParentList.Where(p => p.Name == ("REFPARENT_" + objectId)).First();
-            var question4 = RefLineSlaveList.Where(p => p.Name == ("REFSLAVE_" + objectId)).First();
-            bool aaa = RefLineParentList.Remove(question3);
-            RefLineSlaveList.Remove(question4);
+            var question3 = _refLineParentShapes.Where(p => p.Name == ("REFPARENT_" + objectId)).First();
+            var question4 = _refLineSlaveShapes.Where(p => p.Name == ("REFSLAVE_" + objectId)).First();
+            bool aaa = _refLineParentShapes.Remove(question3);
+            _refLineSlaveShapes.Remove(question4);
             mainCanvas.Children.Remove(question3);
             mainCanvas.Children.Remove(question4);
 
@@ -207,7 +208,7 @@ namespace YellowUI
         {
             get
             {
-                return refProjectInfo;
+                return _parentProject;
             }
         }
 
@@ -219,12 +220,12 @@ namespace YellowUI
         {
             // Cards receive the same ProjectInfo instance, so edits through any card show in
             // RefProjectInfo. Only cards already on the canvas are updated here.
-            refProjectInfo = projectInfo;
+            _parentProject = projectInfo;
             foreach (var con in speedObjList)
             {
                 if (con._insertedObjectType == SpeedObjType.Projectinformation)
                 {
-                    (con.InsertedObject as ucProjectInformation).SetProjectInfo(refProjectInfo);
+                    (con.InsertedObject as ucProjectInformation).SetProjectInfo(_parentProject);
                 }
             }
         }
@@ -259,7 +260,7 @@ namespace YellowUI
         {
             List<EntitySave> returnEntityList = new List<EntitySave>();
             
-            // Only entity cards are collected. Other thumbs are ignored.
+            // Only entity cards are collected. Other thumbList are ignored.
             foreach (var kvp in _thumbAndSpeedObj)
             {
                 var type = kvp.Value._insertedObjectType;
@@ -438,7 +439,7 @@ namespace YellowUI
 
         public ProjectInfo GetPRojectInfo()
         {
-            return refProjectInfo;
+            return _parentProject;
         }
 
         public byte[] getBackgroundImage()

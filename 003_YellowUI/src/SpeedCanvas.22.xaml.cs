@@ -15,12 +15,10 @@ using System.Security.Cryptography;
 using System.Net.NetworkInformation;
 using System.Windows.Markup;
 
-using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 
 using YellowLib;
 
-using uc = DevExpress.Xpf.Utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Runtime.Remoting.Messaging;

@@ -1,6 +1,3 @@
-using DevExpress.Data.Filtering;
-using DevExpress.XtraSpreadsheet.Formats;
-using DevExpress.XtraSpreadsheet.SpreadsheetForms;
 using Newtonsoft.Json;
 using System;
 using System.Linq;

@@ -9,7 +9,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Threading.Tasks;
 using System.Windows.Threading;
-using static DevExpress.Utils.Drawing.Helpers.NativeMethods;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 using System.Windows.Controls.Primitives;

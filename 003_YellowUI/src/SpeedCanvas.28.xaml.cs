@@ -6,10 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
-using Yellow;
 using YellowLib;
-using YellowUI.Models;
-using YellowUI.ViewModels;
 
 namespace YellowUI
 {
@@ -142,7 +139,7 @@ namespace YellowUI
             }
 
             // 4 布局计算，先要确定宽度，这个好做
-            double canvasWidth = CanvasUI.ActualWidth;
+            double canvasWidth = mainCanvas.ActualWidth;
             var topMargin = 50;
             var horizontalMargin = 550;
 

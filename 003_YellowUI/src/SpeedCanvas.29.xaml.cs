@@ -7,10 +7,8 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Documents;
 using System.Windows.Media.Effects;
-using SelbeTro;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using SelbeTro.Agents;
 using System.Windows.Markup;
 using System.Windows.Threading;
 

@@ -75,10 +75,10 @@ public partial class SpeedCanvas : UserControl
 			{
 				// First() throws if no SpeedObj carries the thumb's name; it is outside the try,
 				// so a selected thumb without a matching object aborts the whole reset.
-				_speedObjects.Where((SpeedObj c) => c.Name == n.Name).First().hideSizeChrome();
+				speedObjList.Where((SpeedObj c) => c.Name == n.Name).First().hideSizeChrome();
 				try
 				{
-					using IEnumerator<ArrowPolyline> enumerator2 = (from c in _arrowLines
+					using IEnumerator<ArrowPolyline> enumerator2 = (from c in refLineList
 																		 where c.Name.Contains(n.Name)
 																		 select c).GetEnumerator();
 					while (enumerator2.MoveNext())
@@ -95,7 +95,7 @@ public partial class SpeedCanvas : UserControl
 				{
 				}
 			}
-			// Raised once after all selected thumbs are processed, and only when something was
+			// Raised once after all selected thumbList are processed, and only when something was
 			// selected.
 			this.OnAfterSizeChange?.Invoke(this, null);
 		}
@@ -108,10 +108,16 @@ public partial class SpeedCanvas : UserControl
 
 	private void SpeedCanvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
 	{
+		// A comment arrow started on a box ends at this click (SpeedCanvas.15.xaml.cs).
+		if (parentBox)
+		{
+			EndCommentArrow(sender, e);
+			return;
+		}
 		YellowLib.SpeedCsl.WriteLine("15763 Single D5 Release mode");
 		// With no database type chosen, nothing on the canvas is touched, including selection and
 		// insert mode.
-		if (_databaseConnection.type == DatabaseType.UNKNOW)
+		if (_parentProject.type == DatabaseType.UNKNOW)
 		{
 			OnDatabaseNotSelected();
 			return;
@@ -158,7 +164,7 @@ public partial class SpeedCanvas : UserControl
 		int num = 0;
 		if (_isInsertMode)
 		{
-			foreach (SpeedObj c in _speedObjects)
+			foreach (SpeedObj c in speedObjList)
 			{
 				c.hideSizeChrome();
 			}
@@ -191,10 +197,10 @@ public partial class SpeedCanvas : UserControl
 			{
 				// Same First() rule as in the reset: a selected thumb with no matching SpeedObj
 				// throws here, outside the try.
-				_speedObjects.Where((SpeedObj _c) => _c.Name == item.Name).First().hideSizeChrome();
+				speedObjList.Where((SpeedObj _c) => _c.Name == item.Name).First().hideSizeChrome();
 				try
 				{
-					using IEnumerator<ArrowPolyline> enumerator3 = (from c in _arrowLines
+					using IEnumerator<ArrowPolyline> enumerator3 = (from c in refLineList
 																		 where c.Name.Contains(item.Name)
 																		 select c).GetEnumerator();
 					while (enumerator3.MoveNext())
@@ -234,7 +240,7 @@ public partial class SpeedCanvas : UserControl
 			_isSelectionBoxCompleted = false;
 			Canvas.SetLeft(_selectionRectangle, _selectionStartPoint.X);
 			Canvas.SetTop(_selectionRectangle, _selectionStartPoint.Y);
-			// Keeps the rubber band above every object; created objects use _maxZIndex and line
+			// Keeps the rubber band above every object; created objects use zIndexCode and line
 			// handles 99999, both lower.
 			Canvas.SetZIndex(_selectionRectangle, 9999999);
 			// The box starts empty at the press point; later mouse moves must grow it from
@@ -396,7 +402,7 @@ public partial class SpeedCanvas : UserControl
 		thumb.PreviewMouseUp += Thumb_PreviewMouseUp;
 		thumb.MouseLeftButtonDown += Thumb_MouseLeftButtonDown;
 		mainCanvas.Children.Add(thumb);
-		// Restored thumbs get no Z index and no right-click handler, unlike newly created ones.
+		// Restored thumbList get no Z index and no right-click handler, unlike newly created ones.
 		Canvas.SetLeft(thumb, location.X);
 		Canvas.SetTop(thumb, location.Y);
 		_thumbs.Add(thumb);
@@ -441,9 +447,9 @@ public partial class SpeedCanvas : UserControl
 		mainCanvas.Children.Add(thumb);
 		Canvas.SetLeft(thumb, _insertPosition.X);
 		Canvas.SetTop(thumb, _insertPosition.Y);
-		_maxZIndex++;
-		Canvas.SetZIndex(thumb, _maxZIndex);
-		// Backgrounds still raise _maxZIndex, then sink to -99999 so they stay below every other
+		zIndexCode++;
+		Canvas.SetZIndex(thumb, zIndexCode);
+		// Backgrounds still raise zIndexCode, then sink to -99999 so they stay below every other
 		// object.
 		if (getSpeedObjectType == SpeedObjType.Background)
 		{
@@ -451,9 +457,5 @@ public partial class SpeedCanvas : UserControl
 		}
 		_thumbs.Add(thumb);
 		return thumb.Name;
-	}
-
-	private void Thumb_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
-	{
 	}
 }

@@ -1,4 +1,3 @@
-using DevExpress.Spreadsheet;
 using System;
 using System.Data;
 using System.Drawing.Imaging;
@@ -14,8 +13,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
 using YellowLib;
-using YellowLib.approval;
-using YellowUI.converter;
 using YellowUI.objects;
 using static System.Net.WebRequestMethods;
 
@@ -108,9 +105,9 @@ namespace YellowUI
             // skipped for each item.
             if (!this.isBulkLoading)
             {
-                // Dispatcher.Invoke runs synchronously at Render priority, so dispatCompleteAction
+                // Dispatcher.Invoke runs synchronously at Render priority, so EmptyDelegate
                 // has finished before the template is built below.
-                var o = myThumb.Dispatcher.Invoke(DispatcherPriority.Render, dispatCompleteAction);
+                var o = myThumb.Dispatcher.Invoke(DispatcherPriority.Render, EmptyDelegate);
             }
             // The SpeedObj inside the template is named from ThumbId with "orig" replaced by
             // "Obj", for example "orig12" becomes "Obj12". This keeps the template child's name
@@ -242,7 +239,7 @@ namespace YellowUI
             f.Name = thumbId;
             if (!this.isBulkLoading)
             {
-                var o = myThumb.Dispatcher.Invoke(DispatcherPriority.Render, dispatCompleteAction);
+                var o = myThumb.Dispatcher.Invoke(DispatcherPriority.Render, EmptyDelegate);
             }
             System.Console.WriteLine("addSpeedObjForParticipants template end");
             f.SetValue(FrameworkElement.NameProperty, thumbId);
@@ -361,7 +358,7 @@ namespace YellowUI
             f.Name = thumbId;
             if (!this.isBulkLoading)
             {
-                var o = myThumb.Dispatcher.Invoke(DispatcherPriority.Render, dispatCompleteAction);
+                var o = myThumb.Dispatcher.Invoke(DispatcherPriority.Render, EmptyDelegate);
             }
             f.SetValue(FrameworkElement.NameProperty, thumbId);
             f.AddHandler(FrameworkElement.MouseLeftButtonDownEvent, new MouseButtonEventHandler(Sobj_MouseLeftButtonDown));

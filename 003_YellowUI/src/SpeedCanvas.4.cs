@@ -1,4 +1,5 @@
 using System;
+using YellowLib;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -59,8 +60,8 @@ namespace YellowUI
                 {
                     // First throws if a thumb or entity is missing; the surrounding catch then
                     // ends the whole redraw.
-                    var parentThumb = ListThumbs.Where(t => t.Name == refLine.ParentEntityThumbID).First();
-                    var childThumb = ListThumbs.Where(t => t.Name == refLine.childEntityThumbID).First();
+                    var parentThumb = thumbList.Where(t => t.Name == refLine.ParentEntityThumbID).First();
+                    var childThumb = thumbList.Where(t => t.Name == refLine.childEntityThumbID).First();
                     var parentObj = ListChilderen.Where(o => o.Thumb == parentThumb).First();
                     var childObj = ListChilderen.Where(o => o.Thumb == childThumb).First();
                     double startX = 0;
@@ -192,8 +193,8 @@ namespace YellowUI
                     RefLineListOutSideBoundry.Remove(hitLine);
                     mainCanvas.Children.Remove(hitLine);
                 }
-                var parentThumb = ListThumbs.Where(t => t.Name == r.ParentEntityThumbID).First();
-                var childThumb = ListThumbs.Where(t => t.Name == r.childEntityThumbID).First();
+                var parentThumb = thumbList.Where(t => t.Name == r.ParentEntityThumbID).First();
+                var childThumb = thumbList.Where(t => t.Name == r.childEntityThumbID).First();
                 var parentObj = ListChilderen.Where(o => o.Thumb == parentThumb).First();
                 var childObj = ListChilderen.Where(o => o.Thumb == childThumb).First();
                 double startX = 0;

@@ -17,14 +17,14 @@ namespace YellowUI
     {
         private void Thumb_MouseRightButtonDown(object sender, MouseButtonEventArgs e)
         {
-            c5d005900418113f3f6fb3331993f161f = sender as Thumb;
+            _currentThumb = sender as Thumb;
             // First() throws if the thumb is not found in the object list. Only tables open the
             // context menu.
-            c6461ab8bc88ea2831e60e1ec7ddb02ff = cc76e6c8bd5bcd579137f3a05d2e1c679.Where(f => f.ParentThumb == c5d005900418113f3f6fb3331993f161f).First();
-            if (c6461ab8bc88ea2831e60e1ec7ddb02ff._insertedObjectType == SpeedObjType.ucEntity)
+            runtimeObj = speedObjList.Where(f => f.ParentThumb == _currentThumb).First();
+            if (runtimeObj._insertedObjectType == SpeedObjType.ucEntity)
             {
                 this.ce5698c6869744c84d550d69d28c4e1a5 = this.FindResource("ContextMenuLeftDown") as ContextMenu;
-                this.ce5698c6869744c84d550d69d28c4e1a5.PlacementTarget = c5d005900418113f3f6fb3331993f161f;
+                this.ce5698c6869744c84d550d69d28c4e1a5.PlacementTarget = _currentThumb;
                 this.ce5698c6869744c84d550d69d28c4e1a5.IsOpen = true;
             }
         }
@@ -38,12 +38,12 @@ namespace YellowUI
         {
             // The thumb must belong to a table. Any other object type makes the cast throw, and an
             // unknown name makes First() throw.
-            return ((ucEntity)cc76e6c8bd5bcd579137f3a05d2e1c679.Where(x => x.ParentThumb.Name.Equals(ThumbID)).First().InsertedObject).GetEntityInfo().Name;
+            return ((ucEntity)speedObjList.Where(x => x.ParentThumb.Name.Equals(ThumbID)).First().InsertedObject).GetEntityInfo().Name;
         }
 
         public Entity GetEntityByThumbId(string ThumbID)
         {
-            return ((ucEntity)cc76e6c8bd5bcd579137f3a05d2e1c679.Where(x => x.ParentThumb.Name.Equals(ThumbID)).First().InsertedObject).GetEntityInfo();
+            return ((ucEntity)speedObjList.Where(x => x.ParentThumb.Name.Equals(ThumbID)).First().InsertedObject).GetEntityInfo();
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace YellowUI
         {
             get
             {
-                return c6490cc58102ea8c6cdd1597bae42cb99;
+                return _isPan;
             }
         }
 
@@ -72,18 +72,18 @@ namespace YellowUI
         /// </summary>
         public void SetSpaceDown()
         {
-            c6490cc58102ea8c6cdd1597bae42cb99 = true;
+            _isPan = true;
             this.Cursor = Cursors.ScrollAll;
 
-            if (cd087ff3edfb556a0cedf2ea6034d6d1e == false)
+            if (_panCaptured == false)
             {
                 // The mouse position and scroll offsets are stored when panning starts, and mouse
                 // capture keeps the moves coming even outside the viewer.
-                c5f494968ab39d4c5cff965aaab6c7dd2 = Mouse.GetPosition(scrollViewer);
-                cff2fa15ef5d4e804d979d684992c8870 = scrollViewer.HorizontalOffset;
-                c5d73d13fc43c2fbde17dafcb3f6eead0 = scrollViewer.VerticalOffset;
+                _panStartPoint = Mouse.GetPosition(scrollViewer);
+                _panStartOffsetX = scrollViewer.HorizontalOffset;
+                _panStartOffsetY = scrollViewer.VerticalOffset;
                 bool c = scrollViewer.CaptureMouse();
-                cd087ff3edfb556a0cedf2ea6034d6d1e = true;
+                _panCaptured = true;
             }
         }
 
@@ -92,8 +92,8 @@ namespace YellowUI
         /// </summary>
         public void SetSpaceUp()
         {
-            cd087ff3edfb556a0cedf2ea6034d6d1e = false;
-            c6490cc58102ea8c6cdd1597bae42cb99 = false;
+            _panCaptured = false;
+            _isPan = false;
             this.Cursor = null;
             // Capture is released even if panning never started.
             scrollViewer.ReleaseMouseCapture();
@@ -123,45 +123,45 @@ namespace YellowUI
                         // Escape clears the pending drawing or tool state and also ends any pan in
                         // progress.
                         this.c86a77184aeb39ec35b76b2bd4043340e = false;
-                        this.cb808103ff8235c97974f2d770e509e45 = false;
-                        this.c2e979d22c2bfc608ed32b9c0791a34df = 0;
-                        this.c86fc4499384aa34d93397c1386fbaac5 = string.Empty;
-                        this.c9af59c95fc4c171e546e62c20f539ab6 = string.Empty;
+                        this._addRefLineMode = false;
+                        this._refLineClickCount = 0;
+                        this._refLineStartThumbName = string.Empty;
+                        this._refLineEndThumbName = string.Empty;
                         this.Cursor = null;
                         this.SetSpaceUp();
                     }
                     break;
                 case YellowLib.KeyboardHook.VKeys.LControlKey:
-                    c9c9ba259dc5cf7f946dd046fc589385d = true;
+                    _ctrl = true;
                     break;
                 case YellowLib.KeyboardHook.VKeys.RControlKey:
-                    c9c9ba259dc5cf7f946dd046fc589385d = true;
+                    _ctrl = true;
                     break;
                 case YellowLib.KeyboardHook.VKeys.Z:
                     // The flag blocks auto-repeat, so Ctrl+Z runs only once until the flag is
                     // reset elsewhere. Nothing in this file resets it.
-                    if (c9c9ba259dc5cf7f946dd046fc589385d && c2570c8c0160a03427dbd6da5f0c8ba5f == false)
+                    if (_ctrl && _undoKeyDown == false)
                     {
                         Undo();
-                        c2570c8c0160a03427dbd6da5f0c8ba5f = true;
+                        _undoKeyDown = true;
                     }
                     break;
 
                 case YellowLib.KeyboardHook.VKeys.Y:
                     // Ctrl+Y is guarded against repeat in the same way as Ctrl+Z.
-                    if (c9c9ba259dc5cf7f946dd046fc589385d && c19d7a37ac4bc809c936403d0db695a55 == false)
+                    if (_ctrl && _redoKeyDown == false)
                     {
                         Redo();
-                        c19d7a37ac4bc809c936403d0db695a55 = true;
+                        _redoKeyDown = true;
                     }
                     break;
 
                 case YellowLib.KeyboardHook.VKeys.C:
-                    if (c9c9ba259dc5cf7f946dd046fc589385d)
+                    if (_ctrl)
                     {
                         // Copy, paste and delete are all cancelled as a whole if any selected
                         // table is reordering keys or any selected note is being edited.
-                        foreach (var thumb in c59ec4be7ee7caa04f6ebc4d6830c6c23)
+                        foreach (var thumb in _selectedThumbs)
                         {
                             if (CheckThumbCanDelete(thumb))
                                 return;
@@ -173,28 +173,28 @@ namespace YellowUI
 
                 case YellowLib.KeyboardHook.VKeys.Space:
                     {
-                        c6490cc58102ea8c6cdd1597bae42cb99 = true;
+                        _isPan = true;
                         this.Cursor = Cursors.ScrollAll;
 
                         // Pan start is recorded only once per press, so auto-repeated Space events
                         // do not reset the anchor point or the starting offsets.
-                        if (cd087ff3edfb556a0cedf2ea6034d6d1e == false)
+                        if (_panCaptured == false)
                         {
-                            c5f494968ab39d4c5cff965aaab6c7dd2 = Mouse.GetPosition(scrollViewer);
-                            cff2fa15ef5d4e804d979d684992c8870 = scrollViewer.HorizontalOffset;
-                            c5d73d13fc43c2fbde17dafcb3f6eead0 = scrollViewer.VerticalOffset;
+                            _panStartPoint = Mouse.GetPosition(scrollViewer);
+                            _panStartOffsetX = scrollViewer.HorizontalOffset;
+                            _panStartOffsetY = scrollViewer.VerticalOffset;
                             bool c = scrollViewer.CaptureMouse();
-                            cd087ff3edfb556a0cedf2ea6034d6d1e = true;
+                            _panCaptured = true;
                         }
                     }
                     break;
                 case YellowLib.KeyboardHook.VKeys.V:
                     {
-                        if (c9c9ba259dc5cf7f946dd046fc589385d)
+                        if (_ctrl)
                         {
                             // The Space branch repeats SetSpaceDown; keep the two in step.
                             SpeedCsl.WriteLine("붙여넣기");
-                            foreach (var thumb in c59ec4be7ee7caa04f6ebc4d6830c6c23)
+                            foreach (var thumb in _selectedThumbs)
                             {
                                 if (CheckThumbCanDelete(thumb))
                                     return;
@@ -239,14 +239,14 @@ namespace YellowUI
         private void Undo()
         {
             // Undo does nothing while this flag is set.
-            if (c9a5990d5dc48ea90c6221e5b7ecf2368)
+            if (_undoOrRedo)
                 return;
             // The history index is moved before the check, then clamped to 0 when it goes below
             // zero. The canvas is rebuilt from that snapshot only when the index is valid.
-            c89185b9b62b88c7ea5ed2bdd627c1feb--;
-            if (c89185b9b62b88c7ea5ed2bdd627c1feb < 0)
+            _currentHistoryPos--;
+            if (_currentHistoryPos < 0)
             {
-                c89185b9b62b88c7ea5ed2bdd627c1feb = 0;
+                _currentHistoryPos = 0;
                 MessageBoxResult result = MessageBox.Show("Undo 할 수 없습니다");
             }
             else
@@ -254,7 +254,7 @@ namespace YellowUI
                 // Every thumb is removed before the snapshot is loaded, so nothing from the
                 // current state remains.
                 DeleteAllThumb();
-                LoadProjectData(c89185b9b62b88c7ea5ed2bdd627c1feb);
+                LoadProjectData(_currentHistoryPos);
             }
         }
 
@@ -263,20 +263,20 @@ namespace YellowUI
         /// </summary>
         private void Redo()
         {
-            if(c9a5990d5dc48ea90c6221e5b7ecf2368)
+            if(_undoOrRedo)
                 return;
             // The index is clamped to the last snapshot. Going past the end shows the same message
             // that Undo shows.
-            c89185b9b62b88c7ea5ed2bdd627c1feb++;
-            if (c89185b9b62b88c7ea5ed2bdd627c1feb > cee38c5ce3b7f5c27e9d08e8ba0b10c46.Count - 1)
+            _currentHistoryPos++;
+            if (_currentHistoryPos > _projects.Count - 1)
             {
-                c89185b9b62b88c7ea5ed2bdd627c1feb = cee38c5ce3b7f5c27e9d08e8ba0b10c46.Count - 1;
+                _currentHistoryPos = _projects.Count - 1;
                 MessageBoxResult result = MessageBox.Show("Undo 할 수 없습니다");
             }
             else
             {
                 DeleteAllThumb();
-                LoadProjectData(c89185b9b62b88c7ea5ed2bdd627c1feb);
+                LoadProjectData(_currentHistoryPos);
             }
         }
 
@@ -286,13 +286,13 @@ namespace YellowUI
         private void PasteClick()
         {
             // A null list and an empty list both show the same message and stop the paste.
-            if (c880bb226bccdca37b874c59a727a0adb == null)
+            if (_copiedThumbNames == null)
             {
                 MessageBoxResult result = MessageBox.Show("복사된 객체가 없습니다");
                 return;
             }
 
-            if (c880bb226bccdca37b874c59a727a0adb.Count <= 0)
+            if (_copiedThumbNames.Count <= 0)
             {
                 MessageBoxResult result = MessageBox.Show("복사된 객체가 없습니다");
                 return;
@@ -303,7 +303,7 @@ namespace YellowUI
 
             List<SpeedObjSaveData> dataList = new List<SpeedObjSaveData>();
 
-            foreach (var thumbName in c880bb226bccdca37b874c59a727a0adb)
+            foreach (var thumbName in _copiedThumbNames)
             {
                 var speedObj = _thumbAndSpeedObj.Where(t => t.Key.Name.Equals(thumbName));
                 foreach (var item in speedObj)
@@ -370,7 +370,7 @@ namespace YellowUI
             // The list of copied names is emptied here and then refilled with the new ids below. A
             // second Ctrl+V therefore copies the objects from the previous paste, not the original
             // selection.
-            c880bb226bccdca37b874c59a727a0adb.Clear();
+            _copiedThumbNames.Clear();
 
             // This must run before the list is refilled, because the loop below increments gap
             // once per object.
@@ -406,8 +406,8 @@ namespace YellowUI
 
                 gap++;
 
-                c94def66a7800b9416f9eaacf477b0742[speedObj.ThumbId] = speedObj;
-                c880bb226bccdca37b874c59a727a0adb.Add(speedObj.ThumbId);
+                savedObjects[speedObj.ThumbId] = speedObj;
+                _copiedThumbNames.Add(speedObj.ThumbId);
                 _cvCurrentProject.SpeedObjSaveDataList.Add(speedObj);
                 
                 speedObj.Location = new Point(speedObj.Location.X + copyLocation.X, speedObj.Location.Y + copyLocation.Y);
@@ -416,11 +416,11 @@ namespace YellowUI
                 // visual tree before the next one is processed.
                 object p1 = this.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Render, new Action(delegate ()
                 {
-                    DrawSpeedObjFromSpeedObjectData(speedObj);
+                    DrawSpeedObj(speedObj, 0);
                 }));
             }
 
-            // Lines are aligned after a delay on the UI thread so that the pasted thumbs have been
+            // Lines are aligned after a delay on the UI thread so that the pasted thumbList have been
             // laid out first.
             Task task = Task.Delay(500).ContinueWith(x =>
             {
@@ -433,16 +433,16 @@ namespace YellowUI
         /// </summary>
         private void CopyClick()
         {
-            c880bb226bccdca37b874c59a727a0adb.Clear();
+            _copiedThumbNames.Clear();
 
-            foreach (var thumb in c59ec4be7ee7caa04f6ebc4d6830c6c23)
+            foreach (var thumb in _selectedThumbs)
             {
                 // Only thumb names are stored. Their content is read when the paste happens, so
                 // objects deleted in between are skipped.
-                c880bb226bccdca37b874c59a727a0adb.Add(thumb.Name);
+                _copiedThumbNames.Add(thumb.Name);
             }
 
-            caee33539ce9f7c3a4d53355aa6971146 = 0;
+            _pasteCount = 0;
         }
 
         /// <summary>
@@ -450,13 +450,13 @@ namespace YellowUI
         /// </summary>
         public void DeleteSelectedObject()
         {
-            foreach (var thumb in c59ec4be7ee7caa04f6ebc4d6830c6c23)
+            foreach (var thumb in _selectedThumbs)
             {
                 if (CheckThumbCanDelete(thumb))
                     return;
             }
 
-            // Lines go first, before the thumbs they are attached to.
+            // Lines go first, before the thumbList they are attached to.
             DeleteSelectedLines();
             DeleteSelectedThumbs();
             UpdateAfterDelete();
@@ -479,7 +479,7 @@ namespace YellowUI
 
             try
             {
-                var list = cc86cf776e72f09fbc1b57a84212c44f7.Where(r => r.CheckStartThumbOrEndThumb(e));
+                var list = refLineList.Where(r => r.CheckStartThumbOrEndThumb(e));
 
                 test = "Find";
 
@@ -549,7 +549,7 @@ namespace YellowUI
         private bool CheckThumbCanDelete(Thumb e)
         {
             // First() throws if the thumb is not registered in the object list.
-            var speedObj = cc76e6c8bd5bcd579137f3a05d2e1c679.Where(f => f.ParentThumb == e).First();
+            var speedObj = speedObjList.Where(f => f.ParentThumb == e).First();
 
             //entity
             if(speedObj._insertedObjectType == SpeedObjType.ucEntity)

@@ -219,7 +219,7 @@ namespace YellowUI
                 BitmapImage bi = YellowLib.bobsConvert
                     .ConvertByteArrayToBitmapImage(_cvCurrentProject.CanvasBackground);
 
-                cf8f644f572f88bb5e5f98b1c90b76daf = bi;
+                _backgroundImageSource = bi;
 
                 // Create an ImageBrush.
                 ImageBrush TileBrush = new ImageBrush();
@@ -272,7 +272,7 @@ namespace YellowUI
         private bool isObjectOfSelectedThumb(SpeedObj speedObj)
         {
             // Object names are thumb names without the EndThumb suffix; strip it before comparing.
-            return speedObj.Name == c5d005900418113f3f6fb3331993f161f.Name.Replace(SpeedObjExtension.EndThumb, "");
+            return speedObj.Name == _currentThumb.Name.Replace(SpeedObjExtension.EndThumb, "");
         }
 
         private void onRenderTaskDone(Task task)
@@ -321,57 +321,57 @@ namespace YellowUI
 
         private bool isParentOfArrowLine(Thumb thumb)
         {
-            return thumb.Name == cf40b573667acb8b0ccd9623fb84e11cf.parentObjectID;
+            return thumb.Name == _boundingArrowLine.parentObjectID;
         }
 
         private bool isCurrentPath(ArrowPolyline polyline)
         {
-            return polyline.Name == cddaed5516766beda6df49dad4ef5997e.Name;
+            return polyline.Name == _currentPolyline.Name;
         }
 
         private bool isCurrentPathToRemove(ArrowPolyline polyline)
         {
-            return polyline.Name == cddaed5516766beda6df49dad4ef5997e.Name;
+            return polyline.Name == _currentPolyline.Name;
         }
 
         private bool isPairedPolyline(ArrowPolyline polyline)
         {
-            return polyline.Name == cecf64173565f43c14974dcc5bbf6366b.Name.Replace("?", "?");
+            return polyline.Name == _selectedLine.Name.Replace("?", "?");
         }
 
         private bool isPairedTip(ArrowTip tip)
         {
-            return tip.Name == cecf64173565f43c14974dcc5bbf6366b.Name.Replace("?", "?");
+            return tip.Name == _selectedLine.Name.Replace("?", "?");
         }
 
         private bool isSecondPairedTip(ArrowTip tip)
         {
-            return tip.Name == cecf64173565f43c14974dcc5bbf6366b.Name.Replace("?", "?");
+            return tip.Name == _selectedLine.Name.Replace("?", "?");
         }
 
         private bool isPolylineParent(Thumb thumb)
         {
-            return thumb.Name == cecf64173565f43c14974dcc5bbf6366b.ParentThumbID;
+            return thumb.Name == _selectedLine.ParentThumbID;
         }
 
         private bool isPolylineOwner(Thumb thumb)
         {
-            return thumb.Name == cecf64173565f43c14974dcc5bbf6366b.ParentThumbID;
+            return thumb.Name == _selectedLine.ParentThumbID;
         }
 
         private bool isPolylineSlave(Thumb thumb)
         {
-            return thumb.Name == cecf64173565f43c14974dcc5bbf6366b.SlaveThumbID;
+            return thumb.Name == _selectedLine.SlaveThumbID;
         }
 
         private bool isSourceThumb(Thumb thumb)
         {
-            return thumb.Name == c86fc4499384aa34d93397c1386fbaac5;
+            return thumb.Name == _refLineStartThumbName;
         }
 
         private bool isTargetThumb(Thumb thumb)
         {
-            return thumb.Name == c9af59c95fc4c171e546e62c20f539ab6;
+            return thumb.Name == _refLineEndThumbName;
         }
 
         private void reloadCanvas()
@@ -385,12 +385,12 @@ namespace YellowUI
         {
             // Same naming rule as for the selected thumb: remove the EndThumb suffix to get the
             // object name.
-            return speedObj.Name == c9af59c95fc4c171e546e62c20f539ab6.Replace(SpeedObjExtension.EndThumb, "");
+            return speedObj.Name == _refLineEndThumbName.Replace(SpeedObjExtension.EndThumb, "");
         }
 
         private bool isNotCurrentControl(Thumb thumb)
         {
-            return thumb.Name != cfd24c2cdfe0a3fb1e0c357552adcd18f.Name;
+            return thumb.Name != _cvControl.Name;
         }
 
         private void resizeAfterDrop(Task task)
@@ -405,7 +405,7 @@ namespace YellowUI
 
         private bool isPolylineToObject(ArrowPolyline polyline)
         {
-            return polyline.SlaveThumbID == c6461ab8bc88ea2831e60e1ec7ddb02ff.Name.Replace("?", "?");
+            return polyline.SlaveThumbID == runtimeObj.Name.Replace("?", "?");
         }
 
         private void redrawAndRebuildArrows()

@@ -8,7 +8,6 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using YellowLib;
 using YellowUI.objects;
-using YellowUI.Windows;
 using System.Windows.Media.Effects;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -16,7 +15,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Newtonsoft.Json;
 using System.Windows.Threading;
-using YellowUI.UserControls;
 using System.IO;
 using System.Diagnostics;
 
@@ -110,7 +108,7 @@ namespace YellowUI {
         private void captureCanvasImage(string fileName = "") {
             try {
                 // Start values are sentinels: any thumb inside 0..99999 replaces them. With no
-                // thumbs the width becomes about -100000 and the crop throws, which the catch
+                // thumbList the width becomes about -100000 and the crop throws, which the catch
                 // below swallows.
                 double minX = 99999;
                 double maxX = -1;
@@ -119,7 +117,7 @@ namespace YellowUI {
 
                 foreach (var thumb in thumbList) {
                     Point topLeft, topRight, bottomLeft, bottomRight;
-                    getThumbCornerPoints(captureRootElement, captureRelativeElement, thumb, out topLeft, out topRight, out bottomLeft, out bottomRight);
+                    CoorXDragSelecting(_selectOffsetX, _selectOffsetY, thumb, out topLeft, out topRight, out bottomLeft, out bottomRight);
                     double thumbMinX = getMinX(topLeft, topRight, bottomLeft, bottomRight);
                     double thumbMaxX = getMaxX(topLeft, topRight, bottomLeft, bottomRight);
                     double thumbMinY = getMinY(topLeft, topRight, bottomLeft, bottomRight);
@@ -181,7 +179,7 @@ namespace YellowUI {
 
             connectionPointMouseDown = true;
             connectionPointParentOrChild = "parent";
-            // First() throws if no thumb carries the parent object ID of the selected line; thumbs
+            // First() throws if no thumb carries the parent object ID of the selected line; thumbList
             // whose DataContext is not a SpeedObj never match.
             parentThumbOfLine = thumbList.Where(t => (t.DataContext as SpeedObj)?.ID == selectedConnectionPointOfLine.parentObjectID).First();
             e.Handled = true;
@@ -189,16 +187,16 @@ namespace YellowUI {
         }
         private void _ellipseForLineMoveForChild_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
 
-            ellipseForLineMoveForChild.Visibility = Visibility.Visible;
-            _ellipse.Visibility = Visibility.Visible;
+            _ellipseForLineMoveForChild.Visibility = Visibility.Visible;
+            _ellipseForLineMoveForParent.Visibility = Visibility.Visible;
 
             stageOffMouseDownState();
             e.Handled = true;
         }
         private void _ellipseForLineMoveForParent_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
 
-            ellipseForLineMoveForChild.Visibility = Visibility.Visible;
-            _ellipse.Visibility = Visibility.Visible;
+            _ellipseForLineMoveForChild.Visibility = Visibility.Visible;
+            _ellipseForLineMoveForParent.Visibility = Visibility.Visible;
 
             stageOffMouseDownState();
             e.Handled = true;
@@ -214,7 +212,7 @@ namespace YellowUI {
                 // as it was.
                 if (connectionPointParentOrChild == "parent") {
                     // Uses the centre of the drag ellipse as the drop position.
-                    var posInConnectionRctForLine = new Point(Canvas.GetLeft(ellipseForLineMoveForChild) + (ellipseForLineMoveForChild.Width / 2), Canvas.GetTop(ellipseForLineMoveForChild) + (ellipseForLineMoveForChild.Height / 2));
+                    var posInConnectionRctForLine = new Point(Canvas.GetLeft(_ellipseForLineMoveForChild) + (_ellipseForLineMoveForChild.Width / 2), Canvas.GetTop(_ellipseForLineMoveForChild) + (_ellipseForLineMoveForChild.Height / 2));
                     var linePos = GetTrueLineConnectionPoint(selectedConnectionPointOfLine.parentObjectID, posInConnectionRctForLine, true);
                     selectedConnectionPointOfLine.parentConnectionPoint = linePos;
                     SpeedCsl.WriteLine($"parent position is replaced. present state - {linePos.infoString}");
@@ -323,7 +321,7 @@ namespace YellowUI {
             var height = mainCanvas.ActualHeight;
 
             // Mouse and viewport centre positions are stored before the canvas is resized to fit
-            // the thumbs.
+            // the thumbList.
             LastContentMousePosition = getContentMousePosition();
             LastCenterOfViewport = getCenterOfViewport();   // 현재 viewport의 가운데 포지션
             
@@ -422,7 +420,7 @@ namespace YellowUI {
             // drag rectangle differs. The click position is taken relative to the panel.
             spaceBarCallCount++;
             lineSetMode = 2;
-            forSetSelectedDragRectangle = SpeedCanvas.selectedDragRectangle.Slave;
+            _cvSelectedDragRectangle = SpeedCanvas.selectedDragRectangle.Slave;
             clickedPointInObjects = e.GetPosition(mainCanvas);
 
 
@@ -433,7 +431,7 @@ namespace YellowUI {
             spaceBarCallCount++;
 
             lineSetMode = 2;
-            forSetSelectedDragRectangle = SpeedCanvas.selectedDragRectangle.Middle;
+            _cvSelectedDragRectangle = SpeedCanvas.selectedDragRectangle.Middle;
             clickedPointInObjects = e.GetPosition(mainCanvas);
             e.Handled = true;
         }
@@ -441,7 +439,7 @@ namespace YellowUI {
             spaceBarCallCount++;
 
             lineSetMode = 2;
-            forSetSelectedDragRectangle = SpeedCanvas.selectedDragRectangle.Middle2;
+            _cvSelectedDragRectangle = SpeedCanvas.selectedDragRectangle.Middle2;
             clickedPointInObjects = e.GetPosition(mainCanvas);
             e.Handled = true;
         }
@@ -451,7 +449,7 @@ namespace YellowUI {
             spaceBarCallCount++;
 
             lineSetMode = 2;    
-            forSetSelectedDragRectangle = SpeedCanvas.selectedDragRectangle.Parent;
+            _cvSelectedDragRectangle = SpeedCanvas.selectedDragRectangle.Parent;
             clickedPointInObjects = e.GetPosition(mainCanvas);
             e.Handled = true;
         }

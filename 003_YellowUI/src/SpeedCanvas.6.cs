@@ -1,4 +1,5 @@
 using System;
+using YellowLib;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -7,32 +8,27 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using YellowUI.SpeedTree;
-using YellowUI.SpeedTree.Definitions;
-using YellowUI.SpeedTree.Elements;
-using YellowUI.SpeedTree.Enums;
-using YellowUI.SpeedTree.Models;
 
 namespace YellowUI
 {
     public partial class SpeedCanvas : UserControl
     {
         /// <summary>
-        /// Collects every arrow whose start or end is one of the given thumbs. The list is rebuilt
+        /// Collects every arrow whose start or end is one of the given thumbList. The list is rebuilt
         /// from scratch on each call.
         /// </summary>
-        private async Task ReUpdateArrowXAML(List<Thumb> thumbs)
+        private async Task ReUpdateArrowXAML(List<Thumb> thumbList)
         {
             ArrowsInUIPath.Clear();
 
             // The list is already cleared, so it stays empty when no arrows are shown.
             if (ArrowsInUI.Count < 1) return;
 
-            foreach (var thumb in thumbs)
+            foreach (var thumb in thumbList)
             {
-                foreach (var arrowPolyline in Arrows.Where(a => a.StartThumb == thumb))
+                foreach (var arrowPolyline in refLineList.Where(a => a.StartThumb == thumb))
                 {
-                    // Duplicates are detected by Name, so an arrow joining two dragged thumbs is
+                    // Duplicates are detected by Name, so an arrow joining two dragged thumbList is
                     // added only once.
                     if (ArrowsInUIPath.Where(e => e.Name == arrowPolyline.Name).Count() <= 0)
                     {
@@ -40,7 +36,7 @@ namespace YellowUI
                     }
                 }
 
-                foreach (var arrowPolyline in Arrows.Where(a => a.EndThumb == thumb))
+                foreach (var arrowPolyline in refLineList.Where(a => a.EndThumb == thumb))
                 {
                     if (ArrowsInUIPath.Where(e => e.Name == arrowPolyline.Name).Count() <= 0)
                     {

@@ -14,12 +14,8 @@ using System.Windows.Media.Effects;
 using System.Windows.Threading;
 using SpeedUI;
 using YellowLib;
-using YellowLib.classes;
 using YellowUI;
-using YellowUI.classes;
 using YellowUI.objects;
-using YellowUI.spreadsheet;
-using YellowUI.UICommon;
 
 namespace YellowUI
 {
@@ -105,7 +101,7 @@ namespace YellowUI
 
             r.PreviewMouseRightButtonDown += RefLine_PreviewMouseLeftButtonDown;
 
-            // Blocks the UI thread until both end thumbs are children of the canvas; the method
+            // Blocks the UI thread until both end thumbList are children of the canvas; the method
             // never yields, so the loop cannot end unless they are already present. The scan above
             // has already returned when either is missing, so in practice the first pass breaks.
             while (true)
@@ -126,18 +122,18 @@ namespace YellowUI
             {
                 r.refLineType = RefLineType.Rearrange;
                 r.ArrowEnabled = false;
-                r.Stroke = (Brush)new BrushConverter().ConvertFrom(cd7b12a95d4244e72a0a345479b51e750.RearrangeLineColor);
-                r.StrokeThickness = cd7b12a95d4244e72a0a345479b51e750.RearrangeLineSize;
-                r.StrokeDashArray = cd7b12a95d4244e72a0a345479b51e750.RearrangeDashArray;
+                r.Stroke = (Brush)new BrushConverter().ConvertFrom(_cvTheme.RearrangeLineColor);
+                r.StrokeThickness = _cvTheme.RearrangeLineSize;
+                r.StrokeDashArray = _cvTheme.RearrangeDashArray;
                 r.ArrowLength = 0;
             }
             else
             {
                 r.refLineType = RefLineType.Matching;
                 r.ArrowEnabled = true;
-                r.Stroke = (Brush)new BrushConverter().ConvertFrom(cd7b12a95d4244e72a0a345479b51e750.MatchingLineColor);
-                r.StrokeThickness = cd7b12a95d4244e72a0a345479b51e750.MatchingLineSize;
-                r.StrokeDashArray = cd7b12a95d4244e72a0a345479b51e750.MatchingDashArray;
+                r.Stroke = (Brush)new BrushConverter().ConvertFrom(_cvTheme.MatchingLineColor);
+                r.StrokeThickness = _cvTheme.MatchingLineSize;
+                r.StrokeDashArray = _cvTheme.MatchingDashArray;
                 r.ArrowLength = 2;
             }
             // In MatchingAndRearrangeAutomatic, refLineType was just set to Matching by the branch
@@ -147,23 +143,23 @@ namespace YellowUI
                 if (r.refLineType == RefLineType.Rearrange)
                 {
                     r.ArrowEnabled = false;
-                    r.Stroke = (Brush)new BrushConverter().ConvertFrom(cd7b12a95d4244e72a0a345479b51e750.RearrangeLineColor);
-                    r.StrokeThickness = cd7b12a95d4244e72a0a345479b51e750.RearrangeLineSize;
-                    r.StrokeDashArray = cd7b12a95d4244e72a0a345479b51e750.RearrangeDashArray;
+                    r.Stroke = (Brush)new BrushConverter().ConvertFrom(_cvTheme.RearrangeLineColor);
+                    r.StrokeThickness = _cvTheme.RearrangeLineSize;
+                    r.StrokeDashArray = _cvTheme.RearrangeDashArray;
                     r.ArrowLength = 0;
                 }
                 else
                 {
                     r.ArrowEnabled = true;
-                    r.Stroke = (Brush)new BrushConverter().ConvertFrom(cd7b12a95d4244e72a0a345479b51e750.MatchingLineColor);
-                    r.StrokeThickness = cd7b12a95d4244e72a0a345479b51e750.MatchingLineSize;
-                    r.StrokeDashArray = cd7b12a95d4244e72a0a345479b51e750.MatchingDashArray;
+                    r.Stroke = (Brush)new BrushConverter().ConvertFrom(_cvTheme.MatchingLineColor);
+                    r.StrokeThickness = _cvTheme.MatchingLineSize;
+                    r.StrokeDashArray = _cvTheme.MatchingDashArray;
                     r.ArrowLength = 2;
                 }
             }
             // The line is added to both the tracking list and the canvas; lookups by Name
             // elsewhere use the list, and rendering uses the canvas.
-            cc86cf776e72f09fbc1b57a84212c44f7.Add(r);
+            refLineList.Add(r);
             mainCanvas.Children.Add(r);
 
         }
@@ -174,12 +170,12 @@ namespace YellowUI
         private void SelfShapeBack_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             deselectThumbs();
-            c8e4559dafc57da439b5083f7e2aad300 = true;
+            _selfLineClicked = true;
 
             FrameworkElement h = sender as FrameworkElement;
             // The flag is set before the lookup so that DeleteSelectedObject sees it.
-            ArrowPolyline rfln = cc86cf776e72f09fbc1b57a84212c44f7.Where(c => c.Name == h.Name).First();
-            cecf64173565f43c14974dcc5bbf6366b = rfln;
+            ArrowPolyline rfln = refLineList.Where(c => c.Name == h.Name).First();
+            _selectedLine = rfln;
             DeleteSelectedObject();
         }
         private RefLine convertToRefLine(ArrowPolyline e)
@@ -199,11 +195,11 @@ namespace YellowUI
         {
             {
                 deselectAll();
-                c68d71d0affa187f3a7905252e7a7c1e1 += 1;
+                _bulkSelectCount += 1;
 
 
                 ArrowPolyline h = sender as ArrowPolyline;
-                ArrowPolyline rfln = cc86cf776e72f09fbc1b57a84212c44f7.Where(c => c.Name == h.Name).First();
+                ArrowPolyline rfln = refLineList.Where(c => c.Name == h.Name).First();
                 bulkSelection(rfln);
 
                 e.Handled = true;
@@ -215,7 +211,7 @@ namespace YellowUI
             {
 
                 ArrowPolyline h = sender as ArrowPolyline;
-                ArrowPolyline rfln = cc86cf776e72f09fbc1b57a84212c44f7.Where(c => c.Name == h.Name).First();
+                ArrowPolyline rfln = refLineList.Where(c => c.Name == h.Name).First();
 
                 // A double click opens the modal line editor before the line is reselected.
                 if (e.ClickCount == 2)
@@ -226,7 +222,7 @@ namespace YellowUI
                     System.Windows.Forms.DialogResult ra = frm_RefLineEdit.ShowDialog();
                 }
                 deselectThumbs();
-                c68d71d0affa187f3a7905252e7a7c1e1 += 1;
+                _bulkSelectCount += 1;
 
                 bulkSelection(rfln);
                 e.Handled = true;
@@ -248,7 +244,7 @@ namespace YellowUI
                 }
             }
             HashSet<string> binded = new HashSet<string>((IEnumerable<string>)bindedObjs);
-            this.cc86cf776e72f09fbc1b57a84212c44f7.ForEach((Action<ArrowPolyline>)(e =>
+            this.refLineList.ForEach((Action<ArrowPolyline>)(e =>
             {
                 if (binded.Contains(e.Name))
                     return;
@@ -257,7 +253,7 @@ namespace YellowUI
 
             // The list is replaced before reloading so that loadRefLine appends into an empty
             // list.
-            cc86cf776e72f09fbc1b57a84212c44f7 = new List<ArrowPolyline>();
+            refLineList = new List<ArrowPolyline>();
 
             using (List<RefLine>.Enumerator enumerator = this.GetRefLineSaveList().GetEnumerator())
             {
@@ -286,7 +282,7 @@ namespace YellowUI
             }
             deselectThumbs();
             // Bumped on every line click, just as the left-button handlers do.
-            c68d71d0affa187f3a7905252e7a7c1e1 += 1;
+            _bulkSelectCount += 1;
             bulkSelection(sender as ArrowPolyline);
             e.Handled = true;
 
@@ -299,14 +295,14 @@ namespace YellowUI
         public void addRefLineMode(RefLineType type)
         {
 
-            c97497ff0c014f78f70fb789c01fe6816 = type; //arrow 라인 타입.
+            _refLineType = type; //arrow 라인 타입.
 
-            cb808103ff8235c97974f2d770e509e45 = true; //참조.
+            _addRefLineMode = true; //참조.
 
-            c2e979d22c2bfc608ed32b9c0791a34df = 0;
-            c86fc4499384aa34d93397c1386fbaac5 = string.Empty;
-            c9af59c95fc4c171e546e62c20f539ab6 = string.Empty;
-            this.Cursor = new Cursor(ca9b2d1739ae29e470b052212c5764943 + CoreVar.Dir + "refline.cur");
+            _refLineClickCount = 0;
+            _refLineStartThumbName = string.Empty;
+            _refLineEndThumbName = string.Empty;
+            this.Cursor = new Cursor(_pathStr + "/" + "refline.cur");
         }
         /// <summary>
         /// Records the dragged control, its rotation in radians (0 when it has no RotateTransform)
@@ -315,24 +311,24 @@ namespace YellowUI
         /// </summary>
         private void Thumb_DragStarted(object sender, DragStartedEventArgs e)
         {
-            cfd24c2cdfe0a3fb1e0c357552adcd18f = e.Source as Control;
-            c4555a0bfced6a76bbe11f2f531953ebb = cfd24c2cdfe0a3fb1e0c357552adcd18f.RenderTransformOrigin;
-            c935176d4a2a80f1bb649b4f2800933e1 = (cfd24c2cdfe0a3fb1e0c357552adcd18f.RenderTransform as RotateTransform);
-            c8790b3e2424258f5de89a29e78308f2b = 0d;
-            c2b158a0d598ab1aae47dc979faffcb3f.Clear();
-            c6af401f4d55a480ee138a0c7818770fb.Clear();
-            c45570be31acd7f599968e702b3face83 = 0;
-            if (c935176d4a2a80f1bb649b4f2800933e1 != null)
-                c53909bf0f79efb3043cb61b65f6f155c = c935176d4a2a80f1bb649b4f2800933e1.Angle * Math.PI / 180.0;
+            _cvControl = e.Source as Control;
+            _rotateOrigin = _cvControl.RenderTransformOrigin;
+            _refRotateTransForm = (_cvControl.RenderTransform as RotateTransform);
+            _startAngle = 0d;
+            _groupOffsetX.Clear();
+            _groupOffsetY.Clear();
+            _dragDeltaCount = 0;
+            if (_refRotateTransForm != null)
+                _dragAngleRadian = _refRotateTransForm.Angle * Math.PI / 180.0;
             else
-                c53909bf0f79efb3043cb61b65f6f155c = 0d;
+                _dragAngleRadian = 0d;
 
-            foreach (Thumb thm in c59ec4be7ee7caa04f6ebc4d6830c6c23)
+            foreach (Thumb thm in _selectedThumbs)
             {
                 try
                 {
-                    c2b158a0d598ab1aae47dc979faffcb3f.Add(thm.Name, 0d);
-                    c6af401f4d55a480ee138a0c7818770fb.Add(thm.Name, 0d);
+                    _groupOffsetX.Add(thm.Name, Canvas.GetLeft(thm) - Canvas.GetLeft(_cvControl));
+                    _groupOffsetY.Add(thm.Name, Canvas.GetTop(thm) - Canvas.GetTop(_cvControl));
                 }
                 catch
                 {
@@ -346,15 +342,15 @@ namespace YellowUI
         async private Task Thumb_DragDelta(Thumb e)
         {
             {
-                foreach (Thumb thamThumb in c59ec4be7ee7caa04f6ebc4d6830c6c23)
+                foreach (Thumb thamThumb in _selectedThumbs)
                 {
                     if (thamThumb.Name == e.Name)
                     {
                         continue;
                     }
 
-                    Canvas.SetLeft(thamThumb, Canvas.GetLeft(e) + (double)c2b158a0d598ab1aae47dc979faffcb3f[thamThumb.Name]);
-                    Canvas.SetTop(thamThumb, Canvas.GetTop(e) + (double)c6af401f4d55a480ee138a0c7818770fb[thamThumb.Name]);
+                    Canvas.SetLeft(thamThumb, Canvas.GetLeft(e) + (double)_groupOffsetX[thamThumb.Name]);
+                    Canvas.SetTop(thamThumb, Canvas.GetTop(e) + (double)_groupOffsetY[thamThumb.Name]);
                 }
             }
         }
@@ -368,18 +364,18 @@ namespace YellowUI
         /// </summary>
         private void Thumb_PreviewMouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            cc012a7e9b708c772c0bc7b4337b6f6ff = false;
-            c4bbbb6abe00c73f3fce18d99e709211b = false;
-            c7f177f6b20f10191c8ea62ebb3eb0cbc = false;
+            _mouseMoving = false;
+            _isDraggingThumb = false;
+            _isDragging = false;
             var lst = new List<SpeedObjSaveData>();
             var lstRefLine = new List<RefLine>();
 
             refreshSaveButtonState("");
 
-            foreach (Thumb th in c59ec4be7ee7caa04f6ebc4d6830c6c23)
+            foreach (Thumb th in _selectedThumbs)
             {
                 SpeedObjSaveData spd = getSpeedObjSaveObj(th);
-                foreach (ArrowPolyline pl in cc86cf776e72f09fbc1b57a84212c44f7.Where(c => c.ParentThumbID == th.Name || c.SlaveThumbID == th.Name))
+                foreach (ArrowPolyline pl in refLineList.Where(c => c.ParentThumbID == th.Name || c.SlaveThumbID == th.Name))
                 {
                     RefLine rl = new RefLine();
                     rl.refLineType = pl.refLineType;
@@ -396,13 +392,13 @@ namespace YellowUI
 
             // A one-shot flag: when it is set, it is cleared here and the lookup and collection
             // below are skipped.
-            if (c20eba66f02a0eecbfefb1b4418aa2410)
-            { c20eba66f02a0eecbfefb1b4418aa2410 = false; return; }
+            if (_skipNextPreviewMouseUp)
+            { _skipNextPreviewMouseUp = false; return; }
 
             Thumb thumb = sender as Thumb;
 
             // First() throws when no SpeedObj owns this thumb.
-            SpeedObj obj = cc76e6c8bd5bcd579137f3a05d2e1c679.Where(c => c._Thumb.Name == thumb.Name).First();
+            SpeedObj obj = speedObjList.Where(c => c._Thumb.Name == thumb.Name).First();
             var objType = obj._insertedObjectType;
 
             {
@@ -426,7 +422,7 @@ namespace YellowUI
             {
                 s.ThumbId = thumb.Name;
 
-                var obj = cc76e6c8bd5bcd579137f3a05d2e1c679.Where(ee => ee._Thumb.Name == thumb.Name).First();
+                var obj = speedObjList.Where(ee => ee._Thumb.Name == thumb.Name).First();
                 var objType = obj._insertedObjectType;
 
                 switch (objType)
@@ -528,11 +524,11 @@ namespace YellowUI
         {
             {
                 var sndr = sender as DocumentHost;
-                Thumb th = c81f0c0b789cd5e4264033810ae3bbcfb.Where(c => cc76e6c8bd5bcd579137f3a05d2e1c679.Any(s => s._Thumb == c && s._DocumentHost == sndr)).First();
+                Thumb th = thumbList.Where(c => speedObjList.Any(s => s._Thumb == c && s._DocumentHost == sndr)).First();
                 th.Width = th.ActualWidth - 1;
-                if (c1adc1133d9740c1012e4115aecae36fb == false)
+                if (_isBatchLoading == false)
                 {
-                    object oi = th.Dispatcher.Invoke(DispatcherPriority.Render, ca26054f23dd2724d8bb1a0f4814bb389);
+                    object oi = th.Dispatcher.Invoke(DispatcherPriority.Render, EmptyDelegate);
                 }
                 th.Width = th.ActualWidth + 1;
             }
@@ -541,7 +537,7 @@ namespace YellowUI
         {
             // The delegate is copied to a local so a handler removed between the check and the
             // call cannot cause a null invocation.
-            YellowUI.SpeedCanvas.elementDoubleClickEventHandler elementDoubleClickEventHandler = this.ce1356842fe5ee50f57dd79b89104051d;
+            YellowUI.SpeedCanvas.elementDoubleClickEventHandler elementDoubleClickEventHandler = this._elementDoubleClick;
             if (elementDoubleClickEventHandler == null)
                 return;
             elementDoubleClickEventHandler(sender, e);
@@ -553,33 +549,33 @@ namespace YellowUI
         /// </summary>
         private void startConnectingLine(string sourceName, string thumbName)
         {
-            Thumb tmb = c81f0c0b789cd5e4264033810ae3bbcfb.Where(c => c.Name == thumbName).First();
-            c7f139cabb8dfb99f342cb4ad96c32b8b = tmb;
+            Thumb tmb = thumbList.Where(c => c.Name == thumbName).First();
+            _leftPinToBeConnected = tmb;
             YellowLib.SpeedCsl.WriteLine("connecting line: thumb found");
-            if (cd9fb64adb6007579cbf6ad87edc960bc)
+            if (_addRefLineMode)
             {
                 YellowLib.SpeedCsl.WriteLine("connecting line: mode on");
                 double mouseDownPosX = Canvas.GetLeft(tmb);
                 double mouseDownPosY = Canvas.GetTop(tmb);
-                c2dbee5d784fc5a9fce319d3b02ffb736++;
-                if (c2dbee5d784fc5a9fce319d3b02ffb736 == 1)
+                _refLineClickCount++;
+                if (_refLineClickCount == 1)
                 {
                     YellowLib.SpeedCsl.WriteLine("connecting line: first click");
                     try
                     {
-                        c854c3cbf22e828df3e8ea9aa54bc6601 = thumbName;
-                        c2cdcba7fcbfadf4173b6c63398434d73 = new Point(mouseDownPosX, mouseDownPosY);
-                        ca418be347ac37409bf33ef3a01cc8ca3 = new ArrowLine();
-                        ca418be347ac37409bf33ef3a01cc8ca3.Name = "connectingLine" + System.DateTime.Now.Ticks.ToString();
-                        ca418be347ac37409bf33ef3a01cc8ca3.Stroke = new SolidColorBrush(cd7b12a95d4244e72a0a345479b51e750.ArrowLineColior);
-                        ca418be347ac37409bf33ef3a01cc8ca3.StrokeThickness = 10;
-                        ca418be347ac37409bf33ef3a01cc8ca3.X1 = mouseDownPosX + tmb.ActualWidth / 2;
-                        ca418be347ac37409bf33ef3a01cc8ca3.Y1 = mouseDownPosY + tmb.ActualHeight / 2;
+                        _refLineStartThumbName = thumbName;
+                        _currentRightPinConnectStart = new Point(mouseDownPosX, mouseDownPosY);
+                        _currentArrowIsDrawing = new ArrowLine();
+                        _currentArrowIsDrawing.Name = "connectingLine" + System.DateTime.Now.Ticks.ToString();
+                        _currentArrowIsDrawing.Stroke = new SolidColorBrush(_cvTheme.ArrowLineColior);
+                        _currentArrowIsDrawing.StrokeThickness = 10;
+                        _currentArrowIsDrawing.X1 = mouseDownPosX + tmb.ActualWidth / 2;
+                        _currentArrowIsDrawing.Y1 = mouseDownPosY + tmb.ActualHeight / 2;
                         // Z-index 9999 keeps the preview line and its companion element above the
                         // canvas objects while drawing.
-                        Panel.SetZIndex(ca418be347ac37409bf33ef3a01cc8ca3, 9999);
-                        Panel.SetZIndex(c8b7e746ed4e6fa026b203dfc9a3222d6, 9999);
-                        mainCanvas.Children.Add(ca418be347ac37409bf33ef3a01cc8ca3);
+                        Panel.SetZIndex(_currentArrowIsDrawing, 9999);
+                        Panel.SetZIndex(_currentArrowHead, 9999);
+                        mainCanvas.Children.Add(_currentArrowIsDrawing);
                     }
                     catch (Exception)
                     {

@@ -1,4 +1,5 @@
 using System;
+using YellowLib;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
@@ -53,7 +54,7 @@ namespace YellowUI
 
             Thumb parentThumb = this.ThumbList.Where(e => e.Name == refPolyLineInvsible.ParentThumbID).First();
             var SlaveThumb = this.ThumbList.Where(e => e.Name == refPolyLineInvsible.SlaveThumbID).First();
-            // The two thumbs' Canvas.Left values are compared exactly; when they are equal, the
+            // The two thumbList' Canvas.Left values are compared exactly; when they are equal, the
             // parent is shifted right by 0.1 so the two left positions always differ.
             if ((double)parentThumb.GetValue(Canvas.LeftProperty) == (double)SlaveThumb.GetValue(Canvas.LeftProperty))
             {
@@ -144,7 +145,7 @@ namespace YellowUI
                 SelfShapeBack backShape = new SelfShapeBack();
                 backShape.ParentThumbName = refLine.ParentThumbID;
                 backShape.Name = refPolyLineInvsible.Name.Replace("MotionObject", "SelfShape");
-                backShape.Stroke = new SolidColorBrush(global.LineStroke);
+                backShape.Stroke = new SolidColorBrush(_cvTheme.LineStroke);
                 backShape.StrokeThickness = this._refLineStrokeThinkess;
                 backShape.StrokeDashArray = new DoubleCollection() { 2, 4 };
                 backShape.Cursor = Cursors.Hand;
@@ -163,7 +164,7 @@ namespace YellowUI
                 int index = this.mainCanvas.Children.Add(backShape1);
                 Panel.SetZIndex(backShape1, -9999);
             }
-            refPolyLineInvsible.Stroke = new SolidColorBrush(global.LineStroke);
+            refPolyLineInvsible.Stroke = new SolidColorBrush(_cvTheme.LineStroke);
             refPolyLineInvsible.StrokeThickness = this._refLineStrokeThinkess;
             // Lines and markers are given large negative Z-indexes so they sit behind the objects
             // on the canvas; the back line is lowest at -99999, below the visible line.
@@ -173,7 +174,7 @@ namespace YellowUI
             parentShape.Name = "RefParentShape" + pointer;
             parentShape.Width = 50;
             parentShape.Height = 50;
-            parentShape.Stroke = new SolidColorBrush(global.LineStroke);
+            parentShape.Stroke = new SolidColorBrush(_cvTheme.LineStroke);
 
             parentShape.StrokeThickness = this._refLineStrokeThinkess;
             this.RefLineParentShapes.Add(parentShape);
@@ -183,7 +184,7 @@ namespace YellowUI
             slaveShape.Name = "RefSlaveShape" + pointer;
             slaveShape.Width = 20;
             slaveShape.Height = 12;
-            slaveShape.Stroke = new SolidColorBrush(global.LineStroke);
+            slaveShape.Stroke = new SolidColorBrush(_cvTheme.LineStroke);
 
             slaveShape.StrokeThickness = this._refLineStrokeThinkess;
             this.RefLineSlaveShapes.Add(slaveShape);

@@ -1,9 +1,4 @@
 using Newtonsoft.Json;
-using SpeedLib.objects;
-using SpeedUI.EntityNamespace;
-using SpeedUI.ucCanvasNamespace;
-using SpeedUI.ucCanvasNamespace.canvasFunc;
-using SpeedUI.ucHeaderNamespace;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -117,7 +112,7 @@ namespace YellowUI
             }
             // Called only after every thumb has been moved.
             this.mouseClicked("");
-            // The list is rebuilt from the final positions of all thumbs.
+            // The list is rebuilt from the final positions of all thumbList.
             var sspaveObjLst = new List<SpeedObjSaveData>();
             foreach (Thumb item2 in this.thmLst)
             {
@@ -286,9 +281,9 @@ namespace YellowUI
             // Each preview handler creates a new frm_QueryPrint and blocks in ShowDialog until the
             // user closes it.
             string result = ((ucEntity)this.runtimeObj.InsertedObject).GetClassSQL(DDLDMLType.CREATE);
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(result);
-            var dresult = queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(result);
+            var dresult = _frmQueryPrint.ShowDialog();
         }
 
         private void cm_createToClipboard(object sender, RoutedEventArgs e)
@@ -303,9 +298,9 @@ namespace YellowUI
         {
             string result = ((ucEntity)this.runtimeObj.InsertedObject).GetClassSQL(DDLDMLType.SELECT);
 
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(result);
-            var dresult = queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(result);
+            var dresult = _frmQueryPrint.ShowDialog();
         }
 
         private void cm_selectToClipboard(object sender, System.Windows.RoutedEventArgs e)
@@ -318,9 +313,9 @@ namespace YellowUI
         {
             string result = ((ucEntity)this.runtimeObj.InsertedObject).GetClassSQL(DDLDMLType.INSERT);
 
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(result);
-            var dresult = queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(result);
+            var dresult = _frmQueryPrint.ShowDialog();
         }
 
         private void cm_insertToClipboard(object sender, System.Windows.RoutedEventArgs e)
@@ -332,9 +327,9 @@ namespace YellowUI
         private void cm_update(object sender, RoutedEventArgs e)
         {
             string result = ((ucEntity)this.runtimeObj.InsertedObject).GetClassSQL(DDLDMLType.UPDATE);
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(result);
-            var dresult = queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(result);
+            var dresult = _frmQueryPrint.ShowDialog();
         }
 
         private void cm_updateToClipboard(object sender, System.Windows.RoutedEventArgs e)
@@ -346,9 +341,9 @@ namespace YellowUI
         private void cm_delete(object sender, RoutedEventArgs e)
         {
             string result = ((ucEntity)this.runtimeObj.InsertedObject).GetClassSQL(DDLDMLType.DELETE);
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(result);
-            var dresult = queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(result);
+            var dresult = _frmQueryPrint.ShowDialog();
         }
 
         private void cm_deleteToClipboard(object sender, System.Windows.RoutedEventArgs e)
@@ -360,9 +355,9 @@ namespace YellowUI
         private void JoinQuery_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             string result = ((ucEntity)this.runtimeObj.InsertedObject).GetJoinSQL();
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(result);
-            var dresult = queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(result);
+            var dresult = _frmQueryPrint.ShowDialog();
         }
 
         private void JoinQueryToClipboard(object sender, System.Windows.RoutedEventArgs e)
@@ -376,9 +371,9 @@ namespace YellowUI
             // The string key picks the output language in GetJoinCode. Each handler pair uses the
             // same key for preview and clipboard, so both give the same text.
             var rst = ((ucEntity)this.runtimeObj.InsertedObject).GetJoinCode("cs");
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(rst);
-            queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(rst);
+            _frmQueryPrint.ShowDialog();
         }
         private void CSpharpCodeToClipBoard(object sender, System.Windows.RoutedEventArgs e)
         {
@@ -390,9 +385,9 @@ namespace YellowUI
         {
             var rst = ((ucEntity)this.runtimeObj.InsertedObject).GetJoinCode("java");
 
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(rst);
-            var dresult = queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(rst);
+            var dresult = _frmQueryPrint.ShowDialog();
         }
 
         private void JavaCodeToClipBoard(object sender, System.Windows.RoutedEventArgs e)
@@ -405,9 +400,9 @@ namespace YellowUI
         {
             var rst = ((ucEntity)this.runtimeObj.InsertedObject).GetJoinCode("php");
 
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(rst);
-            var dresult = queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(rst);
+            var dresult = _frmQueryPrint.ShowDialog();
         }
 
         private void PHPCodeToClipBoard(object sender, System.Windows.RoutedEventArgs e)
@@ -419,9 +414,9 @@ namespace YellowUI
         private void JsonObject(object sender, System.Windows.RoutedEventArgs e)
         {
             var rst = ((ucEntity)this.runtimeObj.InsertedObject).GetJoinCode("json");
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(rst);
-            var dresult = queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(rst);
+            var dresult = _frmQueryPrint.ShowDialog();
         }
 
         private void JsonObjectToClipBoard(object sender, System.Windows.RoutedEventArgs e)
@@ -433,9 +428,9 @@ namespace YellowUI
         private void XmlObject(object sender, System.Windows.RoutedEventArgs e)
         {
             var rst = ((ucEntity)this.runtimeObj.InsertedObject).GetJoinCode("xml");
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(rst);
-            var dresult = queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(rst);
+            var dresult = _frmQueryPrint.ShowDialog();
         }
 
         private void XmlOjectToClipBoard(object sender, System.Windows.RoutedEventArgs e)
@@ -453,9 +448,9 @@ namespace YellowUI
         private void CppCode(object sender, System.Windows.RoutedEventArgs e)
         {
             var rst = ((ucEntity)this.runtimeObj.InsertedObject).GetJoinCode("cpp");
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(rst);
-            var dresult = queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(rst);
+            var dresult = _frmQueryPrint.ShowDialog();
         }
 
         private void PythonToClipBoard(object sender, System.Windows.RoutedEventArgs e)
@@ -467,9 +462,9 @@ namespace YellowUI
         private void PythonCode(object sender, System.Windows.RoutedEventArgs e)
         {
             var rst = ((ucEntity)this.runtimeObj.InsertedObject).GetJoinCode("python");
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(rst);
-            queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(rst);
+            _frmQueryPrint.ShowDialog();
         }
 
         private void TypeScriptCodeToClipBoard(object sender, System.Windows.RoutedEventArgs e)
@@ -481,16 +476,16 @@ namespace YellowUI
         private void TypeScriptCode(object sender, System.Windows.RoutedEventArgs e)
         {
             var rst = ((ucEntity)this.runtimeObj.InsertedObject).GetJoinCode("typescript");
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(rst);
-            var dresult = queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(rst);
+            var dresult = _frmQueryPrint.ShowDialog();
         }
         private void goCode(object sender, System.Windows.RoutedEventArgs e)
         {
             var rst = ((ucEntity)this.runtimeObj.InsertedObject).GetJoinCode("go");
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(rst);
-            var dresult = queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(rst);
+            var dresult = _frmQueryPrint.ShowDialog();
         }
         private void goToClipBoard(object sender, System.Windows.RoutedEventArgs e)
         {
@@ -501,9 +496,9 @@ namespace YellowUI
         private void kotlinCode(object sender, System.Windows.RoutedEventArgs e)
         {
             var rst = ((ucEntity)this.runtimeObj.InsertedObject).GetJoinCode("kotlin");
-            this.queryPrint = new SpeedUI.frm_QueryPrint();
-            queryPrint.SetString(rst);
-            var dresult = queryPrint.ShowDialog();
+            this._frmQueryPrint = new SpeedUI.frm_QueryPrint();
+            _frmQueryPrint.SetString(rst);
+            var dresult = _frmQueryPrint.ShowDialog();
         }
     }
 }

@@ -19,40 +19,18 @@ using System.Runtime.InteropServices.ComTypes;
 using Path = System.IO.Path;
 using GemBox.Spreadsheet;
 using System.Web.UI.WebControls;
-using YellowUI.Security;
 using System.Diagnostics;
 using System.Windows.Markup;
 using System.Security.Policy;
-using YellowUI.Security.Authentication;
-using YellowUI.AI;
-using System.Text.Json;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using SpeedUI.Objects;
-using DevExpress.Utils.Menu;
-using DevExpress.Data.Utils.ServiceIndicators;
-using DevExpress.Data.Async;
 using Mysqlx.Prepare;
-using SpeedUI.SpeedVision;
 using System.EnterpriseServices;
 using System.Windows.Media.Media3D;
 using System.CodeDom.Compiler;
 using System.Windows.Forms;
-using static YellowUI.Debugger.StepDebugger;
-using static SpeedUI.DictionaryEx;
-using DevExpress.Utils.Design;
-using YellowUI.MyCRUD;
 using System.Windows.Forms.VisualStyles;
-using DevExpress.Pdf.CompilerServices;
-using DevExpress.Xpf.Extensions;
 using System.IO.Compression;
-using DevExpress.XtraBars.Localization;
-using DevExpress.XtraBars.Docking;
-using D2.Common.Json;
-using SpeedUI.AI;
-using System.Linq.Dynamic;
-using SpeedUI.Remote;
-using YellowUI.CRUD;
 using Newtonsoft.Json.Serialization;
 using static YellowUI.SpeedCanvas;
 using MenuItem = System.Windows.Controls.MenuItem;
@@ -60,43 +38,15 @@ using ContextMenu = System.Windows.Controls.ContextMenu;
 using UserControl = System.Windows.Controls.UserControl;
 using System.Media;
 using System.Reflection.Emit;
-using static DailyBasics.CompBase;
 using DevExpress.XtraBars;
-using DevExpress.Data.TreeList.Selection;
-using DevExpress.XtraEditors.Filtering.Templates;
-using DevExpress.ExpressApp.DC;
 using System.Diagnostics.Eventing.Reader;
 using Window = System.Windows.Window;
-using DevExpress.XtraEditors.Container;
-using DevExpress.XtraExport;
-using DevExpress.Office.Utils;
-using static SpeedUI.frm_lookup2;
 using System.Runtime.ConstrainedExecution;
-using DevExpress.DirectX.NativeInterop.Direct2D;
-using Pointer = System.Windows.Input.Pointer;
-using DevExpress.Xpf.Core;
-using DevExpress.XtraBars.Docking2010.Views.Tabbed;
-using DevExpress.XtraEditors.TextEditController.Win32;
-using Version = YellowUI.Upgrade.Dto.Version;
-using YellowLib.AI;
-using DevExpress.Xpo.Helpers;
-using YellowUI.GLOBAL;
-using YellowUI.objects.line;
-using DevExpress.XtraSpreadsheet;
 using System.Web;
-using SpeedUI.Entitys;
 using Key = System.Windows.Input.Key;
 using System.Windows.Threading;
-using DevExpress.Xpf.Spreadsheet;
-using static SpeedUI.Entitys.Entity;
-using MessageBox = YellowLib.MessageBox;
-using YellowUI.temp;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.Xpf.Controls.CodedUIVisuals;
-using DevExpress.DataProcessing.InMemoryStorage;
 
 namespace YellowUI
 {
@@ -107,42 +57,42 @@ namespace YellowUI
     {
         private void kotlinToClipBoard(object sender, RoutedEventArgs e)
         {
-            System.Windows.Clipboard.SetText(((ucEntity)c6461ab8bc88ea2831e60e1ec7ddb02ff.InsertedObject).cce96b25c0549cf658f643170e2ebd955("Kotlin"));
+            System.Windows.Clipboard.SetText(((ucEntity)runtimeObj.InsertedObject).cce96b25c0549cf658f643170e2ebd955("Kotlin"));
             MessageBoxResult 
                 result = System.Windows.MessageBox.Show("copied!");
         }
 
         private void SwiftCode(object sender, RoutedEventArgs e)
         {
-            string str = ((ucEntity)c6461ab8bc88ea2831e60e1ec7ddb02ff.InsertedObject).cce96b25c0549cf658f643170e2ebd955("Swift");
-            c1579d9d9e26f60e01fa227adb39aa560 = new frm_QueryPrint();
-            c1579d9d9e26f60e01fa227adb39aa560.SetString(str);
+            string str = ((ucEntity)runtimeObj.InsertedObject).cce96b25c0549cf658f643170e2ebd955("Swift");
+            _frmQueryPrint = new frm_QueryPrint();
+            _frmQueryPrint.SetString(str);
             System.Windows.Forms.DialogResult
-                result = c1579d9d9e26f60e01fa227adb39aa560.ShowDialog();
+                result = _frmQueryPrint.ShowDialog();
         }
 
         private void SwiftToClipBoard(object sender, RoutedEventArgs e)
         {
             // The key passed here differs from the one used by SwiftCode, so the clipboard text
             // may differ from the shown code.
-            System.Windows.Clipboard.SetText(((ucEntity)c6461ab8bc88ea2831e60e1ec7ddb02ff.InsertedObject).cce96b25c0549cf658f643170e2ebd955("SwiftToClipBoard"));
+            System.Windows.Clipboard.SetText(((ucEntity)runtimeObj.InsertedObject).cce96b25c0549cf658f643170e2ebd955("SwiftToClipBoard"));
             MessageBoxResult
                 result = System.Windows.MessageBox.Show("copied!");
         }
 
         private void DartCode(object sender, RoutedEventArgs e)
         {
-            string str = ((ucEntity)c6461ab8bc88ea2831e60e1ec7ddb02ff.InsertedObject).cce96b25c0549cf658f643170e2ebd955("Dart");
-            c1579d9d9e26f60e01fa227adb39aa560 = new frm_QueryPrint();
-            c1579d9d9e26f60e01fa227adb39aa560.SetString(str);
+            string str = ((ucEntity)runtimeObj.InsertedObject).cce96b25c0549cf658f643170e2ebd955("Dart");
+            _frmQueryPrint = new frm_QueryPrint();
+            _frmQueryPrint.SetString(str);
             System.Windows.Forms.DialogResult
-                result = c1579d9d9e26f60e01fa227adb39aa560.ShowDialog();
+                result = _frmQueryPrint.ShowDialog();
         }
 
         private void DartToClipBoard(object sender, RoutedEventArgs e)
         {
             // The key passed here differs from the one used by DartCode, as with the Swift pair.
-            System.Windows.Clipboard.SetText(((ucEntity)c6461ab8bc88ea2831e60e1ec7ddb02ff.InsertedObject).cce96b25c0549cf658f643170e2ebd955("DartToClipBoard"));
+            System.Windows.Clipboard.SetText(((ucEntity)runtimeObj.InsertedObject).cce96b25c0549cf658f643170e2ebd955("DartToClipBoard"));
             MessageBoxResult
                 result = System.Windows.MessageBox.Show("copied!");
         }
@@ -151,18 +101,18 @@ namespace YellowUI
         {
             // The same "fSharp" key is used as in fSharpCode, so the clipboard text matches the
             // shown code.
-            System.Windows.Clipboard.SetText(((ucEntity)c6461ab8bc88ea2831e60e1ec7ddb02ff.InsertedObject).cce96b25c0549cf658f643170e2ebd955("fSharp"));
+            System.Windows.Clipboard.SetText(((ucEntity)runtimeObj.InsertedObject).cce96b25c0549cf658f643170e2ebd955("fSharp"));
             MessageBoxResult
                 result = System.Windows.MessageBox.Show("copied!");
         }
 
         private void fSharpCode(object sender, RoutedEventArgs e)
         {
-            string str = ((ucEntity)c6461ab8bc88ea2831e60e1ec7ddb02ff.InsertedObject).cce96b25c0549cf658f643170e2ebd955("fSharp");
-            c1579d9d9e26f60e01fa227adb39aa560 = new frm_QueryPrint();
-            c1579d9d9e26f60e01fa227adb39aa560.SetString(str);
+            string str = ((ucEntity)runtimeObj.InsertedObject).cce96b25c0549cf658f643170e2ebd955("fSharp");
+            _frmQueryPrint = new frm_QueryPrint();
+            _frmQueryPrint.SetString(str);
             System.Windows.Forms.DialogResult
-                result = c1579d9d9e26f60e01fa227adb39aa560.ShowDialog();
+                result = _frmQueryPrint.ShowDialog();
         }
 
          
@@ -182,7 +132,7 @@ namespace YellowUI
 
         private void MenuItemReport_Click(object sender, RoutedEventArgs e)
         {
-            Entity entity = ((ucEntity)c6461ab8bc88ea2831e60e1ec7ddb02ff.InsertedObject).GetEntityInfo();
+            Entity entity = ((ucEntity)runtimeObj.InsertedObject).GetEntityInfo();
 
             ExcelFile templateExcel = ExcelFile.Load(System.Windows.Forms.Application.StartupPath + @"\template\template_report.xlsx");
             var templateWorkSheet = templateExcel.Worksheets[0];
@@ -209,13 +159,13 @@ namespace YellowUI
             int selectWorkSheet = 0;
             ExcelWorksheet worksheet = excelFile.Worksheets[selectWorkSheet];
 
-            worksheet.Cells["C1"].Value = c9eff19705f245f42a31d8ffd5b158664.ProjectName;
+            worksheet.Cells["C1"].Value = _parentProject.ProjectName;
             worksheet.Cells["E1"].Value = "Type Macro : ER to BackTick";
             worksheet.Cells["I1"].Value = DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss");
 
             worksheet.Cells["C2"].Value = entity.Name;
 
-            worksheet.Cells["C4"].Value = c9eff19705f245f42a31d8ffd5b158664.CreatedBy;
+            worksheet.Cells["C4"].Value = _parentProject.CreatedBy;
             worksheet.Cells["C5"].Value = entity.Description;
 
             for (int i = 0; i < entity.ColumnList.Count; i++)
@@ -229,12 +179,12 @@ namespace YellowUI
                     worksheet = excelFile.Worksheets[selectWorkSheet];
                     pageCounter = 0;
                     rowCounter = 8;
-                    worksheet.Cells["C1"].Value = c9eff19705f245f42a31d8ffd5b158664.ProjectName;
+                    worksheet.Cells["C1"].Value = _parentProject.ProjectName;
                     worksheet.Cells["E1"].Value = "Type Macro : ER to BackTick";
                     worksheet.Cells["I1"].Value = DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss");
 
                     worksheet.Cells["C2"].Value = entity.Name;
-                    worksheet.Cells["C4"].Value = c9eff19705f245f42a31d8ffd5b158664.CreatedBy;
+                    worksheet.Cells["C4"].Value = _parentProject.CreatedBy;
                     worksheet.Cells["C5"].Value = entity.Description;
   
                 }
@@ -281,7 +231,7 @@ namespace YellowUI
                         worksheet.Cells[$"N{rowCounter}"].Value = "参照";
                         // Only relations that are not one-to-one are searched for the parent
                         // entity.
-                        IEnumerable<ArrowPolyline> arrows = cc86cf776e72f09fbc1b57a84212c44f7.Where(o => !o.IsOneOne);
+                        IEnumerable<ArrowPolyline> arrows = refLineList.Where(o => !o.IsOneOne);
 
                         foreach (ArrowPolyline arrow in arrows)
                         {
@@ -332,17 +282,17 @@ namespace YellowUI
 
         private void ViewTable_Click(object sender, RoutedEventArgs e)
         {
-            string str = ((ucEntity)c6461ab8bc88ea2831e60e1ec7ddb02ff.InsertedObject).c3d85f42af78837fa5bc04a91103cff3b();
-            c1579d9d9e26f60e01fa227adb39aa560 = new frm_QueryPrint();
-            c1579d9d9e26f60e01fa227adb39aa560.SetString(str);
+            string str = ((ucEntity)runtimeObj.InsertedObject).c3d85f42af78837fa5bc04a91103cff3b();
+            _frmQueryPrint = new frm_QueryPrint();
+            _frmQueryPrint.SetString(str);
             System.Windows.Forms.DialogResult
-                result = c1579d9d9e26f60e01fa227adb39aa560.ShowDialog();
+                result = _frmQueryPrint.ShowDialog();
         }
 
 
         private void ViewTableToClipboard(object sender, RoutedEventArgs e)
         {
-            System.Windows.Clipboard.SetText(((ucEntity)c6461ab8bc88ea2831e60e1ec7ddb02ff.InsertedObject).c3d85f42af78837fa5bc04a91103cff3b());
+            System.Windows.Clipboard.SetText(((ucEntity)runtimeObj.InsertedObject).c3d85f42af78837fa5bc04a91103cff3b());
             MessageBoxResult
                 result = System.Windows.MessageBox.Show("copied!");
         }
@@ -351,7 +301,7 @@ namespace YellowUI
         private void MenuItemAI_Click(object sender, RoutedEventArgs e)
         {
 
-            ucEntity uce =  (ucEntity)c6461ab8bc88ea2831e60e1ec7ddb02ff.InsertedObject;
+            ucEntity uce =  (ucEntity)runtimeObj.InsertedObject;
 
             Entity currentEntity = uce.GetEntityInfo();
 
@@ -382,12 +332,12 @@ namespace YellowUI
 
             // The prompt lines go to the form in this order; the order decides how they are put
             // together.
-            string ert = ((ucEntity)c6461ab8bc88ea2831e60e1ec7ddb02ff.InsertedObject).c21ca2c7c8b0ddb9be5248623ec151ae6();
+            string ert = ((ucEntity)runtimeObj.InsertedObject).c21ca2c7c8b0ddb9be5248623ec151ae6();
             lstPrompt.Add(ert);
 
             lstPrompt.Add("変更属性のみ出力すること");
 
-            lstPrompt.Add("DBシステム：" + c9eff19705f245f42a31d8ffd5b158664.type.ToString()+"に合う出力すること");
+            lstPrompt.Add("DBシステム：" + _parentProject.type.ToString()+"に合う出力すること");
 
             lstPrompt.Add("変更してはならない：名称と属性名");
 
@@ -461,7 +411,7 @@ namespace YellowUI
         {
             // These handlers are added on every Initialized and never removed here, so the static
             // events keep a reference to this control.
-            GlobalSettings.OnUseGPTValueChanged += cfcf6222b511cd6a1acccb94146ab4dcb;
+            GlobalSettings.OnUseGPTValueChanged += OnUseGPTValueChanged;
             GlobalSettings.OnRefLineDesignStylehanged += OnRefLineDesignStylehanged;
 
             // 초기값 설정
@@ -494,28 +444,28 @@ namespace YellowUI
 
                     // Both arrow lists and both reference-shape lists are changed the same way, so
                     // arrows and reference shapes are hidden or shown together.
-                    foreach (ArrowPolyline arrow in cc86cf776e72f09fbc1b57a84212c44f7)
+                    foreach (ArrowPolyline arrow in refLineList)
                     {
                         arrow.Visibility = Visibility.Collapsed;
                     }
 
-                    foreach (ArrowPolyline arrow in c83c7352d1829da62dffc3eb6e8892a7a)
+                    foreach (ArrowPolyline arrow in refLineList)
                     {
                         arrow.Visibility = Visibility.Collapsed;
                     }
 
-                    foreach (RefLineParentShape refline in c7506bb54c23b7a110c2e5b9f4f827ad5)
+                    foreach (RefLineParentShape refline in _refLineParentShapes)
                     {
                         refline.Visibility = Visibility.Collapsed;
                     }
 
-                    foreach (RefLineSlaveShape refline in c0696fbbde65cb3eeee210cf6cd3afac3)
+                    foreach (RefLineSlaveShape refline in _refLineSlaveShapes)
                     {
                         refline.Visibility = Visibility.Collapsed;
                     }
 
 
-                    ce166d94e159fbabd2f084dbb750ed4ea();
+                    UpdateAllConnectionLines();
 
 
                     break;
@@ -523,35 +473,35 @@ namespace YellowUI
                 default:
 
 
-                    foreach (ArrowPolyline arrow in cc86cf776e72f09fbc1b57a84212c44f7)
+                    foreach (ArrowPolyline arrow in refLineList)
                     {
                         arrow.Visibility = Visibility.Visible;
                     }
 
-                    foreach (ArrowPolyline arrow in c83c7352d1829da62dffc3eb6e8892a7a)
+                    foreach (ArrowPolyline arrow in refLineList)
                     {
                         arrow.Visibility = Visibility.Visible;
                     }
 
              
 
-                    foreach (RefLineParentShape refline in c7506bb54c23b7a110c2e5b9f4f827ad5)
+                    foreach (RefLineParentShape refline in _refLineParentShapes)
                     {
                         refline.Visibility = Visibility.Visible;
                     }
 
-                    foreach (RefLineSlaveShape refline in c0696fbbde65cb3eeee210cf6cd3afac3)
+                    foreach (RefLineSlaveShape refline in _refLineSlaveShapes)
                     {
                         refline.Visibility = Visibility.Visible;
                     }
 
-                    ce166d94e159fbabd2f084dbb750ed4ea();
+                    UpdateAllConnectionLines();
                     
 
                     break;
             }
 
-            c9fbf639913a7fcfa383ee4216e04f8f4("OnRefLineDesignStylehanged");
+            refreshSaveButtonState("OnRefLineDesignStylehanged");
          
         }
 
@@ -559,7 +509,7 @@ namespace YellowUI
         {
             // Every entity whose name matches starts blinking, not only the first one; other
             // object types are skipped.
-            foreach (var speedObj in cc76e6c8bd5bcd579137f3a05d2e1c679)
+            foreach (var speedObj in speedObjList)
             {
                 switch (speedObj._insertedObjectType)
                 {

@@ -1,4 +1,5 @@
 using System;
+using YellowLib;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -752,10 +753,10 @@ namespace YellowUI
                 // only then are boxes moved. This makes a step independent of box order.
                 var forces = containers.ToDictionary(t => t, t => (fx: 0f, fy: 0f));
 
-                foreach (var arrow in cc86cf776e72f09fbc1b57a84212c44f7)
+                foreach (var arrow in refLineList)
                 {
                     // First throws if a link end is not in containers, so every link in
-                    // cc86cf776e72f09fbc1b57a84212c44f7 must join two LambdaContainer boxes.
+                    // refLineList must join two LambdaContainer boxes.
                     var thumbSrc = containers.First(t => t == arrow._fromThumb);
                     var thumbDst = containers.First(t => t == arrow._toThumb);
                     ApplySpringForce(thumbSrc, thumbDst, forces);
@@ -911,7 +912,7 @@ namespace YellowUI
         }
 
         /// <summary> 모든 Thumb가 완전히 겹치지 않도록 강제 밀어냄 </summary>
-        private void ResolveOverlaps(List<Thumb> thumbs)
+        private void ResolveOverlaps(List<Thumb> thumbList)
         {
             bool moved;
             int pass = 0;
@@ -922,24 +923,24 @@ namespace YellowUI
                 pass++;
                 moved = false;
 
-                for (int i = 0; i < thumbs.Count; i++)
+                for (int i = 0; i < thumbList.Count; i++)
                 {
-                    for (int j = i + 1; j < thumbs.Count; j++)
+                    for (int j = i + 1; j < thumbList.Count; j++)
                     {
                         // Boxes move in place during the pass, so later pairs in the same pass
                         // read positions already changed by earlier pairs.
-                        if (IsOverlapping(thumbs[i], thumbs[j]))
+                        if (IsOverlapping(thumbList[i], thumbList[j]))
                         {
                             moved = true;
-                            double leftA = Canvas.GetLeft(thumbs[i]);
-                            double topA = Canvas.GetTop(thumbs[i]);
-                            double leftB = Canvas.GetLeft(thumbs[j]);
-                            double topB = Canvas.GetTop(thumbs[j]);
+                            double leftA = Canvas.GetLeft(thumbList[i]);
+                            double topA = Canvas.GetTop(thumbList[i]);
+                            double leftB = Canvas.GetLeft(thumbList[j]);
+                            double topB = Canvas.GetTop(thumbList[j]);
 
-                            double widthA = thumbs[i].ActualWidth;
-                            double heightA = thumbs[i].ActualHeight;
-                            double widthB = thumbs[j].ActualWidth;
-                            double heightB = thumbs[j].ActualHeight;
+                            double widthA = thumbList[i].ActualWidth;
+                            double heightA = thumbList[i].ActualHeight;
+                            double widthB = thumbList[j].ActualWidth;
+                            double heightB = thumbList[j].ActualHeight;
 
                             // Each overlap is the width or height of the shared rectangle. Boxes
                             // at left 0 and 80, both 100 wide, give min(100, 180) - max(0, 80) =
@@ -955,13 +956,13 @@ namespace YellowUI
                                 double halfX = (overlapX / 2.0);
                                 if (leftA < leftB)
                                 {
-                                    Canvas.SetLeft(thumbs[i], leftA - halfX);
-                                    Canvas.SetLeft(thumbs[j], leftB + halfX);
+                                    Canvas.SetLeft(thumbList[i], leftA - halfX);
+                                    Canvas.SetLeft(thumbList[j], leftB + halfX);
                                 }
                                 else
                                 {
-                                    Canvas.SetLeft(thumbs[i], leftA + halfX);
-                                    Canvas.SetLeft(thumbs[j], leftB - halfX);
+                                    Canvas.SetLeft(thumbList[i], leftA + halfX);
+                                    Canvas.SetLeft(thumbList[j], leftB - halfX);
                                 }
                             }
                             else
@@ -969,13 +970,13 @@ namespace YellowUI
                                 double halfY = (overlapY / 2.0);
                                 if (topA < topB)
                                 {
-                                    Canvas.SetTop(thumbs[i], topA - halfY);
-                                    Canvas.SetTop(thumbs[j], topB + halfY);
+                                    Canvas.SetTop(thumbList[i], topA - halfY);
+                                    Canvas.SetTop(thumbList[j], topB + halfY);
                                 }
                                 else
                                 {
-                                    Canvas.SetTop(thumbs[i], topA + halfY);
-                                    Canvas.SetTop(thumbs[j], topB - halfY);
+                                    Canvas.SetTop(thumbList[i], topA + halfY);
+                                    Canvas.SetTop(thumbList[j], topB - halfY);
                                 }
                             }
                         }

@@ -35,10 +35,10 @@ namespace YellowUI
             // reads the connection settings from it.
             _historyFilePath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"/history.xml";
 
-            SpeedObjects = new List<SpeedObj>();
+            _speedObjs = new List<SpeedObj>();
             _thumbAndMoveStart = new List<Thumb>();
             _thumbAndMoveEnd = new List<Thumb>();
-            _arrowLines = new List<ArrowLine>();
+            refLineList = new List<ArrowLine>();
 
 
             _parent_Line = new Ellipse();
@@ -50,17 +50,17 @@ namespace YellowUI
             _selectedObjId = string.Empty;
             _selectedEntityIndex = -1;
 
-            _frmGPT2 = new frmGPT2();
+            frmGPT2 = new frmGPT2();
             _frmGPT_wpf = new frmGPT_wpf();
             _wpfLoading = new ucLoading();
-            _theme = new Theme();
+            _cvTheme = new Theme();
 
             _parentLineMarker = new Ellipse();
             _childLineMarker = new Ellipse();
 
             _isLineSelectedIndex = -1;
-            _lstProject = new List<Project>();
-            _historyLst = new List<HistoryObject>();
+            _projects = new List<Project>();
+            _historyCanvases = new List<HistoryObject>();
             _frmHistory = new FrmHistory();
             _isSelectedIndex = -1;
 
@@ -88,8 +88,8 @@ namespace YellowUI
             _dragStartPoint = new Point(0D, 0D);
             _dragRectangle = new Rectangle();
 
-            _refLineParents = new List<RefLineParentShape>();
-            _refLineSlaves = new List<RefLineSlaveShape>();
+            _refLineParentShapes = new List<RefLineParentShape>();
+            _refLineSlaveShapes = new List<RefLineSlaveShape>();
 
             _refToLeftTop_Arrows = new List<ArrowPolyline>();
             _refToRightBottom_Arrows = new List<ArrowPolyline>();
@@ -102,7 +102,7 @@ namespace YellowUI
             _lastObjId = string.Empty;
             _lastWheelTime = DateTime.Now;
             _wheelTimer = new DispatcherTimer();
-            _selectedDragRectangle = selectedDragRectangle.None;
+            _cvSelectedDragRectangle = selectedDragRectangle.None;
             _dragHandleSize = 15D;
             _connString = "<connection-string>";
             _dbProvider = "<db-provider>";
@@ -340,7 +340,7 @@ namespace YellowUI
                     
                     SpeedObjDataSaveList xml = item.serializedData;
                     // Lists are matched by their base entity name rather than their own objId, so
-                    // a list whose base entity already has thumbs is skipped.
+                    // a list whose base entity already has thumbList is skipped.
                     if (this._thumbAndMoveEnd.Count(k => k.Name == $"Thumb_{xml.BaseEntityName}") > 0 && this._thumbAndMoveStart.Count(k => k.Name == $"Thumb_{xml.BaseEntityName}") > 0)
                     {
                         continue;

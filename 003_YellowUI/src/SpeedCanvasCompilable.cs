@@ -32,72 +32,72 @@ namespace YellowUI
             // it is.
             if (GlobalSettings.RefLineDesignStyle != RefLineDesignStyle.Default) return;
 
-            c15d9f11c4914ec2eb6fb5ec5ac378efe = 2;
+            lineSetMode = 2;
 
-            cecf64173565f43c14974dcc5bbf6366b = e;
+            _selectedLine = e;
             
             // Makes the chosen line thicker while it is selected. MakeRefPointerInvisible puts
             // back the stored thickness and dash pattern.
-            cecf64173565f43c14974dcc5bbf6366b.StrokeThickness = 1.5;
+            _selectedLine.StrokeThickness = 1.5;
             
-            c6215e70e0a6438c797335dedb0e5cf51.Visibility = Visibility.Visible;
-            c53c10424ce3c150b5fb0d12b7df18bd6.Visibility = Visibility.Visible;
-            c2e3bfb78cd65168178813bd8caab9477.Visibility = Visibility.Visible;
-            cbbd349157a5b8ffa41bdb9d5e5996b5d.Visibility = Visibility.Visible;
+            _parent_Line.Visibility = Visibility.Visible;
+            _middle_Line.Visibility = Visibility.Visible;
+            _middle2_Line.Visibility = Visibility.Visible;
+            _slave_Line.Visibility = Visibility.Visible;
 
             var brush = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#19aeae"));
 
-            c6215e70e0a6438c797335dedb0e5cf51.Width = cedcbcd25ad476cfdef9e6640e090ab03;
-            c6215e70e0a6438c797335dedb0e5cf51.Height = cedcbcd25ad476cfdef9e6640e090ab03;
-            c6215e70e0a6438c797335dedb0e5cf51.Fill = brush;
-            c6215e70e0a6438c797335dedb0e5cf51.Stroke = Brushes.Black;
-            c6215e70e0a6438c797335dedb0e5cf51.StrokeThickness = 1;
+            _parent_Line.Width = _dragHandleSize;
+            _parent_Line.Height = _dragHandleSize;
+            _parent_Line.Fill = brush;
+            _parent_Line.Stroke = Brushes.Black;
+            _parent_Line.StrokeThickness = 1;
 
-            c53c10424ce3c150b5fb0d12b7df18bd6.Width = cedcbcd25ad476cfdef9e6640e090ab03;
-            c53c10424ce3c150b5fb0d12b7df18bd6.Height = cedcbcd25ad476cfdef9e6640e090ab03;
-            c53c10424ce3c150b5fb0d12b7df18bd6.Fill = brush;
-            c53c10424ce3c150b5fb0d12b7df18bd6.Stroke = Brushes.Black;
-            c53c10424ce3c150b5fb0d12b7df18bd6.StrokeThickness = 1;
+            _middle_Line.Width = _dragHandleSize;
+            _middle_Line.Height = _dragHandleSize;
+            _middle_Line.Fill = brush;
+            _middle_Line.Stroke = Brushes.Black;
+            _middle_Line.StrokeThickness = 1;
 
-            c2e3bfb78cd65168178813bd8caab9477.Width = cedcbcd25ad476cfdef9e6640e090ab03;
-            c2e3bfb78cd65168178813bd8caab9477.Height = cedcbcd25ad476cfdef9e6640e090ab03;
-            c2e3bfb78cd65168178813bd8caab9477.Fill = brush;
-            c2e3bfb78cd65168178813bd8caab9477.Stroke = Brushes.Black;
-            c2e3bfb78cd65168178813bd8caab9477.StrokeThickness = 1;
+            _middle2_Line.Width = _dragHandleSize;
+            _middle2_Line.Height = _dragHandleSize;
+            _middle2_Line.Fill = brush;
+            _middle2_Line.Stroke = Brushes.Black;
+            _middle2_Line.StrokeThickness = 1;
 
-            cbbd349157a5b8ffa41bdb9d5e5996b5d.Width = cedcbcd25ad476cfdef9e6640e090ab03;
-            cbbd349157a5b8ffa41bdb9d5e5996b5d.Height = cedcbcd25ad476cfdef9e6640e090ab03;
-            cbbd349157a5b8ffa41bdb9d5e5996b5d.Fill = brush;
-            cbbd349157a5b8ffa41bdb9d5e5996b5d.Stroke = Brushes.Black;
-            cbbd349157a5b8ffa41bdb9d5e5996b5d.StrokeThickness = 1;
+            _slave_Line.Width = _dragHandleSize;
+            _slave_Line.Height = _dragHandleSize;
+            _slave_Line.Fill = brush;
+            _slave_Line.Stroke = Brushes.Black;
+            _slave_Line.StrokeThickness = 1;
 
-            c0542ae6af67f512dd2238d76a3a5f0ee.Content = string.Empty;
-            c91b0e3e02fc5025e07070215225ffbd9.Content = string.Empty;
-            cec7260535e4ac0432963853894e28070.Content = string.Empty;
-            c497be54839da247c35e8468b80083287.Content = string.Empty;
+            _parent_Label.Content = string.Empty;
+            _middle_Label.Content = string.Empty;
+            _middle2_Label.Content = string.Empty;
+            _slave_Label.Content = string.Empty;
 
             // Each handle is centred on its point by moving it back half its size. The line needs
             // at least four points, or the indexer throws.
-            Canvas.SetLeft(c6215e70e0a6438c797335dedb0e5cf51, e.Points[0].X - cedcbcd25ad476cfdef9e6640e090ab03 / 2);
-            Canvas.SetTop(c6215e70e0a6438c797335dedb0e5cf51, e.Points[0].Y - cedcbcd25ad476cfdef9e6640e090ab03 / 2);
+            Canvas.SetLeft(_parent_Line, e.Points[0].X - _dragHandleSize / 2);
+            Canvas.SetTop(_parent_Line, e.Points[0].Y - _dragHandleSize / 2);
 
-            Canvas.SetLeft(c53c10424ce3c150b5fb0d12b7df18bd6, e.Points[1].X - cedcbcd25ad476cfdef9e6640e090ab03 / 2);
-            Canvas.SetTop(c53c10424ce3c150b5fb0d12b7df18bd6, e.Points[1].Y - cedcbcd25ad476cfdef9e6640e090ab03 / 2);
+            Canvas.SetLeft(_middle_Line, e.Points[1].X - _dragHandleSize / 2);
+            Canvas.SetTop(_middle_Line, e.Points[1].Y - _dragHandleSize / 2);
 
-            Canvas.SetLeft(c2e3bfb78cd65168178813bd8caab9477, e.Points[2].X - cedcbcd25ad476cfdef9e6640e090ab03 / 2);
-            Canvas.SetTop(c2e3bfb78cd65168178813bd8caab9477, e.Points[2].Y - cedcbcd25ad476cfdef9e6640e090ab03 / 2);
+            Canvas.SetLeft(_middle2_Line, e.Points[2].X - _dragHandleSize / 2);
+            Canvas.SetTop(_middle2_Line, e.Points[2].Y - _dragHandleSize / 2);
 
-            Canvas.SetLeft(cbbd349157a5b8ffa41bdb9d5e5996b5d, e.Points[3].X - cedcbcd25ad476cfdef9e6640e090ab03 / 2);
-            Canvas.SetTop(cbbd349157a5b8ffa41bdb9d5e5996b5d, e.Points[3].Y - cedcbcd25ad476cfdef9e6640e090ab03 / 2);
+            Canvas.SetLeft(_slave_Line, e.Points[3].X - _dragHandleSize / 2);
+            Canvas.SetTop(_slave_Line, e.Points[3].Y - _dragHandleSize / 2);
 
             // Moves the handles above anything drawn before by using a counter that only ever
             // grows.
-            ++c7fa4c0e2e12df72cfae86c4fba1cf1f1;
+            ++zIndexCode;
 
-            Panel.SetZIndex(c6215e70e0a6438c797335dedb0e5cf51, c7fa4c0e2e12df72cfae86c4fba1cf1f1);
-            Panel.SetZIndex(c53c10424ce3c150b5fb0d12b7df18bd6, c7fa4c0e2e12df72cfae86c4fba1cf1f1);
-            Panel.SetZIndex(c2e3bfb78cd65168178813bd8caab9477, c7fa4c0e2e12df72cfae86c4fba1cf1f1);
-            Panel.SetZIndex(cbbd349157a5b8ffa41bdb9d5e5996b5d, c7fa4c0e2e12df72cfae86c4fba1cf1f1);
+            Panel.SetZIndex(_parent_Line, zIndexCode);
+            Panel.SetZIndex(_middle_Line, zIndexCode);
+            Panel.SetZIndex(_middle2_Line, zIndexCode);
+            Panel.SetZIndex(_slave_Line, zIndexCode);
         }
 
         /// <summary>
@@ -106,48 +106,52 @@ namespace YellowUI
         /// </summary>
         private void MakeRefPointerInvisible()
         {
-            c6215e70e0a6438c797335dedb0e5cf51.Visibility = Visibility.Hidden;
-            c53c10424ce3c150b5fb0d12b7df18bd6.Visibility = Visibility.Hidden;
-            c2e3bfb78cd65168178813bd8caab9477.Visibility = Visibility.Hidden;
-            cbbd349157a5b8ffa41bdb9d5e5996b5d.Visibility = Visibility.Hidden;
+            _parent_Line.Visibility = Visibility.Hidden;
+            _middle_Line.Visibility = Visibility.Hidden;
+            _middle2_Line.Visibility = Visibility.Hidden;
+            _slave_Line.Visibility = Visibility.Hidden;
 
-            c8ab92374d824d3626da11b4f9f192643 = selectedDragRectangle.None;
+            _cvSelectedDragRectangle = selectedDragRectangle.None;
 
-            if(cecf64173565f43c14974dcc5bbf6366b != null)
+            if(_selectedLine != null)
             {
                 // The thickness is restored only when a value greater than zero is stored;
                 // otherwise the selected thickness stays.
                 if(_refLineStrokeThinkess > 0) 
                 {
-                    cecf64173565f43c14974dcc5bbf6366b.StrokeThickness = _refLineStrokeThinkess;
+                    _selectedLine.StrokeThickness = _refLineStrokeThinkess;
 
-                    switch (cecf64173565f43c14974dcc5bbf6366b.refLineType)
+                    switch (_selectedLine.refLineType)
                     {
                         case RefLineType.Normal:
                             break;
                         case RefLineType.Intermittent:
-                            cecf64173565f43c14974dcc5bbf6366b.StrokeDashArray = new DoubleCollection() { 2, 4 };
+                            _selectedLine.StrokeDashArray = new DoubleCollection() { 2, 4 };
                             break;
                         case RefLineType.Dot:
-                            cecf64173565f43c14974dcc5bbf6366b.StrokeDashArray = new DoubleCollection() { 4, 2, 1, 2 };
+                            _selectedLine.StrokeDashArray = new DoubleCollection() { 4, 2, 1, 2 };
                             break;
                     }
                 }
             }
 
-            cecf64173565f43c14974dcc5bbf6366b = null;
+            _selectedLine = null;
         }
 
         private void SpeedCanvas_PreviewKeyUp(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.LeftCtrl || e.Key == Key.RightCtrl)
             {
-                c9c9ba259dc5cf7f946dd046fc589385d = false;
+                _ctrl = false;
             }
+            if (e.Key == Key.Z) _undoKeyDown = false;
+            if (e.Key == Key.Y) _redoKeyDown = false;
         }
 
+        // WPF keys go to the key logic of the VKeys overload (virtual-key codes are the VKeys values).
         private void SpeedCanvas_PreviewKeyDown(object sender, KeyEventArgs e)
         {
+            SpeedCanvas_PreviewKeyDown((YellowLib.KeyboardHook.VKeys)KeyInterop.VirtualKeyFromKey(e.Key));
         }
 
         private void DoEvents()
@@ -167,10 +171,10 @@ namespace YellowUI
 
         private void AddRefPointersOfElement(ref List<Thumb> e, Thumb thumb)
         {
-            foreach (ArrowPolyline sv in cc86cf776e72f09fbc1b57a84212c44f7.Where(v => v.ParentTextBlockText == thumb.Name))
+            foreach (ArrowPolyline sv in refLineList.Where(v => v.ParentTextBlockText == thumb.Name))
             {
                 // The same lookup; it throws when no thumb has that name.
-                Thumb thumbForSv = c81f0c0b789cd5e4264033810ae3bbcfb.Where(t => t.Name == sv.ParentTextBlockText).First();
+                Thumb thumbForSv = thumbList.Where(t => t.Name == sv.ParentTextBlockText).First();
 
                 if (!e.Contains(thumbForSv))
                     e.Add(thumbForSv);
@@ -181,15 +185,15 @@ namespace YellowUI
         {
             EndMouseDrag();
 
-            cc012a7e9b708c772c0bc7b4337b6f6ff = false;
+            _mouseMoving = false;
 
-            c8ab92374d824d3626da11b4f9f192643 = selectedDragRectangle.None;
+            _cvSelectedDragRectangle = selectedDragRectangle.None;
 
             // Counts down the same field that MakeRefPointerVisible sets to 2.
-            c15d9f11c4914ec2eb6fb5ec5ac378efe--;
+            lineSetMode--;
 
 
-            c4bbbb6abe00c73f3fce18d99e709211b = false;
+            _isDraggingThumb = false;
 
             // Forces a full collection and waits for finalizers on every left button release,
             // which blocks the UI thread while it runs.
@@ -201,27 +205,27 @@ namespace YellowUI
         {
             // The box is removed only once; later calls return before reading its position, so a
             // second hide cannot select again.
-            if (c18439530b2d0c7a449cb0bbc3526892a) return;
+            if (_isSelectionBoxCompleted) return;
 
             // Position and size are read before the box is reset to zero below, because the
             // selection test uses them.
-            Point boundaryBoxLocation = new Point(Canvas.GetLeft(cfa8a398dd202b4f0d94a229e7a6fa534), Canvas.GetTop(cfa8a398dd202b4f0d94a229e7a6fa534));
-            Size boundaryBoxSize = new Size(cfa8a398dd202b4f0d94a229e7a6fa534.Width, cfa8a398dd202b4f0d94a229e7a6fa534.Height);
+            Point boundaryBoxLocation = new Point(Canvas.GetLeft(_selectionRectangle), Canvas.GetTop(_selectionRectangle));
+            Size boundaryBoxSize = new Size(_selectionRectangle.Width, _selectionRectangle.Height);
 
-            mainCanvas.Children.Remove(cfa8a398dd202b4f0d94a229e7a6fa534);
+            mainCanvas.Children.Remove(_selectionRectangle);
 
-            c18439530b2d0c7a449cb0bbc3526892a = true;
+            _isSelectionBoxCompleted = true;
 
-            cfa8a398dd202b4f0d94a229e7a6fa534.Width = 0;
-            cfa8a398dd202b4f0d94a229e7a6fa534.Height = 0;
+            _selectionRectangle.Width = 0;
+            _selectionRectangle.Height = 0;
 
-            Canvas.SetLeft(cfa8a398dd202b4f0d94a229e7a6fa534, 0);
-            Canvas.SetTop(cfa8a398dd202b4f0d94a229e7a6fa534, 0);
+            Canvas.SetLeft(_selectionRectangle, 0);
+            Canvas.SetTop(_selectionRectangle, 0);
 
-            cac836076f4217ee2b81e8befefd705cf = 0;
+            _selectCount = 0;
 
             // A flag set here returns after the box is reset but before any object is tested.
-            if (c4bbbb6abe00c73f3fce18d99e709211b) return;
+            if (_isDraggingThumb) return;
 
             // Both sides must be under 100 to skip, so a box that is wide but flat still selects.
             if (boundaryBoxSize.Width < 100)
@@ -233,31 +237,31 @@ namespace YellowUI
                 Thumb c = item.Key;
 
                 Point P1, P2, P3, P4;
-                CoorXDragSelecting(c1de5d375eeb76349a0078a862188cfa8, cba873e9027b09f57aba851c05b75d1df, c, out P1, out P2, out P3, out P4);
+                CoorXDragSelecting(_selectOffsetX, _selectOffsetY, c, out P1, out P2, out P3, out P4);
 
                 if (IsObjectInside(P1, P2, P3, P4, boundaryBoxLocation, boundaryBoxSize))
                 {
                     item.Value.showSizeChrome();
 
-                    c59ec4be7ee7caa04f6ebc4d6830c6c23.Add(c);
+                    _selectedThumbs.Add(c);
 
                     // Called again for each match on the same growing list and not awaited; each
-                    // call only adds thumbs that the list lacks.
-                    _ = AddRefPointersOfCollectionElementsAsync(c59ec4be7ee7caa04f6ebc4d6830c6c23);
+                    // call only adds thumbList that the list lacks.
+                    _ = AddRefPointersOfCollectionElementsAsync(_selectedThumbs);
 
-                    cac836076f4217ee2b81e8befefd705cf++;
+                    _selectCount++;
                 }
             }
 
             // Shows whether this pass selected anything; the counter was reset to 0 above, so
             // older selections do not count.
-            if (cac836076f4217ee2b81e8befefd705cf > 0)
+            if (_selectCount > 0)
             {
-                cb265d4713d9a64053fa5eeca6072bdcb = true;
+                _selectMode = true;
                 return;
             }
 
-            cb265d4713d9a64053fa5eeca6072bdcb = false;
+            _selectMode = false;
         }
 
         private void CoorXDragSelecting(double refPointToFreePointDistanceCoorX, double refPointToFreePointDistanceCoorY, Thumb thumb, out Point p1, out Point p2, out Point p3, out Point p4)
@@ -393,7 +397,7 @@ namespace YellowUI
 
             foreach (var t in e)
             {
-                headReferenceLines.UnionWith(cc86cf776e72f09fbc1b57a84212c44f7.Where(v => v.ParentTextBlockText == t.Name).ToHashSet());
+                headReferenceLines.UnionWith(refLineList.Where(v => v.ParentTextBlockText == t.Name).ToHashSet());
             }
 
             // Takes lines whose head is attached to nothing, or to an object outside the list, and
@@ -401,7 +405,7 @@ namespace YellowUI
             foreach (ArrowPolyline sv in headReferenceLines.Where(v => v.HeadAttachedSpeedObjName == null || !e.Select(s => s.Name).Contains(v.HeadAttachedSpeedObjName)))
             {
                 // First() throws if no thumb carries the line's parent name.
-                Thumb thumbForSv = c81f0c0b789cd5e4264033810ae3bbcfb.Where(t => t.Name == sv.ParentTextBlockText).First();
+                Thumb thumbForSv = thumbList.Where(t => t.Name == sv.ParentTextBlockText).First();
 
                 {
                     if (!e.Contains(thumbForSv))
@@ -454,7 +458,7 @@ namespace YellowUI
         {
             TrueLineConnectionPoint m = new TrueLineConnectionPoint();
 
-            Thumb P1 = c81f0c0b789cd5e4264033810ae3bbcfb.Where(v => v.Name == speedObjName).First();
+            Thumb P1 = thumbList.Where(v => v.Name == speedObjName).First();
 
             SpeedCsl.WriteLine($"调用方法 RefLineAngleAndConnectionPointForSpeedObj, speedObjThumb.Name = {P1.Name}");
 
@@ -527,12 +531,9 @@ namespace YellowUI
             // is shifted by 10 on both axes.
             if (isHead)
             {
-                m.angle = c8ee5a51aa5ff26d858c3bf14260efa69;
+                m.angle = _refLineAngle;
 
-                m.locationForCause = cdb297da6ee9e98f26817250b32f27e6b;
-
-                m.locationForCause.X += 10;
-                m.locationForCause.Y += 10;
+                m.locationForCause = new Point(_startP1.X + 10, _startP1.Y + 10);
 
                 tv = true;
 
@@ -540,12 +541,9 @@ namespace YellowUI
             }
             else
             {
-                m.angle = ca0790738bef3ddd6c8fc4912226993f7;
+                m.angle = _angleOfStartToTarget;
 
-                m.locationForCause = c7719dbb5834d2009bf8d05c380df625d;
-
-                m.locationForCause.X += 10;
-                m.locationForCause.Y += 10;
+                m.locationForCause = new Point(_startP2.X + 10, _startP2.Y + 10);
 
                 tv = true;
 
@@ -580,16 +578,16 @@ namespace YellowUI
         internal void LoadWindlows()
         {
             // One viewer window is created and reused on later calls.
-            if (cb31883d058ae3c9973de3ba99ea02710 == null)
+            if (_frmImageView == null)
             {
-                cb31883d058ae3c9973de3ba99ea02710 = new frmImageView();
+                _frmImageView = new frmImageView();
 
             }
 
-            cb31883d058ae3c9973de3ba99ea02710.Show();
+            _frmImageView.Show();
 
             // Topmost is set after Show so the viewer stays above other windows.
-            cb31883d058ae3c9973de3ba99ea02710.Topmost = true;
+            _frmImageView.Topmost = true;
         }
     }
 }

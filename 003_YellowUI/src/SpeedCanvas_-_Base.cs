@@ -14,12 +14,12 @@ namespace YellowUI
     {
         public async Task RefreshEntityLinksAsync()
         {
-            foreach (SpeedObj obj in speedObjs)
+            foreach (SpeedObj obj in speedObjList)
             {
                 ObservableCollection<Entity> parents = getParentEntityList(obj.Name);
                 // The lookup returns obj itself, so the cast applies to obj.InsertedObject, which
                 // must be a ucEntity. Boxes are awaited one at a time.
-                await ((ucEntity)speedObjs.Where(o => o == obj).First().InsertedObject).LoadParentEntities(parents);
+                await ((ucEntity)speedObjList.Where(o => o == obj).First().InsertedObject).LoadParentEntities(parents);
             }
         }
 
@@ -62,7 +62,7 @@ namespace YellowUI
             ClearArrowSelection();
             // Exactly one arrow must carry the line's Id; First throws if none does. Only the
             // first four points are copied, so both collections need at least four.
-            ArrowPolyline arrow = arrowPolylines.Where(a => a.Name == line.Id).First();
+            ArrowPolyline arrow = refLineList.Where(a => a.Name == line.Id).First();
             arrow.Points[0] = line.Points[0];
             arrow.Points[1] = line.Points[1];
             arrow.Points[2] = line.Points[2];
@@ -76,11 +76,11 @@ namespace YellowUI
 
         async public Task RestoreSaveDataAsync(SpeedObjSaveData saveData)
         {
-            Thumb thumb = thumbs.Where(t => t.Name == saveData.ThumbId).First();
-            // Popup thumbs carry the "_popup" suffix, so it is stripped to find the owning
+            Thumb thumb = thumbList.Where(t => t.Name == saveData.ThumbId).First();
+            // Popup thumbList carry the "_popup" suffix, so it is stripped to find the owning
             // SpeedObj; thumb and object are looked up separately and both must exist or First
             // throws.
-            SpeedObj speedObj = speedObjs.Where(o => o.Name == saveData.ThumbId.Replace("_popup", "")).First();
+            SpeedObj speedObj = speedObjList.Where(o => o.Name == saveData.ThumbId.Replace("_popup", "")).First();
             Canvas.SetLeft(thumb, saveData.Location.X);
             Canvas.SetTop(thumb, saveData.Location.Y);
             thumb.Width = saveData.Size.Width;

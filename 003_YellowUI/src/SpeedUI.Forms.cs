@@ -11,7 +11,7 @@ namespace SpeedUI
     // Shows generated SQL or code text; the user can copy it.
     public class frm_QueryPrint : Form
     {
-        private readonly TextBox txtQuery = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 10f) };
+        private readonly TextBox txtQuery = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Font = new Font(System.Drawing.FontFamily.GenericMonospace, 10f) };
 
         public frm_QueryPrint()
         {

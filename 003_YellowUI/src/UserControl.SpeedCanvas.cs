@@ -74,7 +74,7 @@ namespace YellowUI
                 if (parentThumb != null && slaveThumb != null)
                 {
                     // Edges are stored both ways so the search below finds connected groups
-                    // whatever the arrow direction. Arrows with an end that is not a Parent-type
+                    // whatever the arrow direction. refLineList with an end that is not a Parent-type
                     // object are ignored.
                     graph[parentThumb].Add(slaveThumb);
                     graph[slaveThumb].Add(parentThumb);
@@ -224,7 +224,7 @@ namespace YellowUI
                     foreach (var thumb in rootThumbList)
                     {
                         // Width is at least 400 and height falls back to 50 before first render,
-                        // so centring still works on unmeasured thumbs.
+                        // so centring still works on unmeasured thumbList.
                         double width = Math.Max(thumb.ActualWidth, 400);
                         double height = thumb.ActualHeight > 0 ? thumb.ActualHeight : 50;
 
@@ -312,7 +312,7 @@ namespace YellowUI
                 }
             }
 
-            // Arrows are redrawn only once all positions are set, at Loaded priority, so they run
+            // refLineList are redrawn only once all positions are set, at Loaded priority, so they run
             // after the pending layout and render work.
             await Dispatcher.BeginInvoke(new Action(UpdateArrowPolyline), System.Windows.Threading.DispatcherPriority.Loaded);
         }

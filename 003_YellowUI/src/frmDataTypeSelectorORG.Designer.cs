@@ -1,6 +1,6 @@
 namespace YellowUI
 {
-    partial class frmDataTypeSelectorORG
+    partial class frmDataTypeSelector
     {
         /// <summary>
         /// Required designer variable.

@@ -16,7 +16,7 @@ using YellowUI.objects;
 
 namespace YellowUI
 {
-    public partial class frmDataTypeSelectorORG : DevExpress.XtraEditors.XtraForm
+    public partial class frmDataTypeSelector : DevExpress.XtraEditors.XtraForm
     {
         private XmlDocument MessageXML = new XmlDocument();
         private Boolean _tfTypeChanged = false;
@@ -29,9 +29,10 @@ namespace YellowUI
         EntityColumn _sourceColumn;
 
         private Boolean _isItemRow = false;
-        private ucEntityRow _itemRow;
-        private ucRowForWindow _filterItemRow;
-        private ucEntity _entity;
+        // The rows and the entity are WPF controls; held as object so the dialog also loads where WPF is absent.
+        private object _itemRow;
+        private object _filterItemRow;
+        private object _entity;
 
         [DllImport("user32.dll", EntryPoint = "GetFocus", SetLastError = true)]
         static extern IntPtr GetFocus();
@@ -46,7 +47,7 @@ namespace YellowUI
         string MsUseFulDBTypeCfg = System.Windows.Forms.Application.StartupPath + "\\Setting\\MsUsefulTypeList.y";
         string MyUseFulDBTypeCfg = System.Windows.Forms.Application.StartupPath + "\\Setting\\MyUsefulTypeList.y";
 
-        public frmDataTypeSelectorORG()
+        public frmDataTypeSelector()
         {
             
             InitializeComponent();
@@ -70,14 +71,14 @@ namespace YellowUI
                 MessageXML.Load(fixedDataTypeFileName);
 
                 XmlNode mNode = MessageXML.SelectSingleNode("YellowUI/windows/frmDataTypeSelector");
-                SpeedUI.LanguageSupporter.changeText(lblTypeName, mNode, "lblTypeName");
-                SpeedUI.LanguageSupporter.changeText(lblDsize, mNode, "lblSize");
-                SpeedUI.LanguageSupporter.changeText(lblDD, mNode, "lblDecimalSize");
+                SpeedERD.LanguageSupporter.changeText(lblTypeName, mNode, "lblTypeName");
+                SpeedERD.LanguageSupporter.changeText(lblDsize, mNode, "lblSize");
+                SpeedERD.LanguageSupporter.changeText(lblDD, mNode, "lblDecimalSize");
                 // These attributes must exist; a missing one throws from the constructor, since
                 // setLanguage runs outside its try.
                 this.tbpLinked.Caption = mNode.Attributes["tbpLinked"].Value.ToString();
                 this.tbpPresetuseFul.Caption = mNode.Attributes["tbpPresetuseFul"].Value.ToString();
-                SpeedUI.LanguageSupporter.changeText(lblPresetDType, mNode, "lblPresetDType");
+                SpeedERD.LanguageSupporter.changeText(lblPresetDType, mNode, "lblPresetDType");
                 this.btnOK.Text = mNode.Attributes["btnOK"].Value.ToString();
                 this.btnFixedOk.Text = mNode.Attributes["btnOK"].Value.ToString();
                 this.btnFixedCancel.Text = mNode.Attributes["btnCancel"].Value.ToString();
@@ -208,6 +209,10 @@ namespace YellowUI
         {
             bool chk = cbDataType.Focus();
         }
+
+        internal void SetRowForWindow(ucRowForWindow row) => SetEntitySource(row);
+        internal void GetAnEntityColumn(ref EntityColumn col) => SetEditedColumn(ref col);
+        internal void InitForm() => FocusDataTypeCombo();
                 
         private void cbDataType_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -296,7 +301,7 @@ namespace YellowUI
             getUsefulList();
         }
 
-        internal void SetEntitySource(ucEntityRow itemRow)
+        internal void SetEntitySource(ucEntityRowNew itemRow)
         {
             _isItemRow = true;
             _itemRow = itemRow;
@@ -317,9 +322,9 @@ namespace YellowUI
                 string[] words = cbPresetDType.Text.Split(':');
                 usefulDataType tfUseDataType = (from uDT in usefulTypes where uDT.Name == words[0] select uDT).First();
 
-                // _itemRow is set only by the ucEntityRow overload of SetEntitySource; otherwise
+                // _itemRow is set only by the ucEntityRowNew overload of SetEntitySource; otherwise
                 // this call throws into the catch.
-                _itemRow.UpdateDataTypeByUserDataType(tfUseDataType);
+                ((ucEntityRowNew)_itemRow).UpdateDataTypeByUserDataType(tfUseDataType);
             }
             catch { }
             this.Hide();

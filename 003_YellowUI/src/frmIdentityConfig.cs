@@ -4,15 +4,17 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.IO;
 using System.Xml;
-using SpeedUI;
+using SpeedERD;
+using YellowLib;
 using YellowUI.objects;
 
 namespace YellowUI
 {
     public partial class frmIdentityConfig : DevExpress.XtraEditors.XtraForm
     {
-        private ucRowForWindow rowForWindow = null;
-        private ucEntityRow entityRow = null;
+        // The rows are WPF controls; held as object so the dialog also loads where WPF is absent.
+        private object rowForWindow = null;
+        private object entityRow = null;
         private bool isEntityRow;
         private EntityColumn columnAsCol = null;
         XmlDocument xdoc = new XmlDocument(); string xpath = Application.StartupPath + @"\UI_Language.xml";
@@ -37,7 +39,7 @@ namespace YellowUI
             // dialog.
             e.Handled = true;
         }
-        internal void SetParentRow(ucEntityRow row)
+        internal void SetParentRow(ucEntityRowNew row)
         {
             entityRow = row; isEntityRow = true;
         }
@@ -65,6 +67,12 @@ namespace YellowUI
         {
             bool b = ckIdentity.Focus();
         }
+        internal void SetRowForWindow(ucRowForWindow row) => SetParentRow(row);
+        internal void GetAnEntityColumn(ref EntityColumn col) => SetColumn(ref col);
+        internal void ApplyFromColumn(ref EntityColumn col) => SetColumn(ref col);
+        internal void InitForm() => FocusIdentity();
+        internal void ClearColumn() => columnAsCol = null;
+        internal void FrmIdentityConfig_FormClosing() => ClearColumn();
         private void cmdOK_Click(object sender, EventArgs e)
         {
             // int.Parse throws on blank or non-numeric text, so nothing is written back unless

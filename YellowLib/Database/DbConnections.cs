@@ -52,6 +52,11 @@ namespace SpeedERD
         public void Close() => conn?.Close();
 
         public SqlDataReader ExecuteReader(string sql) => new SqlCommand(sql, conn).ExecuteReader();
+
+        public void ExecuteSQL(string sql)
+        {
+            using (var cmd = new SqlCommand(sql, conn)) cmd.ExecuteNonQuery();
+        }
     }
 
     public class oradbconn

@@ -5,8 +5,8 @@ namespace YellowUI.objects
 {
     public class PANEL
     {
-        public static string[] KEYS = { "89b7778b76a6f78eca7617cd5524c45b", "4ce258e24f44f4505128905f5b5a9fa4" };
-        public static string[] DKEYS = { "73930b31a77a12e4a6a22ad8093605cc", "e27b3aa78b9f57a276c8de49765c428e" };
+        public static string[] KEYS = { @"Software\SpeedERD|89b7778b76a6f78eca7617cd5524c45b", @"Software\SpeedERD|4ce258e24f44f4505128905f5b5a9fa4" };
+        public static string[] DKEYS = { @"Software\SpeedERD|73930b31a77a12e4a6a22ad8093605cc", @"Software\SpeedERD|e27b3aa78b9f57a276c8de49765c428e" };
         public static string ISOK_KEY = "isok".ToLower();
         public static string ISOK_IV = "isok".ToLower();
         public static string MACAddress_KEY = "isok".ToLower();

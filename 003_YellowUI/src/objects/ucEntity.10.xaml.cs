@@ -58,7 +58,7 @@ namespace YellowUI.objects
                         column.isParentKey = !column.isParentKey;
 
                         // 保存到JSON
-                        await mySys.SaveEntityToJson(this.Name.Replace("BindDynamicItem_", string.Empty));
+                        await _parentCanvas.SaveEntityToJson(this.Name.Replace("BindDynamicItem_", string.Empty));
                     }
                 }
                 else if (e.Key == Key.Down)
@@ -92,11 +92,11 @@ namespace YellowUI.objects
                         // ContainerFromItem would return null for the item that was just added.
                         await this.Dispatcher.BeginInvoke(new Action(() =>
                             {
-                                var item = this.ItemsControl.ItemContainerGenerator.ContainerFromItem(nextItem) as FrameworkElement;
+                                var item = this.ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(nextItem) as FrameworkElement;
 
                                 if (item != null)
                                 {
-                                    var itemTextBox = FindVisualChild<TextBox>(item, "ParentKeyTextBox");
+                                    var itemTextBox = FindVisualChild<TextBox>(item, "txtIsParentKey");
                                     if (itemTextBox != null) { itemTextBox.Focus(); itemTextBox.SelectAll(); }
                                 }
 
@@ -104,7 +104,7 @@ namespace YellowUI.objects
                                 {
                                     // The box is resized only after a row has been added, because
                                     // moving between existing rows does not change the height.
-                                    this.mySys.FitHeightEntity(this.Name.Replace("Entity_", string.Empty));
+                                    this._parentCanvas.FitHeightEntity(this.Name.Replace("Entity_", string.Empty));
                                 }
                             }), DispatcherPriority.Input);
                     }
@@ -122,10 +122,10 @@ namespace YellowUI.objects
 
                             await this.Dispatcher.BeginInvoke(new Action(() =>
                             {
-                                var item = this.ItemsControl.ItemContainerGenerator.ContainerFromItem(prevItem) as FrameworkElement;
+                                var item = this.ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(prevItem) as FrameworkElement;
                                 if (item != null)
                                 {
-                                    var itemTextBox = FindVisualChild<TextBox>(item, "ParentKeyTextBox");
+                                    var itemTextBox = FindVisualChild<TextBox>(item, "txtIsParentKey");
                                     if (itemTextBox != null) { itemTextBox.Focus(); itemTextBox.SelectAll(); }
                                 }
                             }), DispatcherPriority.Input);
@@ -138,10 +138,10 @@ namespace YellowUI.objects
                     column.IsNameEditing = true;
                     await this.Dispatcher.BeginInvoke(new Action(() =>
                     {
-                        var item = this.ItemsControl.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
+                        var item = this.ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
                         if (item != null)
                         {
-                            var itemTextBox = FindVisualChild<TextBox>(item, "ColumnNameTextBox");
+                            var itemTextBox = FindVisualChild<TextBox>(item, "txtName");
                             if (itemTextBox != null) { itemTextBox.Focus(); itemTextBox.SelectAll(); }
                         }
                     }), DispatcherPriority.Input);
@@ -150,7 +150,7 @@ namespace YellowUI.objects
                 {
                     // Left only takes effect if the current row has a container in the
                     // ItemsControl; otherwise nothing happens.
-                    if (this.ItemsControl.ItemContainerGenerator.ContainerFromItem(column) is FrameworkElement current)
+                    if (this.ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) is FrameworkElement current)
                     {
                         column.IsParentKeyEditing = false;
                         column.OnPropertyChangedInternal("IsParentKeyEditing");
@@ -189,7 +189,7 @@ namespace YellowUI.objects
                                 // RefLineName are redrawn, after the reorder has moved the row.
                                 // The redraw is queued so that it runs after the new row order has
                                 // been applied.
-                                foreach (var arrowPolyline in this.wdd.cwic.Children.OfType<ArrowPolyline>().Where(line => line.refLine.Id == column.RefLineName))
+                                foreach (var arrowPolyline in _parentCanvas.mainCanvas.Children.OfType<ArrowPolyline>().Where(line => line.refLine.Id == column.RefLineName))
                                     arrowPolyline.DrawLine();
                             }), DispatcherPriority.Input);
                         }
@@ -212,7 +212,7 @@ namespace YellowUI.objects
                             await this.Dispatcher.BeginInvoke(new Action(() =>
                             {
 
-                                foreach (var arrowPolyline in this.wdd.cwic.Children.OfType<ArrowPolyline>().Where(line => line.refLine.Id == column.RefLineName))
+                                foreach (var arrowPolyline in _parentCanvas.mainCanvas.Children.OfType<ArrowPolyline>().Where(line => line.refLine.Id == column.RefLineName))
                                     arrowPolyline.DrawLine();
                             }), DispatcherPriority.Input);
                         }
@@ -259,7 +259,7 @@ namespace YellowUI.objects
         /// Keys in the name box: Esc closes editing and saves, Left goes back to the parent-key
         /// box, Right goes to the description box and saves.
         /// </summary>
-        private async void TextBox_PreviewKeyDownName(object sender, KeyEventArgs e)
+        private async void txtName_KeyDown(object sender, KeyEventArgs e)
         {
             if (sender is FrameworkElement element && element.DataContext is EntityColumn column)
             {
@@ -269,7 +269,7 @@ namespace YellowUI.objects
                     column.OnPropertyChangedInternal("IsNameEditing");
 
                     // 保存到JSON
-                    await mySys.SaveEntityToJson(this.Name.Replace("Entity_", string.Empty));
+                    await _parentCanvas.SaveEntityToJson(this.Name.Replace("Entity_", string.Empty));
                 }
                 else if (e.Key == Key.Left)
                 {
@@ -278,10 +278,10 @@ namespace YellowUI.objects
 
                     await this.Dispatcher.BeginInvoke(new Action(() =>
                     {
-                        FrameworkElement current = this.ItemsControl.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
+                        FrameworkElement current = this.ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
                         if (current != null)
                         {
-                            var nextTextBox = FindVisualChild<TextBox>(current, "ParentKeyTextBox");
+                            var nextTextBox = FindVisualChild<TextBox>(current, "txtIsParentKey");
                             if (nextTextBox != null) { nextTextBox.Focus(); nextTextBox.SelectAll(); }
                         }
                     }));
@@ -293,16 +293,16 @@ namespace YellowUI.objects
 
                     await this.Dispatcher.BeginInvoke(new Action(() =>
                     {
-                        var item = this.ItemsControl.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
+                        var item = this.ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
                         if (item != null)
                         {
-                            var itemTextBox = FindVisualChild<TextBox>(item, "ColumnDescriptionTextBox");
+                            var itemTextBox = FindVisualChild<TextBox>(item, "txtMemo");
                             if (itemTextBox != null) { itemTextBox.Focus(); itemTextBox.SelectAll(); }
                         }
                     }));
 
                     // 保存到JSON
-                    await mySys.SaveEntityToJson(this.Name.Replace("Entity_", string.Empty));
+                    await _parentCanvas.SaveEntityToJson(this.Name.Replace("Entity_", string.Empty));
                 }
 
                 // Only keys on a column's name box are marked handled; if the DataContext is not
@@ -315,7 +315,7 @@ namespace YellowUI.objects
         /// When the name box loses focus, editing closes, the entity is saved and then refreshed.
         /// The refresh waits until the save has finished.
         /// </summary>
-        private async void TextBox_LostFocusName(object sender, RoutedEventArgs e)
+        private async void txtName_LostFocus(object sender, RoutedEventArgs e)
         {
             if (sender is FrameworkElement element && element.DataContext is EntityColumn column)
             {
@@ -323,7 +323,7 @@ namespace YellowUI.objects
                 column.OnPropertyChangedInternal("IsNameEditing");
 
                 // 保存到JSON
-                await mySys.SaveEntityToJson(this.Name.Replace("BindDynamicItem_", string.Empty));
+                await _parentCanvas.SaveEntityToJson(this.Name.Replace("BindDynamicItem_", string.Empty));
 
                 RefreshEntity();
             }
@@ -333,7 +333,7 @@ namespace YellowUI.objects
         /// Keys in the description box: Esc closes editing, Left goes back to the name box, and
         /// both of these save. Right does not move focus from here.
         /// </summary>
-        private async void TextBox_PreviewKeyDownD(object sender, KeyEventArgs e)
+        private async void txtMemo_KeyDown(object sender, KeyEventArgs e)
         {
             if (sender is FrameworkElement element && element.DataContext is EntityColumn column)
             {
@@ -343,7 +343,7 @@ namespace YellowUI.objects
                     column.OnPropertyChangedInternal("IsDescriptionEditing");
 
                     // 保存到JSON
-                    await mySys.SaveEntityToJson(this.Name.Replace("Entity_", string.Empty));
+                    await _parentCanvas.SaveEntityToJson(this.Name.Replace("Entity_", string.Empty));
                 }
                 else if (e.Key == Key.Left)
                 {
@@ -352,16 +352,16 @@ namespace YellowUI.objects
 
                     await this.Dispatcher.BeginInvoke(new Action(() =>
                     {
-                        FrameworkElement current = this.ItemsControl.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
+                        FrameworkElement current = this.ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
                         if (current != null)
                         {
-                            var nextTextBox = FindVisualChild<TextBox>(current, "ColumnNameTextBox");
+                            var nextTextBox = FindVisualChild<TextBox>(current, "txtName");
                             if (nextTextBox != null) { nextTextBox.Focus(); nextTextBox.SelectAll(); }
                         }
                     }));
 
                     // 保存到JSON
-                    await mySys.SaveEntityToJson(this.Name.Replace("Entity_", string.Empty));
+                    await _parentCanvas.SaveEntityToJson(this.Name.Replace("Entity_", string.Empty));
                 }
 
                 e.Handled = true;
@@ -399,7 +399,7 @@ namespace YellowUI.objects
 
                         this.CessBox.SelectAll();
 
-                        await mySys.SaveEntityToJson(this.Name.Replace("Entity_", string.Empty));
+                        await _parentCanvas.SaveEntityToJson(this.Name.Replace("Entity_", string.Empty));
                     }));
                 }
 

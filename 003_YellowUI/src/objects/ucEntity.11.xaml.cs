@@ -2,7 +2,7 @@ using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using System.Windows;
 using System.Windows.Controls;
-using YellowLib.YellowAPI;
+using YellowLib;
 
 namespace YellowUI.objects
 {

@@ -61,7 +61,7 @@ namespace YellowUI.objects
                             // Editors are found by name suffix from the column's Name, so a new
                             // column added above with an empty Name is looked up as
                             // "descriptionEdit_".
-                            FrameworkElement editor = GetEditor<TextBox>("descriptionEdit_" + nextcolumn.Name);
+                            FrameworkElement editor = FindChild<TextBox>(this, "descriptionEdit_" + nextcolumn.Name);
 
                             if (editor is TextBox text)
                             {
@@ -73,7 +73,7 @@ namespace YellowUI.objects
                                 // This second lookup asks for a TextBlock but only acts when the
                                 // result is a TextBox, so focus is set only when the fallback
                                 // returns a TextBox.
-                                editor = GetEditor<TextBlock>("descriptionEdit_" + nextcolumn.Name);
+                                editor = FindChild<TextBlock>(this, "descriptionEdit_" + nextcolumn.Name);
 
                                 if (editor is TextBox text2)
                                 {
@@ -86,7 +86,7 @@ namespace YellowUI.objects
                             {
                                 // Only a freshly added column gets its position marker set; the
                                 // result of GetEditor is used without a null check.
-                                GetEditor<TextBlock>("positioneditor_" + nextcolumn.Name).Text = "△";
+                                FindChild<TextBlock>(this, "positioneditor_" + nextcolumn.Name).Text = "△";
                             }
                         }), DispatcherPriority.Input);
 
@@ -108,7 +108,7 @@ namespace YellowUI.objects
                             preColumn.IsDescriptionEditing = true;
                             await this.Dispatcher.BeginInvoke(new Action(() =>
                             {
-                                FrameworkElement editor = GetEditor<TextBox>("descriptionEdit_" + preColumn.Name);
+                                FrameworkElement editor = FindChild<TextBox>(this, "descriptionEdit_" + preColumn.Name);
 
                                 if (editor is TextBox text)
                                 {
@@ -117,7 +117,7 @@ namespace YellowUI.objects
                                 }
                                 else
                                 {
-                                    editor = GetEditor<TextBlock>("descriptionEdit_" + preColumn.Name);
+                                    editor = FindChild<TextBlock>(this, "descriptionEdit_" + preColumn.Name);
 
                                     if (editor is TextBox text2)
                                     {
@@ -147,10 +147,10 @@ namespace YellowUI.objects
                 }
                 else if(e.Key == Key.Left)
                 {
-                    FrameworkElement frameworkElement = EntityColumnNodeListView.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
+                    FrameworkElement frameworkElement = ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
                     if (frameworkElement != null)
                     {
-                        TextBox text = GetChild<TextBox>(frameworkElement, "descriptionEdit");
+                        TextBox text = FindChild<TextBox>(frameworkElement, "descriptionEdit");
                         // Left leaves the description only when the caret is at position 0, so
                         // inside the text the key still moves the caret.
                         if (text != null && text.CaretIndex == 0)
@@ -162,17 +162,17 @@ namespace YellowUI.objects
                             // notification.
                             column.IsNameEditing = true;
 
-                            await this.Dispatcher.BeginInvoke(new Action(() => { GetEditor<TextBox>("name_" + column.Name).Focus(); }), DispatcherPriority.Input);
+                            await this.Dispatcher.BeginInvoke(new Action(() => { FindChild<TextBox>(this, "name_" + column.Name).Focus(); }), DispatcherPriority.Input);
                         }
                     }
                     await _freezer.FreezeAsync(this.Name.Replace("_", null));
                 }
                 else if(e.Key == Key.Right)
                 {
-                    FrameworkElement frameworkElement = EntityColumnNodeListView.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
+                    FrameworkElement frameworkElement = ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
                     if (frameworkElement != null)
                     {
-                        TextBox text = GetChild<TextBox>(frameworkElement, "descriptionEdit");
+                        TextBox text = FindChild<TextBox>(frameworkElement, "descriptionEdit");
                         // Right leaves the description only with the caret at the end of the text,
                         // then moves to the type field.
                         if (text != null && text.CaretIndex == text.Text.Length)
@@ -181,7 +181,7 @@ namespace YellowUI.objects
                             column.OnPropertyChangedInternal("all");
                             column.IsDataTypeEditing = true;
 
-                            await this.Dispatcher.BeginInvoke(new Action(() => { GetEditor<TextBox>("type_" + column.Name).Focus(); }), DispatcherPriority.Input);
+                            await this.Dispatcher.BeginInvoke(new Action(() => { FindChild<TextBox>(this, "type_" + column.Name).Focus(); }), DispatcherPriority.Input);
                         }
                     }
                     await _freezer.FreezeAsync(this.Name.Replace("_", null));
@@ -213,7 +213,7 @@ namespace YellowUI.objects
                             // pass.
                             await this.Dispatcher.BeginInvoke(new Action(() =>
                             {
-                                FrameworkElement editor = GetEditor<TextBox>("descriptionEdit_" + column.Name);
+                                FrameworkElement editor = FindChild<TextBox>(this, "descriptionEdit_" + column.Name);
 
                                 if (editor is TextBox text)
                                 {
@@ -222,7 +222,7 @@ namespace YellowUI.objects
                                 }
                                 else
                                 {
-                                    editor = GetEditor<TextBlock>("descriptionEdit_" + column.Name);
+                                    editor = FindChild<TextBlock>(this, "descriptionEdit_" + column.Name);
 
                                     if (editor is TextBox text2)
                                     {
@@ -250,7 +250,7 @@ namespace YellowUI.objects
 
                             await this.Dispatcher.BeginInvoke(new Action(() =>
                             {
-                                FrameworkElement editor = GetEditor<TextBox>("descriptionEdit_" + column.Name);
+                                FrameworkElement editor = FindChild<TextBox>(this, "descriptionEdit_" + column.Name);
 
                                 if (editor is TextBox text)
                                 {
@@ -259,7 +259,7 @@ namespace YellowUI.objects
                                 }
                                 else
                                 {
-                                    editor = GetEditor<TextBlock>("descriptionEdit_" + column.Name);
+                                    editor = FindChild<TextBlock>(this, "descriptionEdit_" + column.Name);
 
                                     if (editor is TextBox text2)
                                     {

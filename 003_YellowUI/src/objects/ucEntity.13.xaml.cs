@@ -29,7 +29,7 @@ namespace YellowUI.objects
                         var parent = VisualTreeHelper.GetParent(txtFrameworkElement);
 
                         // Try to find the TextBox within the parent
-                        var textBox = FindChildOfType<TextBox>(parent, "txtName");
+                        var textBox = FindChild<TextBox>(parent, "txtName");
                         if (textBox != null)
                         {
                             textBox.Focus();
@@ -38,7 +38,7 @@ namespace YellowUI.objects
                     }), System.Windows.Threading.DispatcherPriority.Input);
                     // The entity key comes from the control name, e.g. "cEntity_Sales_Order"
                     // becomes "Sales.Order".
-                    await _parent.FitHeightEntityAsync(Name.Replace("cEntity_", "").Replace("_", "."));
+                    await _parentCanvas.FitHeightEntityAsync(Name.Replace("cEntity_", "").Replace("_", "."));
                     // Runs only after the refit completes.
                     FocusBindNextDescription();
                 }

@@ -24,7 +24,7 @@ namespace YellowUI.objects
         /// <param name="databaseType">Type of the database.</param>
         private async Task SetDatabaseType(DatabaseType databaseType)
         {
-            _DatabaseType = databaseType;
+            Dbtype = databaseType;
             await LoadDataTypeList();
         }
 
@@ -34,19 +34,19 @@ namespace YellowUI.objects
         private async Task LoadDataTypeList()
         {
             // Any other database type leaves the previous list in place.
-            switch (_DatabaseType)
+            switch (Dbtype)
             {
                 case DatabaseType.ORACLE8:
-                    _DataTypeList = DataTypeList.Oracle8DataTypes();
+                    DataTypeList = YellowLib.DataTypeList.Oracle8DataTypes();
                     break;
                 case DatabaseType.ORACLE9i_10g_11g:
-                    _DataTypeList = DataTypeList.Oracle9i10g11gDataTypes();
+                    DataTypeList = YellowLib.DataTypeList.Oracle9i10g11gDataTypes();
                     break;
                 case DatabaseType.MSSSQLSERVER:                    
-                    _DataTypeList = DataTypeList.GetMSSQLDataTypes();
+                    DataTypeList = YellowLib.DataTypeList.GetMSSQLDataTypes();
                     break;
                 case DatabaseType.MYSQL:
-                    _DataTypeList = DataTypeList.GetMySQLDataTypes();
+                    DataTypeList = YellowLib.DataTypeList.GetMySQLDataTypes();
                     break;
                 default:
                     break;
@@ -105,7 +105,7 @@ namespace YellowUI.objects
             // The view model is told which entity changed by the control's Name with
             // "GridBigPanel" removed, so the control must be named after its entity plus that
             // suffix.
-            await this._VM.UpdateEntity(this.Name.Replace("GridBigPanel", ""));
+            await this._parentCanvas.UpdateEntity(this.Name.Replace("GridBigPanel", ""));
         }
     }
 }

@@ -40,10 +40,10 @@ namespace YellowUI.objects
             if (_EntityInfo.Name.Replace("&nbsp;", "") == "")
             {
                 errors.Add("Error>>Mandatory Entity name missing");
-                var result = System.Windows.MessageBox.Show(c1b45585b9ea544b9ac54c40fc9d3fae8);
+                var result = System.Windows.MessageBox.Show(msgEntityNameMissing);
                 // The handler is called with null sender and args, so it must not depend on
                 // either.
-                lblTableName_PreviewMouseLeftButtonDown(null, null);
+                tbTableName_MouseLeftButtonDown(null, null);
                 ERRORCHECK_blinkStart();
                 return false;
             }
@@ -90,9 +90,9 @@ namespace YellowUI.objects
                     // rejected.
                     if (col.TypeInfo.Increment <= 0)
                     {
-                        errors.Add(string.Format(c401c608513e1ecdbd9e1cc85f997013a, col.Name, _EntityInfo.Name));
+                        errors.Add(string.Format(msgIdentityIncrement, col.Name, _EntityInfo.Name));
                         ERRORCHECK_blinkStart();
-                        c8cd7e476202baf78967dfe4d62da3db0.Start();
+                        _blinktimer.Start();
                         GoTissueBlock++;
                         return false;
 
@@ -111,7 +111,7 @@ namespace YellowUI.objects
                         {
                             errors.Add("Error>> Identity columns cannot have a Decimal Size specified ");
                             ERRORCHECK_blinkStart();
-                            c8cd7e476202baf78967dfe4d62da3db0.Start();
+                            _blinktimer.Start();
                             GoTissueBlock++;
                             return false;
                         }
@@ -126,7 +126,7 @@ namespace YellowUI.objects
                 if (col.TypeInfo.PrimaryKey)
                 {
                     // Database types without a case here get no primary key type check.
-                    switch (c371923bb3a2f9e1f962f1016e12a9b2d)
+                    switch (Dbtype)
                     {
                         // SQLServer TypeChecks
                         case DatabaseType.SQLServer:
@@ -135,9 +135,9 @@ namespace YellowUI.objects
                                 {
                                     errors.Add("Error>> Primary Key in Entity cannot have this type");
                                     ERRORCHECK_blinkStart();
-                                    c8cd7e476202baf78967dfe4d62da3db0.Start();
+                                    _blinktimer.Start();
                                     GoTissueBlock++;
-                                    var msgres = System.Windows.MessageBox.Show(ce4a5c06f8377e7fb91214c216feba897);
+                                    var msgres = System.Windows.MessageBox.Show(msgPrimaryKeyType);
 
 
                                     return false;
@@ -153,9 +153,9 @@ namespace YellowUI.objects
 
                                     errors.Add("Error>> Primary Key in Entity cannot have this type");
                                     ERRORCHECK_blinkStart();
-                                    c8cd7e476202baf78967dfe4d62da3db0.Start();
+                                    _blinktimer.Start();
                                     GoTissueBlock++;
-                                    var msgres = System.Windows.MessageBox.Show(ce4a5c06f8377e7fb91214c216feba897);
+                                    var msgres = System.Windows.MessageBox.Show(msgPrimaryKeyType);
                                     return false;
                                 }
                                 break;
@@ -174,9 +174,9 @@ namespace YellowUI.objects
                                 {
                                     errors.Add("Error>> Primary Key in Entity cannot have this type");
                                     ERRORCHECK_blinkStart();
-                                    c8cd7e476202baf78967dfe4d62da3db0.Start();
+                                    _blinktimer.Start();
                                     GoTissueBlock++;
-                                    var msgres = System.Windows.MessageBox.Show(ce4a5c06f8377e7fb91214c216feba897);
+                                    var msgres = System.Windows.MessageBox.Show(msgPrimaryKeyType);
                                     return false;
                                 }
                                 break;
@@ -215,17 +215,17 @@ namespace YellowUI.objects
 
         /// <summary>
         /// The flag set here lets ERRORCHECK_blinkStop return early when no blink is running.
-        /// EntityCanvas must already be set through SetCanvas, or bringing the entity to the top
+        /// _parentCanvas must already be set through SetCanvas, or bringing the entity to the top
         /// fails.
         /// </summary>
         public void ERRORCHECK_blinkStart()
         {
             SpeedCsl.WriteLine("Border Blink Start");
-            OuterBorder.BorderThickness = new Thickness(5, 5, 5, 5);
-            c8b77d10a336244dab47bc0a995724af7 = true;
-            c8cd7e476202baf78967dfe4d62da3db0.Start();
+            brd.BorderThickness = new Thickness(5, 5, 5, 5);
+            _isBlinking = true;
+            _blinktimer.Start();
             SpeedCsl.WriteLine("Border Blink Start Highlight");
-            EntityCanvas.BringSelectedEntityToTop(this.Name);
+            _parentCanvas.BringSelectedEntityToTop(this.Name);
         }
 
 
@@ -235,12 +235,12 @@ namespace YellowUI.objects
         /// </summary>
         public void ERRORCHECK_blinkStop()
         {
-            if (!c8b77d10a336244dab47bc0a995724af7) { return; }
+            if (!_isBlinking) { return; }
 
-            c8cd7e476202baf78967dfe4d62da3db0.Stop();
+            _blinktimer.Stop();
 
-            OuterBorder.BorderBrush = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FFFF9B00"));
-            c8b77d10a336244dab47bc0a995724af7 = false;
+            brd.BorderBrush = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FFFF9B00"));
+            _isBlinking = false;
 
         }
 
@@ -288,79 +288,79 @@ namespace YellowUI.objects
             // Detect if we are a child or a parent and adjust color based on theme
             if ((_EntityInfo.ParentEntityList.Count > 0) && (isChild == false))
             {
-                RB.PKBackground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Secondary.PrimaryBackground);
-                RB.PKForeground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Secondary.PrimaryForeground);
-                RB.FKBackground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Secondary.ForeignBackground);
-                RB.FKForeground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Secondary.ForeignForeground);
-                RB.DefaultBackground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Secondary.Background);
-                RB.DefaultForeground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Secondary.Foreground);
-                OuterBorder.CornerRadius = new CornerRadius(5, 5, 5, 5);
-                HeaderBorder.CornerRadius = new CornerRadius(5, 0, 0, 0);
-                OuterBorder.Background = (Brush)cf823c56bf83b7567877a77731363df56;
-                HeaderBorder.Background = (Brush)cf823c56bf83b7567877a77731363df56;
+                RB.PKBackground = new SolidColorBrush(_CurrentTheme.Secondary.PrimaryBackground);
+                RB.PKForeground = new SolidColorBrush(_CurrentTheme.Secondary.PrimaryForeground);
+                RB.FKBackground = new SolidColorBrush(_CurrentTheme.Secondary.ForeignBackground);
+                RB.FKForeground = new SolidColorBrush(_CurrentTheme.Secondary.ForeignForeground);
+                RB.DefaultBackground = new SolidColorBrush(_CurrentTheme.Secondary.Background);
+                RB.DefaultForeground = new SolidColorBrush(_CurrentTheme.Secondary.Foreground);
+                brd.CornerRadius = new CornerRadius(5, 5, 5, 5);
+                brdTitle.CornerRadius = new CornerRadius(5, 0, 0, 0);
+                brd.Background = (Brush)brandBrush;
+                brdTitle.Background = (Brush)brandBrush;
 
-                TitleLabel.Background = (Brush)cf823c56bf83b7567877a77731363df56;
-                SubtitleLabel.Background = (Brush)cf823c56bf83b7567877a77731363df56;
-                TypeLabel.Background = (Brush)cf823c56bf83b7567877a77731363df56;
-                KeyLabel.Background = (Brush)cf823c56bf83b7567877a77731363df56;
+                tbTableName.Background = (Brush)brandBrush;
+                lblEntityGroupName.Background = (Brush)brandBrush;
+                lblMode.Background = (Brush)brandBrush;
+                lblCountLabel.Background = (Brush)brandBrush;
 
-                TitleLabel.Foreground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Secondary.Foreground);
-                SubtitleLabel.Foreground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Secondary.Foreground);
-                TypeLabel.Foreground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Secondary.Foreground);
-                KeyLabel.Foreground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Secondary.Foreground);
+                tbTableName.Foreground = new SolidColorBrush(_CurrentTheme.Secondary.Foreground);
+                lblEntityGroupName.Foreground = new SolidColorBrush(_CurrentTheme.Secondary.Foreground);
+                lblMode.Foreground = new SolidColorBrush(_CurrentTheme.Secondary.Foreground);
+                lblCountLabel.Foreground = new SolidColorBrush(_CurrentTheme.Secondary.Foreground);
 
-                NameTextBox.Background = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Secondary.EditTextBoxBackground);
-                NameTextBox.Foreground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Secondary.EditTextBoxForeground);
-                ValueTextBox.Background = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Secondary.EditTextBoxBackground);
-                ValueTextBox.Foreground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Secondary.EditTextBoxForeground);
+                txtTableName.Background = new SolidColorBrush(_CurrentTheme.Secondary.EditTextBoxBackground);
+                txtTableName.Foreground = new SolidColorBrush(_CurrentTheme.Secondary.EditTextBoxForeground);
+                txtLogicalName.Background = new SolidColorBrush(_CurrentTheme.Secondary.EditTextBoxBackground);
+                txtLogicalName.Foreground = new SolidColorBrush(_CurrentTheme.Secondary.EditTextBoxForeground);
 
-                ColumnItems.Background = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Secondary.PanelBackground);
-                FooterBorder.CornerRadius = new CornerRadius(0, 5, 0, 0);
-                FooterBorder.Background = (Brush)cf823c56bf83b7567877a77731363df56;
-                c0b6c72675f6a1a1b09a3616c2a3ea164 = true;
+                ColumnsItemsControl.Background = new SolidColorBrush(_CurrentTheme.Secondary.PanelBackground);
+                tableheader9.CornerRadius = new CornerRadius(0, 5, 0, 0);
+                tableheader9.Background = (Brush)brandBrush;
+                IsSecondColors = true;
             }
             else{
-                RB.PKBackground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Primary.PrimaryBackground);
-                RB.PKForeground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Primary.PrimaryForeground);
-                RB.FKBackground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Primary.ForeignBackground);
-                RB.FKForeground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Primary.ForeignForeground);
-                RB.DefaultBackground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Primary.Background);
-                RB.DefaultForeground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Primary.Foreground);
+                RB.PKBackground = new SolidColorBrush(_CurrentTheme.Primary.PrimaryBackground);
+                RB.PKForeground = new SolidColorBrush(_CurrentTheme.Primary.PrimaryForeground);
+                RB.FKBackground = new SolidColorBrush(_CurrentTheme.Primary.ForeignBackground);
+                RB.FKForeground = new SolidColorBrush(_CurrentTheme.Primary.ForeignForeground);
+                RB.DefaultBackground = new SolidColorBrush(_CurrentTheme.Primary.Background);
+                RB.DefaultForeground = new SolidColorBrush(_CurrentTheme.Primary.Foreground);
 
                 SpeedCsl.WriteLine("<<<<Back to Standard Frame");
-                OuterBorder.CornerRadius = new CornerRadius(0, 0, 0, 0);
-                HeaderBorder.CornerRadius = new CornerRadius(0, 0, 0, 0);
+                brd.CornerRadius = new CornerRadius(0, 0, 0, 0);
+                brdTitle.CornerRadius = new CornerRadius(0, 0, 0, 0);
 
-                OuterBorder.Background = (Brush)c0bafa3d75ecc77fba1a6d4b3f06b0927;
-                HeaderBorder.Background = (Brush)c0bafa3d75ecc77fba1a6d4b3f06b0927;
+                brd.Background = (Brush)whiteBrush;
+                brdTitle.Background = (Brush)whiteBrush;
 
-                TitleLabel.Background = (Brush)c0bafa3d75ecc77fba1a6d4b3f06b0927;
-                SubtitleLabel.Background = (Brush)c0bafa3d75ecc77fba1a6d4b3f06b0927;
-                TypeLabel.Background = (Brush)c0bafa3d75ecc77fba1a6d4b3f06b0927;
-                KeyLabel.Background = (Brush)c0bafa3d75ecc77fba1a6d4b3f06b0927;
+                tbTableName.Background = (Brush)whiteBrush;
+                lblEntityGroupName.Background = (Brush)whiteBrush;
+                lblMode.Background = (Brush)whiteBrush;
+                lblCountLabel.Background = (Brush)whiteBrush;
 
-                TitleLabel.Foreground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Primary.Foreground);
-                SubtitleLabel.Foreground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Primary.Foreground);
-                TypeLabel.Foreground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Primary.Foreground);
-                KeyLabel.Foreground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Primary.Foreground);
+                tbTableName.Foreground = new SolidColorBrush(_CurrentTheme.Primary.Foreground);
+                lblEntityGroupName.Foreground = new SolidColorBrush(_CurrentTheme.Primary.Foreground);
+                lblMode.Foreground = new SolidColorBrush(_CurrentTheme.Primary.Foreground);
+                lblCountLabel.Foreground = new SolidColorBrush(_CurrentTheme.Primary.Foreground);
 
-                TitleLabel.Foreground = (Brush)c7a4e2ee1cb772bd415958761640719dc;
-                SubtitleLabel.Foreground = (Brush)c7a4e2ee1cb772bd415958761640719dc;
-                TypeLabel.Foreground = (Brush)c7a4e2ee1cb772bd415958761640719dc;
-                KeyLabel.Foreground = (Brush)c7a4e2ee1cb772bd415958761640719dc;
+                tbTableName.Foreground = (Brush)blackBrush;
+                lblEntityGroupName.Foreground = (Brush)blackBrush;
+                lblMode.Foreground = (Brush)blackBrush;
+                lblCountLabel.Foreground = (Brush)blackBrush;
 
 
 
-                FooterBorder.CornerRadius = new CornerRadius(0, 0, 0, 0);
-                FooterBorder.Background = (Brush)c0bafa3d75ecc77fba1a6d4b3f06b0927;
+                tableheader9.CornerRadius = new CornerRadius(0, 0, 0, 0);
+                tableheader9.Background = (Brush)whiteBrush;
 
-                NameTextBox.Background = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Primary.EditTextBoxBackground);
-                NameTextBox.Foreground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Primary.EditTextBoxForeground);
-                ValueTextBox.Background = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Primary.EditTextBoxBackground);
-                ValueTextBox.Foreground = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Primary.EditTextBoxForeground);
+                txtTableName.Background = new SolidColorBrush(_CurrentTheme.Primary.EditTextBoxBackground);
+                txtTableName.Foreground = new SolidColorBrush(_CurrentTheme.Primary.EditTextBoxForeground);
+                txtLogicalName.Background = new SolidColorBrush(_CurrentTheme.Primary.EditTextBoxBackground);
+                txtLogicalName.Foreground = new SolidColorBrush(_CurrentTheme.Primary.EditTextBoxForeground);
 
-                ColumnItems.Background = new SolidColorBrush(cbea995df068094ed125b15c0ef95acd9.Primary.PanelBackground);
-                c0b6c72675f6a1a1b09a3616c2a3ea164 = false;
+                ColumnsItemsControl.Background = new SolidColorBrush(_CurrentTheme.Primary.PanelBackground);
+                IsSecondColors = false;
 
             }
 
@@ -376,11 +376,12 @@ namespace YellowUI.objects
         }
 
         /// <summary>
-        /// Must run before any error blink or SetAllChecked, since both use EntityCanvas.
+        /// Must run before any error blink or SetAllChecked, since both use _parentCanvas.
         /// </summary>
         internal void SetCanvas(SpeedCanvas sp)
         {
-            EntityCanvas = sp;
+            _parentCanvas = sp;
+            YellowUI.module.MainProcess.Canvas = sp;
             _EntityInfo.ObjectName = this.Name;
 
         }
@@ -396,7 +397,7 @@ namespace YellowUI.objects
                 row.IsChecked = getValue.Value;
             }
 
-            EntityCanvas.SyncShowPanel();
+            _parentCanvas.SyncShowPanel();
         }
         // Child ancestor lookup.
         private static T FindChild<T>(DependencyObject parent, string childName)

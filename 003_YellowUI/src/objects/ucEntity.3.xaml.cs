@@ -34,7 +34,7 @@ namespace YellowUI.objects
             // edit mode. Only one editor is active on the card at a time.
             _EntityInfo.IsTableNameEditing = false;
             _EntityInfo.UpdateTableDisplayText();
-            c0030f440bde2989950735dd2d9661a00.EndAllEditing();
+            _parentCanvas.EndAllEditing();
             SpeedCsl.WriteLine("DefaultValue列被点击");
             if (sender is FrameworkElement element)
             {
@@ -67,7 +67,7 @@ namespace YellowUI.objects
         private void tbIsNull_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // All open editors are closed first, so only one cell on the card is in edit mode.
-            c0030f440bde2989950735dd2d9661a00.EndAllEditing();
+            _parentCanvas.EndAllEditing();
             if (sender is FrameworkElement element)
             {
                 if (element.DataContext is EntityColumn item)
@@ -202,7 +202,7 @@ namespace YellowUI.objects
                             // 强制刷新
                             Dispatcher.BeginInvoke(new Action(() =>
                             {
-                                var container = DefaultValueItemsControl.ItemContainerGenerator.ContainerFromItem(column) as ContentPresenter;
+                                var container = ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) as ContentPresenter;
                                 if (container != null)
                                 {
                                     FocusManager.SetFocusedElement(container, container);
@@ -218,7 +218,7 @@ namespace YellowUI.objects
                             // 强制刷新
                             var opeation = Dispatcher.BeginInvoke(new Action(() =>
                             {
-                                var container = IdentityItemsControl.ItemContainerGenerator.ContainerFromItem(column) as ContentPresenter;
+                                var container = ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) as ContentPresenter;
                                 if (container != null)
                                 {
                                     FocusManager.SetFocusedElement(container, container);
@@ -317,7 +317,7 @@ namespace YellowUI.objects
             _EntityInfo.UpdateTableDisplayText();
             // The click closes table-name editing and every other editor before the Identity cell
             // enters edit mode, matching the DefaultValue column.
-            c0030f440bde2989950735dd2d9661a00.EndAllEditing();
+            _parentCanvas.EndAllEditing();
             if (sender is FrameworkElement element)
             {
                 if (element.DataContext is EntityColumn item)
@@ -357,7 +357,7 @@ namespace YellowUI.objects
                                 return;
                             }
                             // 第1步：判断是否有当前列的编辑器（UserControl）
-                            FrameworkElement container = this.c3356b6bdc30e5bcaba4a00da8497ce2a.ItemContainerGenerator
+                            FrameworkElement container = this.ColumnsItemsControl.ItemContainerGenerator
                             .ContainerFromItem(column) as FrameworkElement; // 获取当前项的容器
                             // If the row container has not been generated, Enter does nothing,
                             // because there is nowhere to place the dialog.
@@ -393,25 +393,25 @@ namespace YellowUI.objects
                                 // The dialog is placed at the screen position of the row's tbId2
                                 // box, so it opens at the edited cell. PointToScreen returns
                                 // device pixels, which matches a Windows Forms Location.
-                                Point clickPoint = this.GetChildOfForm<TextBox>(container, "tbId2").PointToScreen(new Point(0, 0));
+                                Point clickPoint = FindChild<TextBox>(container, "tbId2").PointToScreen(new Point(0, 0));
                                 // One dialog instance is created lazily and reused for every
                                 // column and card. SetColumn and ClearColumn bracket each use, so
                                 // the dialog never keeps the previous column bound.
-                                if (c0030f440bde2989950735dd2d9661a00._cvFrmIdentityConfig == null)
+                                if (_parentCanvas._cvFrmIdentityConfig == null)
                                 {
-                                    c0030f440bde2989950735dd2d9661a00._cvFrmIdentityConfig = new frmIdentityConfig();
+                                    _parentCanvas._cvFrmIdentityConfig = new frmIdentityConfig();
                                 }
-                                c0030f440bde2989950735dd2d9661a00._cvFrmIdentityConfig.Location = new System.Drawing.Point((int)clickPoint.X, (int)clickPoint.Y + 0);
-                                c0030f440bde2989950735dd2d9661a00._cvFrmIdentityConfig.SetColumn(ref column);
+                                _parentCanvas._cvFrmIdentityConfig.Location = new System.Drawing.Point((int)clickPoint.X, (int)clickPoint.Y + 0);
+                                _parentCanvas._cvFrmIdentityConfig.SetColumn(ref column);
                                 SpeedCsl.WriteLine("tbIdentity_KeyDown3");
                                 // ShowDialog blocks here until the dialog closes. The lines after
                                 // it run only once it has been dismissed.
-                                var showDialogResult = c0030f440bde2989950735dd2d9661a00._cvFrmIdentityConfig.ShowDialog();
+                                var showDialogResult = _parentCanvas._cvFrmIdentityConfig.ShowDialog();
                                 SpeedCsl.WriteLine("tbIdentity_KeyDown4");
-                                c0030f440bde2989950735dd2d9661a00._cvFrmIdentityConfig.TopMost = true;
+                                _parentCanvas._cvFrmIdentityConfig.TopMost = true;
                                 // The column is cleared after the modal closes, so the shared
                                 // dialog releases its reference to this column.
-                                c0030f440bde2989950735dd2d9661a00._cvFrmIdentityConfig.ClearColumn();
+                                _parentCanvas._cvFrmIdentityConfig.ClearColumn();
                                 SpeedCsl.WriteLine("tbIdentity_KeyDown5");
                             }
                         }
@@ -434,7 +434,7 @@ namespace YellowUI.objects
                                 // 强制刷新
                                 var opeation = Dispatcher.BeginInvoke(new Action(() =>
                                 {
-                                    var container = this.IdentityItemsControl.ItemContainerGenerator.ContainerFromItem(nextOrPrevItem) as ContentPresenter;
+                                    var container = this.ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(nextOrPrevItem) as ContentPresenter;
                                     if (container != null)
                                     {
                                         FocusManager.SetFocusedElement(container, container);
@@ -462,7 +462,7 @@ namespace YellowUI.objects
                             // 强制刷新
                             var opeation = Dispatcher.BeginInvoke(new Action(() =>
                             {
-                                var container = this.IdentityItemsControl.ItemContainerGenerator.ContainerFromItem(nextOrPrevItem) as ContentPresenter;
+                                var container = this.ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(nextOrPrevItem) as ContentPresenter;
                                 if (container != null)
                                 {
                                     FocusManager.SetFocusedElement(container, container);
@@ -483,7 +483,7 @@ namespace YellowUI.objects
                             // 强制刷新
                             var opeation = Dispatcher.BeginInvoke(new Action(() =>
                             {
-                                var container = IsNullItemsControl.ItemContainerGenerator.ContainerFromItem(column) as ContentPresenter;
+                                var container = ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) as ContentPresenter;
                                 if (container != null)
                                 {
                                     FocusManager.SetFocusedElement(container, container);
@@ -498,7 +498,7 @@ namespace YellowUI.objects
                             // 强制刷新
                             var opeation = Dispatcher.BeginInvoke(new Action(() =>
                             {
-                                var container = DefaultValueItemsControl.ItemContainerGenerator.ContainerFromItem(column) as ContentPresenter;
+                                var container = ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) as ContentPresenter;
                                 if (container != null)
                                 {
                                     FocusManager.SetFocusedElement(container, container);
@@ -522,7 +522,7 @@ namespace YellowUI.objects
                                 // 强制刷新
                                 var opeation = Dispatcher.BeginInvoke(new Action(() =>
                                 {
-                                    var container = this.IdentityItemsControl.ItemContainerGenerator.ContainerFromItem(column) as ContentPresenter;
+                                    var container = this.ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) as ContentPresenter;
                                     if (container != null)
                                     {
                                         container.Focus();
@@ -544,7 +544,7 @@ namespace YellowUI.objects
                                 // 强制刷新
                                 Dispatcher.BeginInvoke(new Action(() =>
                                 {
-                                    var container = this.IdentityItemsControl.ItemContainerGenerator.ContainerFromItem(column) as ContentPresenter;
+                                    var container = this.ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) as ContentPresenter;
                                     if (container != null)
                                     {
                                         container.Focus();
@@ -590,14 +590,14 @@ namespace YellowUI.objects
             // The typeface is built from one element's font, so every measured width matches how
             // that element draws names and descriptions. Measuring with another font would skew
             // the ratio.
-            var typeface = new System.Windows.Media.Typeface(this.cbbd6748b57f66cfa15212f193bd0102e.FontFamily, this.cbbd6748b57f66cfa15212f193bd0102e.FontStyle, this.cbbd6748b57f66cfa15212f193bd0102e.FontWeight, this.cbbd6748b57f66cfa15212f193bd0102e.FontStretch);
+            var typeface = new System.Windows.Media.Typeface(this.lblHeaderName.FontFamily, this.lblHeaderName.FontStyle, this.lblHeaderName.FontWeight, this.lblHeaderName.FontStretch);
             double maxNameWidth = 0, maxDescWidth = 0;
             foreach (var item in _EntityInfo.ColumnList)
             {
                 // Each width comes from FormattedText at the current DPI scale. This gives the
                 // rendered width in device-independent units, not a character count.
-                var name = new System.Windows.Media.FormattedText(item.Name, System.Globalization.CultureInfo.CurrentCulture, System.Windows.FlowDirection.LeftToRight, typeface, this.cbbd6748b57f66cfa15212f193bd0102e.FontSize, Brushes.Black, VisualTreeHelper.GetDpi(this).PixelsPerDip);
-                var description = new System.Windows.Media.FormattedText(item.Description, System.Globalization.CultureInfo.CurrentCulture, System.Windows.FlowDirection.LeftToRight, typeface, this.cbbd6748b57f66cfa15212f193bd0102e.FontSize, Brushes.Black, VisualTreeHelper.GetDpi(this).PixelsPerDip);
+                var name = new System.Windows.Media.FormattedText(item.Name, System.Globalization.CultureInfo.CurrentCulture, System.Windows.FlowDirection.LeftToRight, typeface, this.lblHeaderName.FontSize, Brushes.Black, VisualTreeHelper.GetDpi(this).PixelsPerDip);
+                var description = new System.Windows.Media.FormattedText(item.Description, System.Globalization.CultureInfo.CurrentCulture, System.Windows.FlowDirection.LeftToRight, typeface, this.lblHeaderName.FontSize, Brushes.Black, VisualTreeHelper.GetDpi(this).PixelsPerDip);
                 if (maxNameWidth < name.Width) { maxNameWidth = name.Width; }
                 if (maxDescWidth < description.Width) { maxDescWidth = description.Width; }
             }
@@ -605,8 +605,8 @@ namespace YellowUI.objects
             var (NameWidth, DescWidth) = NormalizeWidths(maxNameWidth, maxDescWidth);
             // The star units make these widths relative, so only the ratio from NormalizeWidths
             // matters, not the absolute pixel values.
-            c060c5841a65004f100cdeeb95a706233.Width = new GridLength(NameWidth, GridUnitType.Star); // Name column
-            cd85565ad57d23a4ffda44849dc86c0e5.Width = new GridLength(DescWidth, GridUnitType.Star); // Description column
+            table_head_col2.Width = new GridLength(NameWidth, GridUnitType.Star); // Name column
+            table_head_col3.Width = new GridLength(DescWidth, GridUnitType.Star); // Description column
             // The raw pixel maxima are stored separately from the normalized star weights. Other
             // code can then read the real widths without undoing the ratio.
             _EntityInfo.MaxNameWidth = maxNameWidth;
@@ -657,7 +657,7 @@ namespace YellowUI.objects
         {
             // All open editors are closed before deleting, so no editor stays bound to the column
             // that is about to be removed.
-            c0030f440bde2989950735dd2d9661a00.EndAllEditing();
+            _parentCanvas.EndAllEditing();
             if (sender is FrameworkElement element)
             {
                 if (element.DataContext is EntityColumn column)

@@ -30,7 +30,7 @@ namespace YellowUI.objects
             var parentRelations = new List<string>();
             // parentRelations is read by the same index as parentEntities, so the helper must fill
             // both lists to the same length. Otherwise the indexer below throws.
-            c0030f440bde2989950735dd2d9661a00.getParentEntitySpeedObjList(this, ref parentEntities, ref parentRelations);
+            _parentCanvas.getParentEntitySpeedObjList(this, ref parentEntities, ref parentRelations);
 
 
             // Starts at -1 and is incremented before first use, so the first parent reads
@@ -262,7 +262,7 @@ End Property");
             // checkbox is three-state and currently indeterminate.
             foreach (var item in _EntityInfo.ColumnList)
             {
-                item.IsChecked = c2989127ec285302eb7fe4fe3276f15bd.IsChecked.Value;
+                item.IsChecked = chkHeader.IsChecked.Value;
             }
         }
 

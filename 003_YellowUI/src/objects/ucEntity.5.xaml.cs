@@ -139,24 +139,24 @@ namespace YellowUI.objects
                             // The popup is placed at the screen position of this row's TxtIdentity
                             // box. PointToScreen gives device pixels, which are cast to whole
                             // numbers for the form's Location.
-                            var border = FindVisualChildByName<System.Windows.Controls.TextBox>(columnElement, "TxtIdentity");
+                            var border = FindChild<System.Windows.Controls.TextBox>(columnElement, "TxtIdentity");
                             var lt = border.PointToScreen(new System.Windows.Point(0, 0));
                             // One identity dialog is shared through the canvas and created on
                             // first use, so its settings from the last use stay until
                             // ApplyFromColumn loads this column.
-                            if (_SpeedCanvas._cvFrmIdentityConfig == null)
+                            if (_parentCanvas._cvFrmIdentityConfig == null)
                             {
-                                _SpeedCanvas._cvFrmIdentityConfig = new frmIdentityConfig();
+                                _parentCanvas._cvFrmIdentityConfig = new frmIdentityConfig();
                             }
-                            _SpeedCanvas._cvFrmIdentityConfig.Location = new System.Drawing.Point((int)lt.X, (int)lt.Y);
-                            _SpeedCanvas._cvFrmIdentityConfig.ApplyFromColumn(ref _EntityColumn);
+                            _parentCanvas._cvFrmIdentityConfig.Location = new System.Drawing.Point((int)lt.X, (int)lt.Y);
+                            _parentCanvas._cvFrmIdentityConfig.ApplyFromColumn(ref _EntityColumn);
                             SpeedCsl.WriteLine("Identity is clicked3");
                             // ShowDialog blocks until the dialog closes, so the close handling
                             // below runs only after the user is done.
-                            var aa = _SpeedCanvas._cvFrmIdentityConfig.ShowDialog();
+                            var aa = _parentCanvas._cvFrmIdentityConfig.ShowDialog();
                             SpeedCsl.WriteLine("Identity is clicked4");
-                            _SpeedCanvas._cvFrmIdentityConfig.TopMost = true;
-                            _SpeedCanvas._cvFrmIdentityConfig.FrmIdentityConfig_FormClosing();
+                            _parentCanvas._cvFrmIdentityConfig.TopMost = true;
+                            _parentCanvas._cvFrmIdentityConfig.FrmIdentityConfig_FormClosing();
                             SpeedCsl.WriteLine("Identity is clicked5");
                         }
                     }
@@ -181,7 +181,7 @@ namespace YellowUI.objects
                     }
 
                     FrameworkElement columnElement = ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(_EntityColumn) as FrameworkElement;
-                    var border = FindVisualChildByName<Border>(columnElement, "BorderPrimaryKey");
+                    var border = FindChild<Border>(columnElement, "BorderPrimaryKey");
 
                     switch (e.Key)
                     {
@@ -389,7 +389,7 @@ namespace YellowUI.objects
             _EntityInfo.IsTableNameEditing = false;
             _EntityInfo.UpdateTableDisplayText();
 
-            _SpeedCanvas.ToastLabelClear();
+            _parentCanvas.ToastLabelClear();
             if (sender is FrameworkElement _element)
             {
                 if (_element.DataContext is EntityColumn _EntityColumn)
@@ -444,7 +444,7 @@ namespace YellowUI.objects
             {
                 item.isEntityEditingModeNow = true;
             }
-            _SpeedCanvas.ToastLabelClear();
+            _parentCanvas.ToastLabelClear();
             if (sender is FrameworkElement _element)
             {
                 if (_element.DataContext is Entity _entity)
@@ -475,11 +475,11 @@ namespace YellowUI.objects
 
                     // Renaming a column keeps the relationship lines in step. Only the first line
                     // whose child column is this one is updated, even when several lines match.
-                    if (_SpeedCanvas.RefLineList.Where(a => a.childColumn == _elementColumn).Count() > 0)
+                    if (_parentCanvas.RefLineList.Where(a => a.childColumn == _elementColumn).Count() > 0)
                     {
                         SpeedCsl.WriteLine("Child Column Name Changed " + _elementColumn.RefLineName + " :::::");
 
-                        foreach (var item in _SpeedCanvas.RefLineList.Where(a => a.childColumn == _elementColumn).First().KeyPairList)
+                        foreach (var item in _parentCanvas.RefLineList.Where(a => a.childColumn == _elementColumn).First().KeyPairList)
                         {
                             // A key pair can name this column as parent, as child, or both, so
                             // both IDs are tested separately and each matching name is copied from

@@ -6,8 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using YellowLib;
-using static YellowUI.module.MainProcess;
-using static YellowUI.objects.ucCanvas;
+using YellowUI.module;
 
 namespace YellowUI.objects
 {
@@ -74,8 +73,8 @@ namespace YellowUI.objects
                     }
                     else
                     {
-                        txtName.Focus();
-                        txtName.SelectAll();
+                        txtTableName.Focus();
+                        txtTableName.SelectAll();
                         SpeedCsl.WriteLine("텍스트에 포커스 생성");
                     }
 

@@ -34,7 +34,7 @@ namespace YellowUI.objects
                 // that should survive must be stamped before that filter runs.
                 var updateTick22 = DateTime.Now.Ticks.ToString();
 
-                var getPolyLineList = this.mainWindowPointer.FindPolyLineName(Name);
+                var getPolyLineList = this._parentCanvas.FindPolyLineName(Name);
 
                 SpeedCsl.WriteLine("" + Name + "의 PolyLine List = "+ getPolyLineList.Count);
 
@@ -69,7 +69,7 @@ namespace YellowUI.objects
                     errorStep = "Entity Check 0";
 
                     string ff1 = "";
-                    var subject = await this.mainWindowPointer.GetEntityByGuid(pl.ParentThumbID);
+                    var subject = await this._parentCanvas.GetEntityByGuid(pl.ParentThumbID);
 
                     // Only a message is shown here; execution continues, and a null subject then
                     // throws below and is caught by the outer handler.
@@ -80,7 +80,7 @@ namespace YellowUI.objects
                     ff1 = "Entity Check 1";
                     errorStep = ff1;
 
-                    var object1 = await this.mainWindowPointer.GetEntityByGuid(pl.SlaveThumbID);
+                    var object1 = await this._parentCanvas.GetEntityByGuid(pl.SlaveThumbID);
 
                     if (object1 == null)
                     {
@@ -120,7 +120,7 @@ namespace YellowUI.objects
                             SpeedCsl.WriteLine("");
                             // First() throws if the parent no longer has this column, which aborts
                             // the whole rebuild through the outer catch.
-                            var newColumn = DeepCopy(subject.ColumnList.Where(s => s.ID == findKeyPair.ParentColumnID).First());
+                            var newColumn = ucEntityForWindow.DeepCopy(subject.ColumnList.Where(s => s.ID == findKeyPair.ParentColumnID).First());
 
 
                             // The copy comes from the parent's live column, so any editing or
@@ -260,7 +260,7 @@ namespace YellowUI.objects
                                     // Same copy path as for an empty child key. Editing flags are
                                     // not cleared here, so the copy keeps whatever the parent
                                     // column's flags hold.
-                                    var newColumn = DeepCopy(subject.ColumnList.Where(s => s.ID == findKeyPair.ParentColumnID).First());
+                                    var newColumn = ucEntityForWindow.DeepCopy(subject.ColumnList.Where(s => s.ID == findKeyPair.ParentColumnID).First());
                                     newColumn.ID = "Copy" + "_" + findKeyPair.ParentColumnID + "_" + ticksCnt3.ToString();
                                     ticksCnt3++;
                                     findKeyPair.childKeyID = newColumn.ID;
@@ -390,96 +390,96 @@ namespace YellowUI.objects
                 // than itself.
                 if (_EntityInfo.ParentEntityList.Count > 0&& !isSelfReferenceType)
                 {
-                    attribConverter.PKBackground = new SolidColorBrush(EntityBackColor.Secondary.PrimaryBackground);
-                    attribConverter.PKForeground = new SolidColorBrush(EntityBackColor.Secondary.PrimaryForeground);
+                    attribConverter.PKBackground = new SolidColorBrush(_CurrentTheme.Secondary.PrimaryBackground);
+                    attribConverter.PKForeground = new SolidColorBrush(_CurrentTheme.Secondary.PrimaryForeground);
 
 
-                    attribConverter.FKBackground = new SolidColorBrush(EntityBackColor.Secondary.ForeignBackground);
-                    attribConverter.FKForeground = new SolidColorBrush(EntityBackColor.Secondary.ForeignForeground);
+                    attribConverter.FKBackground = new SolidColorBrush(_CurrentTheme.Secondary.ForeignBackground);
+                    attribConverter.FKForeground = new SolidColorBrush(_CurrentTheme.Secondary.ForeignForeground);
 
 
-                    attribConverter.DefaultBackground = new SolidColorBrush(EntityBackColor.Secondary.Background);
-                    attribConverter.DefaultForeground = new SolidColorBrush(EntityBackColor.Secondary.Foreground);
-
-
-
-                    RectangleBackground.CornerRadius = new CornerRadius(5.0, 5.0, 5.0, 5.0);
-                    RectangleHead.CornerRadius = new CornerRadius(5.0d, 0d, 0d, 0d);
+                    attribConverter.DefaultBackground = new SolidColorBrush(_CurrentTheme.Secondary.Background);
+                    attribConverter.DefaultForeground = new SolidColorBrush(_CurrentTheme.Secondary.Foreground);
 
 
 
+                    brd.CornerRadius = new CornerRadius(5.0, 5.0, 5.0, 5.0);
+                    brdTitle.CornerRadius = new CornerRadius(5.0d, 0d, 0d, 0d);
 
-                    RectangleBackground.Background = BorderLineColorBrush;
-                    RectangleHead.Background = BorderLineColorBrush;
 
-                    Panel1.Background = BorderLineColorBrush;
-                    Panel2.Background = BorderLineColorBrush;
-                    Panel3.Background = BorderLineColorBrush;
-                    Panel4.Background = BorderLineColorBrush;
 
-                    Panel1.Foreground = new SolidColorBrush(EntityBackColor.Secondary.Foreground);
-                    Panel2.Foreground = new SolidColorBrush(EntityBackColor.Secondary.Foreground);
-                    Panel3.Foreground = new SolidColorBrush(EntityBackColor.Secondary.Foreground);
-                    Panel4.Foreground = new SolidColorBrush(EntityBackColor.Secondary.Foreground);
 
-                    txtEditEntityName.Background = new SolidColorBrush(EntityBackColor.Secondary.EditTextBoxBackground);
-                    txtEditEntityName.Foreground = new SolidColorBrush(EntityBackColor.Secondary.EditTextBoxForeground);
+                    brd.Background = brandBrush;
+                    brdTitle.Background = brandBrush;
 
-                    txtEditComment.Background = new SolidColorBrush(EntityBackColor.Secondary.EditTextBoxBackground);
-                    txtEditComment.Foreground = new SolidColorBrush(EntityBackColor.Secondary.EditTextBoxForeground);
+                    lblHeaderName.Background = brandBrush;
+                    lblHeaderLogicalName.Background = brandBrush;
+                    lblHeaderMemo.Background = brandBrush;
+                    lblHeaderDataType.Background = brandBrush;
 
-                    borderText.Background = new SolidColorBrush(EntityBackColor.Secondary.PanelBackground);
+                    lblHeaderName.Foreground = new SolidColorBrush(_CurrentTheme.Secondary.Foreground);
+                    lblHeaderLogicalName.Foreground = new SolidColorBrush(_CurrentTheme.Secondary.Foreground);
+                    lblHeaderMemo.Foreground = new SolidColorBrush(_CurrentTheme.Secondary.Foreground);
+                    lblHeaderDataType.Foreground = new SolidColorBrush(_CurrentTheme.Secondary.Foreground);
 
-                    RectangleHeadDummy.CornerRadius = new CornerRadius(0d, 5.0d, 0d, 0d);
-                    RectangleHeadDummy.Background = BorderLineColorBrush;
+                    txtTableName.Background = new SolidColorBrush(_CurrentTheme.Secondary.EditTextBoxBackground);
+                    txtTableName.Foreground = new SolidColorBrush(_CurrentTheme.Secondary.EditTextBoxForeground);
+
+                    txtLogicalName.Background = new SolidColorBrush(_CurrentTheme.Secondary.EditTextBoxBackground);
+                    txtLogicalName.Foreground = new SolidColorBrush(_CurrentTheme.Secondary.EditTextBoxForeground);
+
+                    tbNameAndLogical.Background = new SolidColorBrush(_CurrentTheme.Secondary.PanelBackground);
+
+                    tableheader9.CornerRadius = new CornerRadius(0d, 5.0d, 0d, 0d);
+                    tableheader9.Background = brandBrush;
 
                     IsSecondColors = true;
                 }
                 else
                 {
-                    attribConverter.PKBackground = new SolidColorBrush(EntityBackColor.Primary.PrimaryBackground);
-                    attribConverter.PKForeground = new SolidColorBrush(EntityBackColor.Primary.PrimaryForeground);
+                    attribConverter.PKBackground = new SolidColorBrush(_CurrentTheme.Primary.PrimaryBackground);
+                    attribConverter.PKForeground = new SolidColorBrush(_CurrentTheme.Primary.PrimaryForeground);
 
-                    attribConverter.FKBackground = new SolidColorBrush(EntityBackColor.Primary.ForeignBackground);
-                    attribConverter.FKForeground = new SolidColorBrush(EntityBackColor.Primary.ForeignForeground);
+                    attribConverter.FKBackground = new SolidColorBrush(_CurrentTheme.Primary.ForeignBackground);
+                    attribConverter.FKForeground = new SolidColorBrush(_CurrentTheme.Primary.ForeignForeground);
 
-                    attribConverter.DefaultBackground = new SolidColorBrush(EntityBackColor.Primary.Background);
-                    attribConverter.DefaultForeground = new SolidColorBrush(EntityBackColor.Primary.Foreground);
+                    attribConverter.DefaultBackground = new SolidColorBrush(_CurrentTheme.Primary.Background);
+                    attribConverter.DefaultForeground = new SolidColorBrush(_CurrentTheme.Primary.Foreground);
                     SpeedCsl.WriteLine("전 golder로 변경");
 
-                    RectangleBackground.CornerRadius = new CornerRadius(0.0, 0.0, 0.0, 0.0);
-                    RectangleHead.CornerRadius = new CornerRadius(0d, 0d, 0d, 0d);
+                    brd.CornerRadius = new CornerRadius(0.0, 0.0, 0.0, 0.0);
+                    brdTitle.CornerRadius = new CornerRadius(0d, 0d, 0d, 0d);
 
-                    RectangleBackground.Background = BorderLineColorBrush2;
-                    RectangleHead.Background = BorderLineColorBrush2;
+                    brd.Background = whiteBrush;
+                    brdTitle.Background = whiteBrush;
 
-                    Panel1.Background = BorderLineColorBrush2;
-                    Panel2.Background = BorderLineColorBrush2;
-                    Panel3.Background = BorderLineColorBrush2;
-                    Panel4.Background = BorderLineColorBrush2;
+                    lblHeaderName.Background = whiteBrush;
+                    lblHeaderLogicalName.Background = whiteBrush;
+                    lblHeaderMemo.Background = whiteBrush;
+                    lblHeaderDataType.Background = whiteBrush;
 
-                    // These foregrounds are overwritten a few lines down by BorderLineColorBrushA,
+                    // These foregrounds are overwritten a few lines down by blackBrush,
                     // which is what ends up showing.
-                    Panel1.Foreground = new SolidColorBrush(EntityBackColor.Primary.Foreground);
-                    Panel2.Foreground = new SolidColorBrush(EntityBackColor.Primary.Foreground);
-                    Panel3.Foreground = new SolidColorBrush(EntityBackColor.Primary.Foreground);
-                    Panel4.Foreground = new SolidColorBrush(EntityBackColor.Primary.Foreground);
+                    lblHeaderName.Foreground = new SolidColorBrush(_CurrentTheme.Primary.Foreground);
+                    lblHeaderLogicalName.Foreground = new SolidColorBrush(_CurrentTheme.Primary.Foreground);
+                    lblHeaderMemo.Foreground = new SolidColorBrush(_CurrentTheme.Primary.Foreground);
+                    lblHeaderDataType.Foreground = new SolidColorBrush(_CurrentTheme.Primary.Foreground);
 
-                    Panel1.Foreground = BorderLineColorBrushA;
-                    Panel2.Foreground = BorderLineColorBrushA;
-                    Panel3.Foreground = BorderLineColorBrushA;
-                    Panel4.Foreground = BorderLineColorBrushA;
+                    lblHeaderName.Foreground = blackBrush;
+                    lblHeaderLogicalName.Foreground = blackBrush;
+                    lblHeaderMemo.Foreground = blackBrush;
+                    lblHeaderDataType.Foreground = blackBrush;
 
-                    RectangleHeadDummy.CornerRadius = new CornerRadius(0.0, 0.0, 0.0, 0.0);
-                    RectangleHeadDummy.Background = BorderLineColorBrush2;
+                    tableheader9.CornerRadius = new CornerRadius(0.0, 0.0, 0.0, 0.0);
+                    tableheader9.Background = whiteBrush;
 
-                    txtEditEntityName.Background = new SolidColorBrush(EntityBackColor.Primary.EditTextBoxBackground);
-                    txtEditEntityName.Foreground = new SolidColorBrush(EntityBackColor.Primary.EditTextBoxForeground);
+                    txtTableName.Background = new SolidColorBrush(_CurrentTheme.Primary.EditTextBoxBackground);
+                    txtTableName.Foreground = new SolidColorBrush(_CurrentTheme.Primary.EditTextBoxForeground);
 
-                    txtEditComment.Background = new SolidColorBrush(EntityBackColor.Primary.EditTextBoxBackground);
-                    txtEditComment.Foreground = new SolidColorBrush(EntityBackColor.Primary.EditTextBoxForeground);
+                    txtLogicalName.Background = new SolidColorBrush(_CurrentTheme.Primary.EditTextBoxBackground);
+                    txtLogicalName.Foreground = new SolidColorBrush(_CurrentTheme.Primary.EditTextBoxForeground);
 
-                    borderText.Background = new SolidColorBrush(EntityBackColor.Primary.PanelBackground);
+                    tbNameAndLogical.Background = new SolidColorBrush(_CurrentTheme.Primary.PanelBackground);
 
                     IsSecondColors = false;
                 }
@@ -495,7 +495,7 @@ namespace YellowUI.objects
 
                 // Strips every "C" from the control name to get the key FitHeightEntity is called
                 // with, so any other "C" in the name is removed as well.
-                mainWindowPointer.FitHeightEntity(this.Name.Replace("C", ""));
+                _parentCanvas.FitHeightEntity(this.Name.Replace("C", ""));
             }
             catch (Exception ex)
             {

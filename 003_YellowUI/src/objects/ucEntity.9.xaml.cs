@@ -14,36 +14,6 @@ namespace YellowUI.objects
 {
     public partial class ucEntity : UserControl
     {
-        /// <summary>
-        /// Tear-down handler: runs once, because it detaches itself and nulls the timer, so a later
-        /// tick cannot reach this code again.
-        /// </summary>
-        private async void _blinktimer_Tick(object? sender, EventArgs e)
-        {
-            // Bindings are released before the fields are nulled so no binding reads a field after
-            // it has been cleared.
-            await ClearControlBindings();
-
-            _blinktimer!.Tick -= new EventHandler(_blinktimer_Tick);
-            _blinktimer = null;
-
-            _RootFormObj = null;
-            _Model = null;
-            __EntityProperties.Clear();
-            _RootCanvas = null;
-            __KeyProporties = null;
-            _EntityInfo = null;
-            _EntityStructure = null;
-            // The collections are emptied before being dropped, which also empties them for
-            // anything else still holding them.
-            __EntityColumns.Clear();
-            __EntityColumns = null;
-            _atviews = null;
-            _tempUndoColumn.Clear();
-            _tempUndoColumn = null;
-            _selectedColumn = null;
-        }
-
         internal async Task ApplySaveData(SpeedObjSaveData saveData)
         {
             JObject current = JObject.FromObject(GetEntityInfo());
@@ -62,7 +32,7 @@ namespace YellowUI.objects
 
         private async void ParentKey_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            _RootCanvas.ClearSelection();
+            _parentCanvas.ClearSelection();
             SpeedCsl.WriteLine(A.c5a34b5a54340ee546f005dec5ce50340.cc57b2cecc8aefb403c90d4a5377d4699(40113));
 
             if (sender is FrameworkElement element && element.DataContext is EntityColumn column)
@@ -73,7 +43,7 @@ namespace YellowUI.objects
                 if (string.IsNullOrEmpty(column.ParentColumnID))
                 {
                     column.isParentKey = !column.isParentKey;
-                    await _RootCanvas.RefreshParentKeys(this.Name.Replace(A.c5a34b5a54340ee546f005dec5ce50340.cc57b2cecc8aefb403c90d4a5377d4699(22548), A.c5a34b5a54340ee546f005dec5ce50340.cc57b2cecc8aefb403c90d4a5377d4699(9655)));
+                    await _parentCanvas.RefreshParentKeys(this.Name.Replace(A.c5a34b5a54340ee546f005dec5ce50340.cc57b2cecc8aefb403c90d4a5377d4699(22548), A.c5a34b5a54340ee546f005dec5ce50340.cc57b2cecc8aefb403c90d4a5377d4699(9655)));
                 }
 
                 SpeedCsl.WriteLine(A.c5a34b5a54340ee546f005dec5ce50340.cc57b2cecc8aefb403c90d4a5377d4699(40206));

@@ -1,12 +1,9 @@
+using YellowLib;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Selection;
 using System.Windows;
 using System.Windows.Controls;
-using YellowLib.YellowAPI;
 
 namespace YellowUI.objects
 {
@@ -33,7 +30,7 @@ namespace YellowUI.objects
         /// </summary>
         private void FocusingXamlColumn(EntityColumn column)
         {
-            var item = this.sItemsSource.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
+            var item = this.ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
             if (item != null)
             {
                 var textBox = FindVisualChild<TextBox>(item, YellowStrings.ValThamchieu);
@@ -45,7 +42,7 @@ namespace YellowUI.objects
 
                 // Tab navigation runs only when the row container exists, even if no text box was
                 // found in it.
-                this.hostWindow.NavigateTabIndex(this);
+                this._parentCanvas.NavigateTabIndex(this);
             }
         }
     }

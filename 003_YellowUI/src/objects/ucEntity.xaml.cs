@@ -112,7 +112,7 @@ namespace YellowUI.objects
 
             // The task is not awaited, so the data type list may still be loading when the
             // constructor returns and addSampleRow runs.
-            Task task = addDataType();
+            Task task = LoadDataTypeList();
             addSampleRow();
             // blink timer 초기화
             _blinktimer = new System.Windows.Threading.DispatcherTimer();
@@ -143,7 +143,7 @@ namespace YellowUI.objects
 
             SpeedCsl.WriteLine("데이터 유형 목록 불러오기(비동기): 시작");
 
-            Task task = addDataType();
+            Task task = LoadDataTypeList();
             addSampleRow();
             // blink timer 초기화
             _blinktimer = new System.Windows.Threading.DispatcherTimer();
@@ -178,7 +178,7 @@ namespace YellowUI.objects
             }
             this.DataContext = _EntityInfo;
 
-            Task task = addDataType();
+            Task task = LoadDataTypeList();
             addSampleRow();
             // blink timer 초기화
             _blinktimer = new System.Windows.Threading.DispatcherTimer();
@@ -215,7 +215,7 @@ namespace YellowUI.objects
                 // and the attribute reads below throw; a missing attribute throws the same way.
                 XmlNode xnConf = doc.SelectSingleNode("/LanguageConfig/EntityEditor");
 
-                LanguageSupporter.setStaticLabel(label18, xnConf, "propLogicalNameLabel");
+                LanguageSupporter.setStaticLabel(lblHeaderLogicalName, xnConf, "propLogicalNameLabel");
 
                 propLogicalName = xnConf.Attributes["propLogicalName"].Value.ToString();
                 propLogicalNameInfo = xnConf.Attributes["propLogicalNameInfo"].Value.ToString();
@@ -238,13 +238,13 @@ namespace YellowUI.objects
             if(_blinkOn == true)
             {
                 SpeedCsl.WriteLine("Stop blink");
-                entityBorder.BorderBrush = new SolidColorBrush(Colors.Red);
+                brd.BorderBrush = new SolidColorBrush(Colors.Red);
                 _blinkOn = false;
             }
             else
             { 
                 SpeedCsl.WriteLine("Start blink");
-                entityBorder.BorderBrush = new SolidColorBrush(Colors.Blue);
+                brd.BorderBrush = new SolidColorBrush(Colors.Blue);
                 _blinkOn = true;
             }
         }
@@ -264,7 +264,7 @@ namespace YellowUI.objects
             closedBoardBrush = new SolidColorBrush(e.Secondary.Foreground);
             try
             {
-                applyThemeColors();
+                SetTheme();
             }
             catch { }
         }

@@ -1,3 +1,4 @@
+using YellowLib;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -14,7 +15,7 @@ namespace YellowUI.objects
         {
             // ContainerFromItem returns null while the row is not generated, for example when
             // virtualized or before layout, so nothing is focused then.
-            var item = this.sItemsSource.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
+            var item = this.ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
             if (item != null)
             {
                 // Only the text box named by YellowStrings.ValThamchieu in that row is targeted;
@@ -39,7 +40,7 @@ namespace YellowUI.objects
         {
             // Same lookup as the single-argument overload; a missing container skips focusing but
             // not the height refit below.
-            var item = this.sItemsSource.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
+            var item = this.ColumnsItemsControl.ItemContainerGenerator.ContainerFromItem(column) as FrameworkElement;
             if (item != null)
             {
                 var textBox = FindVisualChild<TextBox>(item, YellowStrings.ValThamchieu);
@@ -56,7 +57,7 @@ namespace YellowUI.objects
                 // The host is given a name derived from this control's name with every occurrence
                 // of oldNamePart replaced; if oldNamePart does not occur, this control's own name
                 // is passed.
-                this.hostWindow.FitHeightEntity(this.Name.Replace(oldNamePart, newNamePart));
+                this._parentCanvas.FitHeightEntity(this.Name.Replace(oldNamePart, newNamePart));
             }
         }
     }

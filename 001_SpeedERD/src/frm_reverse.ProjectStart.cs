@@ -1,0 +1,26 @@
+using YellowLib;
+
+// The wizards' link to frmProjectStart: it opens them, they hand the diagram back through ApplyProject.
+namespace SpeedERD
+{
+    public partial class frm_reverseMySQL
+    {
+        frmProjectStart startForm;
+        internal void SetProjectStartForm(frmProjectStart f) { startForm = f; LicenseInfo.IsValid = f.mainForm?.isLicensed == true; }
+        partial void HandBack(Project project) => startForm?.ApplyProject(project, DatabaseType.MySQL);
+    }
+
+    public partial class frm_reverseMSSQL
+    {
+        frmProjectStart startForm;
+        internal void SetProjectStartForm(frmProjectStart f) { startForm = f; ver.IsValid = f.mainForm?.isLicensed == true; }
+        partial void HandBack(Project project) => startForm?.ApplyProject(project, DatabaseType.MSSQL);
+    }
+
+    public partial class frm_reverseORACLE
+    {
+        frmProjectStart startForm;
+        internal void SetProjectStartForm(frmProjectStart f) { startForm = f; m_ERDMgr.IsValid = f.mainForm?.isLicensed == true; }
+        partial void HandBack(Project project) => startForm?.ApplyProject(project, DatabaseType.ORACLE);
+    }
+}
