@@ -14,7 +14,8 @@ namespace SpeedERD
     /// </summary>
     public static class LanguageSupporter
     {
-        
+        // The font family that the forms set on their captions and editors.
+        public static string fonts = System.Drawing.SystemFonts.DefaultFont.FontFamily.Name;
 
             public static void changeText(System.Windows.Forms.Label obj, XmlNode node, String value)
             {

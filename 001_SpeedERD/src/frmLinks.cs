@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Xml;
+using YellowLib;
 
 
 namespace SpeedERD

@@ -618,6 +618,7 @@ namespace SpeedERD
             defaultStatusText = "";
 
             activeProject2.SetCMB_Zoom_value();
+            activeProject2.setMenu("menu_File");
         }
 
         private void ResetButtonStyles()

@@ -84,7 +84,7 @@ namespace SpeedERD
             {
                 // The file holds base64 text that is decrypted and then read as JSON. With no
                 // file, GlobalSettings keeps its current values.
-                Config config = JsonConvert.DeserializeObject<Config>(CAES.decryptFromBase64ToString(File.ReadAllText(configFilePath), "WhatCanIDo2024+Any._InB"));
+                Config config = JsonConvert.DeserializeObject<Config>(CAES.decryptFromBase64ToString(File.ReadAllText(configFilePath), Lookup.StringResources.Get(23945)));
 
                 GlobalSettings.DefaultZoom = config.DefaultZoom;
                 GlobalSettings.IsAllTimeEditMode = config.AllTimeEditModeWhenStart;
@@ -319,7 +319,7 @@ namespace SpeedERD
         /// <param name="e"></param>
         private void OnFormClosing(object sender, FormClosingEventArgs e)
         {
-            foreach (bottomProjectInfo item in bottomPanel2.Controls)
+            foreach (bottomProjectInfo item in new List<bottomProjectInfo>(bottomProjects))
             {
                 CloseProject(item, item._parent);
             }

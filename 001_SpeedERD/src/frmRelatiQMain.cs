@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.ComponentModel;
 using System.Windows.Forms;
-using YellowLib.DBAccess;
 using System.Drawing;
 using System.Net;
 using System.IO;
@@ -17,16 +16,12 @@ using System.Resources;
 using System.Reflection;
 using System.Threading;
 using System.Runtime.InteropServices;
-using DevExpress.Data;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Schema;
 using Newtonsoft.Json;
-using YellowLib.Data;
 using System.ComponentModel.Design;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
-using ExtensionMethods;
-using YellowSupporter;
 namespace SpeedERD
 {
     public partial class frmRelatiQMain : DevExpress.XtraEditors.XtraForm

@@ -5,9 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraEditors.Configuration;
-using YellowControl;
 using YellowLib;
 using App.Images;
 
@@ -314,118 +311,118 @@ namespace SpeedERD
         }
         /// <summary>
         /// Each handler writes one theme field from its picker and then refreshes the preview with
-        /// themeApply.
+        /// UpdateTheme.
         /// </summary>
         private void OnCanvasBackgroundChanged(object sender, EventArgs e)
         {
             theme.CanvasBackground = ToWpfColor(canvasBackgroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnLineStrokeChanged(object sender, EventArgs e)
         {
             theme.LineStroke = ToWpfColor(lineStrokeColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnChromeStrokeChanged(object sender, EventArgs e)
         {
             theme.ChromeStroke = ToWpfColor(chromeStrokeColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnChromeSquareChanged(object sender, EventArgs e)
         {
             theme.ChromeSquare = ToWpfColor(chromeSquareColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnPrimaryBackgroundChanged(object sender, EventArgs e)
         {
             theme.Primary.Background = ToWpfColor(primaryBackgroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnPrimaryForegroundChanged(object sender, EventArgs e)
         {
             theme.Primary.Foreground = ToWpfColor(primaryForegroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnPrimaryPanelBackgroundChanged(object sender, EventArgs e)
         {
             theme.Primary.PanelBackground = ToWpfColor(primaryPanelBackgroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnPrimaryEditTextBoxBackgroundChanged(object sender, EventArgs e)
         {
             theme.Primary.EditTextBoxBackground = ToWpfColor(primaryEditBackgroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnPrimaryEditTextBoxForegroundChanged(object sender, EventArgs e)
         {
             theme.Primary.EditTextBoxForeground = ToWpfColor(primaryEditForegroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnPrimaryPrimaryBackgroundChanged(object sender, EventArgs e)
         {
             theme.Primary.PrimaryBackground = ToWpfColor(primaryAccentBackgroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnPrimaryPrimaryForegroundChanged(object sender, EventArgs e)
         {
             theme.Primary.PrimaryForeground = ToWpfColor(primaryAccentForegroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnSecondaryBackgroundChanged(object sender, EventArgs e)
         {
             theme.Secondary.Background = ToWpfColor(secondaryBackgroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnSecondaryForegroundChanged(object sender, EventArgs e)
         {
             theme.Secondary.Foreground = ToWpfColor(secondaryForegroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
 
         private void OnSecondaryPanelBackgroundChanged(object sender, EventArgs e)
         {
             theme.Secondary.PanelBackground = ToWpfColor(secondaryPanelBackgroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnSecondaryEditTextBoxBackgroundChanged(object sender, EventArgs e)
         {
             theme.Secondary.EditTextBoxBackground = ToWpfColor(secondaryEditBackgroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnSecondaryEditTextBoxForegroundChanged(object sender, EventArgs e)
         {
             theme.Secondary.EditTextBoxForeground = ToWpfColor(secondaryEditForegroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnSecondaryPrimaryBackgroundChanged(object sender, EventArgs e)
         {
             theme.Secondary.PrimaryBackground = ToWpfColor(secondaryAccentBackgroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnSecondaryPrimaryForegroundChanged(object sender, EventArgs e)
         {
             theme.Secondary.PrimaryForeground = ToWpfColor(secondaryAccentForegroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnSecondaryForeignBackgroundChanged(object sender, EventArgs e)
         {
             theme.Secondary.ForeignBackground = ToWpfColor(secondaryForeignBackgroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnSecondaryForeignForegroundChanged(object sender, EventArgs e)
         {
             theme.Secondary.ForeignForeground = ToWpfColor(secondaryForeignForegroundColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnPrimaryBorderLineChanged(object sender, EventArgs e)
         {
             theme.Primary.BorderLine = ToWpfColor(primaryBorderColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
         private void OnSecondaryBorderLineChanged(object sender, EventArgs e)
         {
             theme.Secondary.BorderLine = ToWpfColor(secondaryBorderColorEdit.Color);
-            themeApply();
+            UpdateTheme();
         }
 
 
@@ -440,8 +437,8 @@ namespace SpeedERD
             // The theme returns to the defaults of a new Theme. It is no longer tied to a file,
             // and the label reads "custom".
             theme = new Theme();
-            themeSetColor();
-            themeApply();
+            InitValues();
+            UpdateTheme();
             themeFile = null;
             pathLabel.Text = "사용자 지정";
             themeFile = null;
@@ -481,7 +478,7 @@ namespace SpeedERD
                     LoadThemeFromFile(openFileDialog1.FileName);
                     // This path applies the loaded theme to the preview, while LoadThemeByName
                     // leaves that to its caller.
-                    themeApply();
+                    UpdateTheme();
                 }
             }
             catch (Exception ex)
@@ -600,7 +597,7 @@ namespace SpeedERD
                 theme.Secondary.ForeignForeground = (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(h["Secondary.ForeignForeground"].ToString());
 
                 // Runs only when every required key was parsed.
-                themeSetColor();
+                InitValues();
             }
             catch (Exception) { }
 

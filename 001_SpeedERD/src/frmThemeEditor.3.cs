@@ -13,9 +13,8 @@ namespace SpeedERD
     {
         #region Init Code
         /// <summary>
-        /// Each line is written as Name=value. nameof keeps only the last identifier, so the
-        /// Primary and Secondary lines get identical names such as PanelBackground. Only their
-        /// position, with Primary first, tells them apart, so keep this order.
+        /// Each line is written as Name=value, the entity colours as Primary.Name and
+        /// Secondary.Name: the keys LoadThemeFromFile reads.
         /// </summary>
         private string BuildThemeText() => string.Join(
                 System.Environment.NewLine, new List<string>()
@@ -31,27 +30,27 @@ namespace SpeedERD
                     $"{nameof(Theme.GroupboxBackground)}={ColorToString(theme.GroupboxBackground)}",
                     $"{nameof(Theme.ArrowLineColior)}={ColorToString(theme.ArrowLineColior)}",
 
-                    $"{nameof(Theme.Primary.PanelBackground)}={ ColorToString(theme.Primary.PanelBackground)}",
-                    $"{nameof(Theme.Primary.BorderLine)}={ ColorToString(theme.Primary.BorderLine)}",
-                    $"{nameof(Theme.Primary.Background)}={ ColorToString(theme.Primary.Background)}",
-                    $"{nameof(Theme.Primary.Foreground)}={ ColorToString(theme.Primary.Foreground)}",
-                    $"{nameof(Theme.Primary.EditTextBoxBackground)}={ ColorToString(theme.Primary.EditTextBoxBackground)}",
-                    $"{nameof(Theme.Primary.EditTextBoxForeground)}={ ColorToString(theme.Primary.EditTextBoxForeground)}",
-                    $"{nameof(Theme.Primary.PrimaryBackground)}={ ColorToString(theme.Primary.PrimaryBackground)}",
-                    $"{nameof(Theme.Primary.PrimaryForeground)}={ ColorToString(theme.Primary.PrimaryForeground)}",
-                    $"{nameof(Theme.Primary.ForeignBackground)}={ ColorToString(theme.Primary.ForeignBackground)}",
-                    $"{nameof(Theme.Primary.ForeignForeground)}={ ColorToString(theme.Primary.ForeignForeground)}",
+                    $"Primary.{nameof(Theme.Primary.PanelBackground)}={ ColorToString(theme.Primary.PanelBackground)}",
+                    $"Primary.{nameof(Theme.Primary.BorderLine)}={ ColorToString(theme.Primary.BorderLine)}",
+                    $"Primary.{nameof(Theme.Primary.Background)}={ ColorToString(theme.Primary.Background)}",
+                    $"Primary.{nameof(Theme.Primary.Foreground)}={ ColorToString(theme.Primary.Foreground)}",
+                    $"Primary.{nameof(Theme.Primary.EditTextBoxBackground)}={ ColorToString(theme.Primary.EditTextBoxBackground)}",
+                    $"Primary.{nameof(Theme.Primary.EditTextBoxForeground)}={ ColorToString(theme.Primary.EditTextBoxForeground)}",
+                    $"Primary.{nameof(Theme.Primary.PrimaryBackground)}={ ColorToString(theme.Primary.PrimaryBackground)}",
+                    $"Primary.{nameof(Theme.Primary.PrimaryForeground)}={ ColorToString(theme.Primary.PrimaryForeground)}",
+                    $"Primary.{nameof(Theme.Primary.ForeignBackground)}={ ColorToString(theme.Primary.ForeignBackground)}",
+                    $"Primary.{nameof(Theme.Primary.ForeignForeground)}={ ColorToString(theme.Primary.ForeignForeground)}",
 
-                    $"{nameof(Theme.Secondary.PanelBackground)}={ ColorToString(theme.Secondary.PanelBackground)}",
-                    $"{nameof(Theme.Secondary.BorderLine)}={ ColorToString(theme.Secondary.BorderLine)}",
-                    $"{nameof(Theme.Secondary.Background)}={ ColorToString(theme.Secondary.Background)}",
-                    $"{nameof(Theme.Secondary.Foreground)}={ ColorToString(theme.Secondary.Foreground)}",
-                    $"{nameof(Theme.Secondary.EditTextBoxBackground)}={ ColorToString(theme.Secondary.EditTextBoxBackground)}",
-                    $"{nameof(Theme.Secondary.EditTextBoxForeground)}={ ColorToString(theme.Secondary.EditTextBoxForeground)}",
-                    $"{nameof(Theme.Secondary.PrimaryBackground)}={ ColorToString(theme.Secondary.PrimaryBackground)}",
-                    $"{nameof(Theme.Secondary.PrimaryForeground)}={ ColorToString(theme.Secondary.PrimaryForeground)}",
-                    $"{nameof(Theme.Secondary.ForeignBackground)}={ ColorToString(theme.Secondary.ForeignBackground)}",
-                    $"{nameof(Theme.Secondary.ForeignForeground)}={ ColorToString(theme.Secondary.ForeignForeground)}",
+                    $"Secondary.{nameof(Theme.Secondary.PanelBackground)}={ ColorToString(theme.Secondary.PanelBackground)}",
+                    $"Secondary.{nameof(Theme.Secondary.BorderLine)}={ ColorToString(theme.Secondary.BorderLine)}",
+                    $"Secondary.{nameof(Theme.Secondary.Background)}={ ColorToString(theme.Secondary.Background)}",
+                    $"Secondary.{nameof(Theme.Secondary.Foreground)}={ ColorToString(theme.Secondary.Foreground)}",
+                    $"Secondary.{nameof(Theme.Secondary.EditTextBoxBackground)}={ ColorToString(theme.Secondary.EditTextBoxBackground)}",
+                    $"Secondary.{nameof(Theme.Secondary.EditTextBoxForeground)}={ ColorToString(theme.Secondary.EditTextBoxForeground)}",
+                    $"Secondary.{nameof(Theme.Secondary.PrimaryBackground)}={ ColorToString(theme.Secondary.PrimaryBackground)}",
+                    $"Secondary.{nameof(Theme.Secondary.PrimaryForeground)}={ ColorToString(theme.Secondary.PrimaryForeground)}",
+                    $"Secondary.{nameof(Theme.Secondary.ForeignBackground)}={ ColorToString(theme.Secondary.ForeignBackground)}",
+                    $"Secondary.{nameof(Theme.Secondary.ForeignForeground)}={ ColorToString(theme.Secondary.ForeignForeground)}",
                 });
 
         private void SaveAsClick(object p, EventArgs e)
@@ -59,8 +58,8 @@ namespace SpeedERD
             try
             {
                 SaveFileDialog saveFileDialog = new System.Windows.Forms.SaveFileDialog();
-                saveFileDialog.InitialDirectory = System.Windows.Forms.Application.StartupPath + "\\Themes";
-                saveFileDialog.Filter = "Text File(*.txt)|*.txt";
+                saveFileDialog.InitialDirectory = System.Windows.Forms.Application.StartupPath + "\\Theme";
+                saveFileDialog.Filter = "(*.cst)|cst*.cst";
                 System.Windows.Forms.DialogResult result = saveFileDialog.ShowDialog();
                 // A cancelled dialog leaves FileName empty, so nothing is written and the current
                 // theme file stays as it was.
@@ -159,30 +158,30 @@ namespace SpeedERD
             // Picked colours are converted with ToWpfColor before storing; the canvas is then
             // redrawn so the preview matches.
             theme.MemoBackground = ToWpfColor(memoBackgroundColorEdit.Color);
-            RefreshCanvasColors();
+            UpdateTheme();
         }
 
         private void GroupboxBackgroundChanged(object sender, EventArgs args)
         {
             theme.GroupboxBackground = ToWpfColor(groupboxBackgroundColorEdit.Color);
-            RefreshCanvasColors();
+            UpdateTheme();
         }
 
         private void MemoForegroundChanged(object sender, EventArgs args)
         {
             theme.MemoForeground = ToWpfColor(memoForegroundColorEdit.Color);
-            RefreshCanvasColors();
+            UpdateTheme();
         }
 
         private void ArrowLineColorChanged(object sender, EventArgs args)
         {
             theme.ArrowLineColior = ToWpfColor(arrowLineColorEdit.Color);
-            RefreshCanvasColors();
+            UpdateTheme();
         }
 
         private void RefreshTheme(object sender, EventArgs e)
         {
-            RefreshCanvasColors();
+            UpdateTheme();
         }
 
         protected override void Dispose(bool disposing)

@@ -12,7 +12,7 @@ namespace SpeedERD
             this.ResumeLayout();
             // Awaiting keeps the form responsive; the rest runs back on the UI thread.
             await Task.Delay(2000);
-            this.ce3781b0c67b38bb86496c6f5df31ea55();
+            UpdateTheme();
             this.loadingProgressBar.Visible = false;
         }
     }

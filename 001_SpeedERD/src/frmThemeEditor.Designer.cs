@@ -140,9 +140,9 @@ namespace SpeedERD
             sidebarPanel.Name = "ㄴ";
             sidebarPanel.Size = new System.Drawing.Size(1550, 6);
             sidebarPanel.TabIndex = 1;
-            sidebarPanel.MouseDown += BeginTopResize;
-            sidebarPanel.MouseMove += ResizeTop;
-            sidebarPanel.MouseUp += EndTopResize;
+            sidebarPanel.MouseDown += ResizeTop_MouseDown;
+            sidebarPanel.MouseMove += ResizeTop_MouseMove;
+            sidebarPanel.MouseUp += ResizeTop_MouseUp;
             // 
             // toolbarPanel
             // 
@@ -152,7 +152,7 @@ namespace SpeedERD
             toolbarPanel.Name = "ㄴㄴㄴㄴ";
             toolbarPanel.Size = new System.Drawing.Size(5, 6);
             toolbarPanel.TabIndex = 1;
-            toolbarPanel.MouseDown += BeginTopRightResize;
+            toolbarPanel.MouseDown += ResizeSplitter_MouseDown;
             toolbarPanel.MouseMove += ResizeTopRight;
             toolbarPanel.MouseUp += EndTopRightResize;
             // 
@@ -179,9 +179,9 @@ namespace SpeedERD
             rightResizePanel.Name = "ㄴㄴㄹㄱ";
             rightResizePanel.Size = new System.Drawing.Size(1550, 6);
             rightResizePanel.TabIndex = 2;
-            rightResizePanel.MouseDown += BeginBottomResize;
-            rightResizePanel.MouseMove += ResizeBottom;
-            rightResizePanel.MouseUp += EndBottomResize;
+            rightResizePanel.MouseDown += ResizeHeight_MouseDown;
+            rightResizePanel.MouseMove += ResizeHeight_MouseMove;
+            rightResizePanel.MouseUp += ResizeHeight_MouseUp;
             // 
             // topResizePanel
             // 
@@ -191,9 +191,9 @@ namespace SpeedERD
             topResizePanel.Name = "ㄴㄴㄹㄹ";
             topResizePanel.Size = new System.Drawing.Size(5, 6);
             topResizePanel.TabIndex = 1;
-            topResizePanel.MouseDown += BeginBottomRightResize;
-            topResizePanel.MouseMove += ResizeBottomRight;
-            topResizePanel.MouseUp += EndBottomRightResize;
+            topResizePanel.MouseDown += ResizeCorner_MouseDown;
+            topResizePanel.MouseMove += ResizeCorner_MouseMove;
+            topResizePanel.MouseUp += ResizeCorner_MouseUp;
             // 
             // bottomResizePanel
             // 
@@ -227,9 +227,9 @@ namespace SpeedERD
             colorPanel.Name = "ㄴㄹㄹㄱ";
             colorPanel.Size = new System.Drawing.Size(5, 961);
             colorPanel.TabIndex = 4;
-            colorPanel.MouseDown += BeginRightResize;
-            colorPanel.MouseMove += ResizeRight;
-            colorPanel.MouseUp += EndRightResize;
+            colorPanel.MouseDown += ResizeWidth_MouseDown;
+            colorPanel.MouseMove += ResizeWidth_MouseMove;
+            colorPanel.MouseUp += ResizeWidth_MouseUp;
             // 
             // buttonPanel
             // 
@@ -241,7 +241,7 @@ namespace SpeedERD
             buttonPanel.Name = "ㄴㄹㄹㄹ";
             buttonPanel.Size = new System.Drawing.Size(1540, 29);
             buttonPanel.TabIndex = 5;
-            buttonPanel.MouseDoubleClick += OnTitleBarDoubleClick;
+            buttonPanel.MouseDoubleClick += ToggleMaximizeOnScreen;
             buttonPanel.MouseDown += OnTitleBarMouseDown;
             buttonPanel.MouseMove += OnTitleBarMouseMove;
             buttonPanel.MouseUp += OnTitleBarMouseUp;
@@ -1444,7 +1444,7 @@ namespace SpeedERD
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "Relatq";
             FormClosing += HideOnClose;
-            Shown += OnAsyncAction;
+            Shown += btnPlay_Click;
             sidebarPanel.ResumeLayout(false);
             rightResizePanel.ResumeLayout(false);
             buttonPanel.ResumeLayout(false);

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Xml;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraTreeList;
 using Newtonsoft.Json;
 using YellowLib;
 using ConnectionState = System.Data.ConnectionState;

@@ -1,6 +1,7 @@
 using DevExpress.XtraBars;
 using System;
 using System.Windows.Forms;
+using YellowLib;
 
 namespace SpeedERD
 {

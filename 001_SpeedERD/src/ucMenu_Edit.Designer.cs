@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
+using YellowLib;
 
 namespace SpeedERD
 {
@@ -28,8 +29,8 @@ namespace SpeedERD
                         break;
                 }
             }
-            dataTypesForm.ProcessProjectAsync(project);
-            dataTypesForm.SetEntityType(projectDetails.type);
+            dataTypesForm.SetProject(project);
+            dataTypesForm.SetDbType(projectDetails.type);
             dataTypesForm.ShowDialog();
             selectedDataTypes = dataTypesForm.usefulList;
             UpdateDataTypeCombo();
@@ -71,27 +72,27 @@ namespace SpeedERD
         private void AlignRight(object e, EventArgs h)
         {
             ProcessPendingEvents();
-            project.AlignObjects(YellowLib.objectAlignType.BOTTOM);
+            project.AlignObjects(YellowLib.objectAlignType.RIGHT);
         }
         private void AlignTop(object e, EventArgs h)
         {
             ProcessPendingEvents();
-            project.AlignObjects(YellowLib.objectAlignType.CENTER);
+            project.AlignObjects(YellowLib.objectAlignType.TOP);
         }
         private void AlignBottom(object e, EventArgs h)
         {
             ProcessPendingEvents();
-            project.AlignObjects(YellowLib.objectAlignType.WIDTH_SAME);
+            project.AlignObjects(YellowLib.objectAlignType.BOTTOM);
         }
         private void AlignCenterHorizontal(object e, EventArgs h)
         {
             ProcessPendingEvents();
-            project.AlignObjects(YellowLib.objectAlignType.RIGHT);
+            project.AlignObjects(YellowLib.objectAlignType.VERTICAL);
         }
         private void AlignCenterVertical(object e, EventArgs h)
         {
             ProcessPendingEvents();
-            project.AlignObjects(YellowLib.objectAlignType.TOP);
+            project.AlignObjects(YellowLib.objectAlignType.HORIZONTAL);
         }
         private void ResetDrawing(object e, EventArgs h)
         {

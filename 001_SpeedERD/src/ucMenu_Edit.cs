@@ -1,5 +1,4 @@
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -10,7 +9,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Resources;
-using comm;
 using Microsoft.Win32;
 using YellowLib;
 using System.Runtime.CompilerServices;
@@ -205,7 +203,7 @@ namespace SpeedERD
             // 
             this.scaleCombo.AllowDrop = true;
             this.scaleCombo.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.scaleCombo.EditValue = "Regular 12";
+            this.scaleCombo.EditValue = "1";
             this.scaleCombo.Location = new System.Drawing.Point(191, 4);
             this.scaleCombo.Name = "scaleCombo";
             this.scaleCombo.Properties.AllowFocused = false;
@@ -221,26 +219,14 @@ namespace SpeedERD
             this.scaleCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.scaleCombo.Properties.Items.AddRange(new object[] {
-            "IM Hyemin",
-            "IM Hyemin Bold",
-            "NanumBarunGothic",
-            "NanumBarunGothic Bold",
-            "나눔고딕 Bold",
-            "나눔고딕 Extrabold",
-            "나눔고딕 Light",
-            "나눔고딕 Regular",
-            "나눔명조 Bold",
-            "Regular 12",
-            "나눔명조 Light",
-            "나눔명조 Regular",
-            "나눔바른고딕 Bold",
-            "나눔바른고딕 Light",
-            "나눔바른고딕 Regular",
-            "다음_Regular",
-            "다음_Semibold",
-            "Arita dotum Medium",
-            "Arita dotum Semibold",
-            "Jalnan"});
+            "0.1",
+            "0.25",
+            "0.5",
+            "0.75",
+            "1",
+            "1.25",
+            "1.5",
+            "2"});
             this.scaleCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
             this.scaleCombo.Size = new System.Drawing.Size(48, 18);
             this.scaleCombo.TabIndex = 30;
@@ -460,7 +446,7 @@ namespace SpeedERD
             this.SimpleButtonAlignTop.Size = new System.Drawing.Size(26, 22);
             this.SimpleButtonAlignTop.TabIndex = 22;
             this.SimpleButtonAlignTop.ToolTip = "shift-z";
-            this.SimpleButtonAlignTop.Click += new System.EventHandler(this.AlignRight);
+            this.SimpleButtonAlignTop.Click += new System.EventHandler(this.AlignTop);
             // 
             // SimpleButtonAlignRight
             // 
@@ -480,7 +466,7 @@ namespace SpeedERD
             this.SimpleButtonAlignRight.Size = new System.Drawing.Size(26, 22);
             this.SimpleButtonAlignRight.TabIndex = 23;
             this.SimpleButtonAlignRight.ToolTip = "ctrl-shift-a";
-            this.SimpleButtonAlignRight.Click += new System.EventHandler(this.AlignTop);
+            this.SimpleButtonAlignRight.Click += new System.EventHandler(this.AlignRight);
             // 
             // SimpleButtonAlignBottom
             // 

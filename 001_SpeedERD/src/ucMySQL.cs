@@ -191,6 +191,7 @@ namespace SpeedERD
                 //save
                 string conninfo = JsonConvert.SerializeObject(new DBConnectionInfo() { Host = _txtServerName.Text, Port = _txtPortNumber.Text, UserID = _txtUserID.Text });
                 string content = CAES.encryptFromStringToBse64(conninfo, "<ENCRYPTION_KEY>");
+                Directory.CreateDirectory(_savePath);
                 File.WriteAllText(_savePath + "conn.dat", content);
             }
             catch (Exception ex) 

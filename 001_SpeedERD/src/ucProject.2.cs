@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using YellowUI;
 using YellowLib;
-using YellowDatabase;
 using System.Linq;
 using System.Text;
 using System.Reflection;
-using RelatiQ.Properties;
 using App.Images;
 
 namespace SpeedERD

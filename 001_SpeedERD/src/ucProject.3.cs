@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO;
 using YellowLib;
 using YellowUI;
-using comm;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Reflection;

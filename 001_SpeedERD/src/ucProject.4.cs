@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using YellowUI;
+using YellowLib;
 
 namespace SpeedERD
 {

@@ -97,9 +97,7 @@ namespace SpeedERD
         Entity parentEntity = Canvas.GetEntityByThumbId(refLine.ParentThumbID);
         if (parentEntity != null)
         {
-          // Both delegates are created on first use and kept in static fields of DelegateCache for
-          // later calls.
-          List<string> parentKeyNames = parentEntity.ColumnList.Where<EntityColumn>(DelegateCache.KeyColumnPredicate ?? (DelegateCache.KeyColumnPredicate = new Func<EntityColumn, bool>(DelegateCache.Instance.IsKeyColumn))).Select<EntityColumn, string>(DelegateCache.QuotedNameSelector ?? (DelegateCache.QuotedNameSelector = new Func<EntityColumn, string>(DelegateCache.Instance.QuotedColumnName))).ToList<string>();
+          List<string> parentKeyNames = parentEntity.ColumnList.Where(x => x.TypeInfo.PrimaryKey).Select(x => StringTable.Get(24801) + x.Name + StringTable.Get(22930)).ToList();
           // When the parent has more key columns than the pairs list, every parent key is used and
           // the child must hold a column of each name; otherwise this relation is only reported
           // and skipped.
@@ -112,12 +110,11 @@ namespace SpeedERD
               List<string> matchedColumns = new List<string>();
               foreach (string quotedName in parentKeyNames)
               {
-                ucProject.ColumnNameFilter2 filter = new ucProject.ColumnNameFilter2();
                 // Names are compared without the 24801 and 22930 wrapper strings, which are added
                 // back only on a match.
-                filter.columnName = quotedName.Replace(StringTable.Get(24801), "").Replace(StringTable.Get(22930), "");
-                if (childEntity.ColumnList.Any<EntityColumn>(new Func<EntityColumn, bool>(filter.MatchesName)))
-                  matchedColumns.Add(StringTable.Get(24801) + filter.columnName + StringTable.Get(22930));
+                string columnName = quotedName.Replace(StringTable.Get(24801), "").Replace(StringTable.Get(22930), "");
+                if (childEntity.ColumnList.Any(x => x.Name == columnName))
+                  matchedColumns.Add(StringTable.Get(24801) + columnName + StringTable.Get(22930));
               }
               // A partial match is not enough: one missing child column drops the whole relation
               // through continue.

@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.XtraTreeList;
 using YellowUI;
-using Speed.Common;
-using Speed.Data;
+using YellowLib;
 using System.Reflection;
-using Speed.DBConn;
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;

@@ -15,8 +15,6 @@ using System.Data.SqlTypes;
 using System.Web;
 
 using DevExpress.XtraBars.Alerter;
-using DevExpress.XtraBars.Helpers;
-using YellowLib.ResourceSets;
 
 using Newtonsoft.Json;
 using System.Collections;
@@ -49,7 +47,7 @@ namespace SpeedERD
     public EntityViewStyle _EntityViewStyle = EntityViewStyle.Default;
     private Theme theme = new Theme();
     private Size initialSize = new Size(0, 0);
-    private frmEntityEdit entityEditForm = new frmEntityEdit();
+    private FrmEntityEdit entityEditForm = new FrmEntityEdit();
     private frmCreateQuery2 createQueryForm = new frmCreateQuery2();
     private int ColumnPadding = 8;
 
@@ -533,6 +531,7 @@ namespace SpeedERD
         _obj = "2230";
         // Cleared only after the file write, recent-file entry and alert all succeed.
         Canvas._edited = false;
+        IsSaved = true;
         _obj = "2235";
 
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
+using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using YellowLib;
@@ -24,8 +25,25 @@ namespace YellowUI
         public RefLineType refLineType { get => refLine.refLineType; set => refLine.refLineType = value; }
         public List<KeyPair> KeyPairList { get => refLine.KeyPairList; set => refLine.KeyPairList = value; }
         public string RefLineName { get => refLine.RefLineName; set => refLine.RefLineName = value; }
-        public Point ParentPoint { get => refLine.ParentPoint; set => refLine.ParentPoint = value; }
-        public Point SlavePoint { get => refLine.SlavePoint; set => refLine.SlavePoint = value; }
+        public Point ParentPoint { get => refLine.ParentPoint; set { if (refLine.ParentPoint == value) return; refLine.ParentPoint = value; ParentCoordinateChanged?.Invoke(this, EventArgs.Empty); } }
+        public Point SlavePoint { get => refLine.SlavePoint; set { if (refLine.SlavePoint == value) return; refLine.SlavePoint = value; SlaveCoordinateChanged?.Invoke(this, EventArgs.Empty); } }
+        public event EventHandler ParentCoordinateChanged, SlaveCoordinateChanged;
+
+        // the boxes the line runs between (set when it is routed) and the child entity's name
+        public Thumb StartThumb { get; set; }
+        public Thumb EndThumb { get; set; }
+        public Thumb _fromThumb => StartThumb;
+        public Thumb _toThumb => EndThumb;
+        public FrameworkElement Source => StartThumb;
+        public string fillTo { get; set; }
+        public bool IsOneOne => refLineType == RefLineType.One1;
+        public List<Rectangle> keyPairConnectionRectangleList { get; } = new List<Rectangle>();
+        public bool CheckStartThumbOrEndThumb(string thumbName) => ParentThumbID == thumbName || SlaveThumbID == thumbName;
+
+        // Draws the line again after Points changed.
+        public void UpdateBindings() { InvalidateMeasure(); InvalidateVisual(); }
+
+        public void Dispose() => (Parent as System.Windows.Controls.Panel)?.Children.Remove(this);
         public string ParentEntityThumbID => ParentThumbID;
         public string ParentTextBlockText => ParentThumbID;
         public string HeadAttachedSpeedObjName => ParentThumbID;
@@ -64,6 +82,8 @@ namespace YellowUI
         public string parentObjectID { get; set; }
         public TrueLineConnectionPoint parentConnectionPoint { get; set; }
 
+        public void UpdateBindings() { InvalidateMeasure(); InvalidateVisual(); }
+
         protected override Geometry DefiningGeometry
         {
             get
@@ -98,7 +118,7 @@ namespace YellowUI
     public enum ArrowEnds { None, Start, End, Both }
 
     // What a right click on a relation line does.
-    public enum RefLineRightButtonClickMode { Rearrange, RearrangeOnly, MatchingA }
+    public enum RefLineRightButtonClickMode { Matching, RearrangeOnly, MatchingAndRearrangeAutomatic }
 
     // End mark of a relation line at a box edge (the parent's bar or the child's crow foot), drawn as a rectangle of its size.
     public class RefLineShape : Shape
@@ -115,4 +135,7 @@ namespace YellowUI
         public string ParentThumbName { get => ParentThumbID; set => ParentThumbID = SlaveThumbID = value; }
     }
     public class SelfShapeBack : SelfLine { }
+
+    // Line drawn through points (the pieces' other name for a plain polyline of the canvas).
+    public class YellowPolyline : ArrowPolyline { }
 }

@@ -11,9 +11,11 @@ using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using System.Xml;
 using YellowLib;
+using SpeedERD;
 
 namespace YellowUI
 {
+	using SpeedUI = SpeedERD;
 	/// <summary>
 	/// Borderless table editor. The caller must call SetDatabaseType and SetCanvas before
 	/// LoadEntity, and must read SaveChanged and BuildEntity only after the dialog closes.

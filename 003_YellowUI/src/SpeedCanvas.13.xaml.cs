@@ -113,10 +113,6 @@ namespace YellowUI
             mainCanvas.Width = _cvCurrentProject.CanvasSize.Width;
             mainCanvas.Height = _cvCurrentProject.CanvasSize.Height;
 
-            // setCanvas3 is kept the same size as mainCanvas.
-            setCanvas3.Width = mainCanvas.Width;
-            setCanvas3.Height = mainCanvas.Height;
-
             try
             {
                 System.Drawing.Color tempColor = System.Drawing.Color.FromArgb(_cvCurrentProject.CanvasBackgroundColor.A, _cvCurrentProject.CanvasBackgroundColor.R,
@@ -138,7 +134,6 @@ namespace YellowUI
                 ib.Viewport = new Rect(0, 0, tempimg.Width, tempimg.Height);
                 ib.TileMode = TileMode.FlipXY;
                 ib.ViewportUnits = BrushMappingMode.Absolute;
-                TheRubberBand.Background = ib;
                 mainCanvas.Background = ib;
             }
             catch
@@ -149,12 +144,12 @@ namespace YellowUI
 
             if (onlyRollback)
             {
-                // On rollback, the loading flag and setCanvas2 are cleared on the UI context after
+                // On rollback, the loading flag and indicator are cleared on the UI context after
                 // a 100 ms delay, not through HideLoadingImage.
                 await Task.Delay(100).ContinueWith(task => InvokeControlsService(delegate
                 {
                     LoadingBool = false;
-                    setCanvas2.Children.Clear();
+                    mainCanvas.Children.Remove(_wpfLoading);
                 }), TaskScheduler.FromCurrentSynchronizationContext());
 
             }

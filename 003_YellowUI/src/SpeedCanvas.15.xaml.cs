@@ -30,8 +30,9 @@ namespace YellowUI
             SpeedCanvas_MouseLeftButtonDown(this, null);
         }
 
-        async void SpeedCanvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        async void CommentArrowToClick(object sender, MouseButtonEventArgs e)
         {
+            if (!cancleTemp) return;
             // Only the preview line leaves the canvas; its start point is still read below to
             // anchor the new arrow.
             mainCanvas.Children.Remove(m_curveLine);
@@ -95,7 +96,7 @@ namespace YellowUI
             // matches.
             var foundObjectsA =
                 from SpeedObj in canvasObjectList
-                where SpeedObj.Name == currentThumb.Name.Replace("_thumb", string.Empty)
+                where SpeedObj.ParentThumb == currentThumb
                 select SpeedObj;
 
             SpeedObj mouseDownSpeedObj = foundObjectsA.First();

@@ -142,8 +142,6 @@ namespace YellowUI
                     _projects[i].SpeedObjSaveDataList.Clear();
                     _projects[i].LineList.Clear();
                     _projects[i].EntitySaveList.Clear();
-                    _projects[i].MemoList.Clear();
-                    _projects[i].PhotoList.Clear();
                     _projects[i].CmtArrowList.Clear();
 
                     _projects[i] = null;

@@ -93,7 +93,7 @@ namespace YellowUI
             // duplicate ThumbId replaces the earlier entry instead of throwing. For an objType
             // outside the switch, the Name stays empty and the Thumb is stored under the empty
             // key.
-            thumbList[myThumb.Name] = myThumb;
+            _thumbTable[myThumb.Name] = myThumb;
             // The newly added Thumb becomes the current selection, so after a batch load the last
             // item loaded is the one selected.
             selectedThumb = myThumb;
@@ -229,7 +229,7 @@ namespace YellowUI
                     break;
             }
             
-            thumbList[myThumb.Name] = myThumb;
+            _thumbTable[myThumb.Name] = myThumb;
             selectedThumb = myThumb;
 
             // These console lines trace progress through template construction.
@@ -350,7 +350,7 @@ namespace YellowUI
                     break;
             }
 
-            thumbList[myThumb.Name] = myThumb;
+            _thumbTable[myThumb.Name] = myThumb;
             selectedThumb = myThumb;
 
             ControlTemplate t = new ControlTemplate();

@@ -88,7 +88,7 @@ namespace YellowUI
             r.Name = e.Id;
             r.ParentThumbID = e.ParentThumbID;
             r.SlaveThumbID = e.SlaveThumbID;
-            r.Points = e.Points;
+            r.Points = new PointCollection(e.Points);
             r.ParentPoint = e.ParentPoint;
             r.SlavePoint = e.SlavePoint;
             r.PreviewMouseLeftButtonDown += refLine_MouseLeftButtonDown;

@@ -87,7 +87,7 @@ namespace YellowUI
         private string _refParentSpeedObjID, _refSlaveSpeedObjID;
         private bool _addRefLineMode, _isDraggingRefLine, _selfLineClicked;
         private int _refLineClickCount, _commentLineClickCount, systemLineConter, _bulkSelectCount;
-        private string _lineColor;
+        private Color _lineColor;
 
         // history (undo/redo)
         private XmlDocument _history;

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -63,6 +65,7 @@ namespace YellowUI
         {
             foreach (RefLine line in _cvCurrentProject.LineList)
                 loadRefLine(line);
+            UpdateAllConnectionLines();
             _entityViewStyle = _cvCurrentProject.lastViewStyle;
             readyDone();
             mainCanvas.Children.Remove(_wpfLoading);
@@ -178,5 +181,495 @@ namespace YellowUI
         private static readonly Action EmptyDelegate = delegate { };
 
         private bool IsPointInside(Point location, Size size, Point p) => new Rect(location, size).Contains(p);
+    }
+
+    // Lines, selection, deletion, paste and view helpers the first canvas pieces call.
+    public partial class SpeedCanvas
+    {
+        public event EventHandler OnAfterSizeChange;
+
+        // other names of the selection, the line lists and the loading flags
+        private List<Thumb> thmLst => _selectedThumbs;
+        private List<Thumb> ThumbList => thumbList;
+        private List<SpeedObj> ListChilderen => speedObjList;
+        private List<SpeedObj> shapelist => speedObjList;
+        private List<SpeedObj> insertedObjLst => speedObjList;
+        private List<ArrowPolyline> ArrowsInUI => refLineList;
+        private List<ArrowPolyline> _arrowPolylineList => refLineList;
+        private List<ArrowPolyline> RefLinePolylines => refLineList;
+        private List<RefLineParentShape> RefLineParentShapes => _refLineParentShapes;
+        private List<RefLineSlaveShape> RefLineSlaveShapes => _refLineSlaveShapes;
+        private bool isBulkLoading => _isBatchLoading;
+        private BackgroundWorker worker1 => _worker;
+        private Thumb selectedThumb { get => _currentThumb; set => _currentThumb = value; }
+        private double FinalWidth => mainCanvas.ActualWidth;
+        private double FinalHeight => mainCanvas.ActualHeight;
+        private readonly List<ArrowPolyline> ArrowsInUIPath = new List<ArrowPolyline>();
+        private readonly List<ArrowPolyline> RefLineBackLinePolylines = new List<ArrowPolyline>();
+        private readonly List<SelfShapeBack> SelfShapeBacks = new List<SelfShapeBack>();
+        private readonly List<System.Windows.Shapes.Path> RefLineListInSideBoundry = new List<System.Windows.Shapes.Path>();
+        private readonly List<System.Windows.Shapes.Path> RefLineListOutSideBoundry = new List<System.Windows.Shapes.Path>();
+        private readonly List<System.Windows.Shapes.Path> ArrowheadShapeList = new List<System.Windows.Shapes.Path>();
+        private readonly List<YellowPolyline> AllWFPLine = new List<YellowPolyline>();
+        private System.Windows.Shapes.Path currentSelectedPathLine;
+        private List<string> tableAlias = new List<string>();
+        private RefLineRightButtonClickMode _RightButtonClickMode = RefLineRightButtonClickMode.Matching;
+        private bool IsBusyinDrawingRefLines, loadingFromSaveFile, suppressFlagOneRemove, isMouseOnCanvas, isFocus, isResizing;
+        private double mouseX, mouseY, originalHO, originalVO;
+        private Point start;
+        private int refLineIndex;
+        private TextBlock _유령모드txt;
+        private ContextMenu ce5698c6869744c84d550d69d28c4e1a5;
+
+        // comment arrow (Add코멘트라인): a press on a box starts a preview arrow, the next canvas click ends it there
+        private bool commentLineMode, commentTargetWaiting;
+        private int commentPointCount;
+        private bool parentBox { get => commentLineMode; set => commentLineMode = value; }
+        private int parentLineStep => commentTargetWaiting ? 1 : 2;
+
+        private static Rect ThumbRect(Thumb t)
+        {
+            double left = Canvas.GetLeft(t), top = Canvas.GetTop(t);
+            return new Rect(double.IsNaN(left) ? 0 : left, double.IsNaN(top) ? 0 : top, t.ActualWidth > 0 ? t.ActualWidth : t.Width, t.ActualHeight > 0 ? t.ActualHeight : t.Height);
+        }
+
+        private Thumb FindThumb(string name) => _thumbAndSpeedObj.Keys.FirstOrDefault(t => t.Name == name);
+
+        // Routes every relation line between its boxes and starts every comment arrow at its box.
+        internal void UpdateAllConnectionLines()
+        {
+            foreach (ArrowPolyline line in refLineList.ToList())
+                RouteRefLine(line);
+            foreach (ArrowLine arrow in _cmtArrowLines)
+                RouteCommentArrow(arrow);
+        }
+
+        // Lines of one box only (after it moved or was resized).
+        private Task UpdateConnectedLinesAsync(string thumbName)
+        {
+            foreach (ArrowPolyline line in refLineList.Where(l => l.ParentThumbID == thumbName || l.SlaveThumbID == thumbName).ToList())
+                RouteRefLine(line);
+            foreach (ArrowLine arrow in _cmtArrowLines.Where(a => a.parentObjectID == thumbName))
+                RouteCommentArrow(arrow);
+            return Task.CompletedTask;
+        }
+
+        // Parent edge to child edge facing it, with an elbow half way; a self relation loops out of the right edge.
+        private void RouteRefLine(ArrowPolyline line)
+        {
+            Thumb parent = FindThumb(line.ParentThumbID), child = FindThumb(line.SlaveThumbID);
+            if (parent == null || child == null) return;
+            line.StartThumb = parent;
+            line.EndThumb = child;
+            if (_thumbAndSpeedObj.TryGetValue(child, out SpeedObj childObj) && childObj.InsertedObject is ucEntity childEntity)
+                line.fillTo = childEntity.GetEntityInfo().Name;
+            Rect p = ThumbRect(parent), c = ThumbRect(child);
+            var points = new PointCollection();
+            if (parent == child)
+            {
+                double x = p.Right + 30, y1 = p.Top + p.Height / 3, y2 = p.Top + p.Height * 2 / 3;
+                points.Add(new Point(p.Right, y1)); points.Add(new Point(x, y1)); points.Add(new Point(x, y2)); points.Add(new Point(p.Right, y2));
+            }
+            else
+            {
+                bool childRight = c.Left + c.Width / 2 >= p.Left + p.Width / 2;
+                Point s = new Point(childRight ? p.Right : p.Left, p.Top + p.Height / 2);
+                Point e = new Point(childRight ? c.Left : c.Right, c.Top + c.Height / 2);
+                double mx = (s.X + e.X) / 2;
+                points.Add(s); points.Add(new Point(mx, s.Y)); points.Add(new Point(mx, e.Y)); points.Add(e);
+            }
+            line.Points = points;
+            line.ParentPoint = points[0];
+            line.SlavePoint = points[points.Count - 1];
+            line.refLine.Points = points.ToList();
+            line.UpdateBindings();
+        }
+
+        private void RouteCommentArrow(ArrowLine arrow)
+        {
+            Thumb box = FindThumb(arrow.parentObjectID);
+            if (box == null) return;
+            Rect r = ThumbRect(box);
+            Point start = new Point(r.Left + r.Width / 2, r.Top + r.Height / 2);
+            TrueLineConnectionPoint cp = arrow.parentConnectionPoint;
+            if (cp != null)
+                switch (cp.quater)
+                {
+                    case Quater.Right: start = new Point(r.Right, r.Top + cp.point); break;
+                    case Quater.Left: start = new Point(r.Left, r.Top + cp.point); break;
+                    case Quater.Top: start = new Point(r.Left + cp.point, r.Top); break;
+                    case Quater.Bottom: start = new Point(r.Left + cp.point, r.Bottom); break;
+                }
+            arrow.X1 = start.X;
+            arrow.Y1 = start.Y;
+            arrow.UpdateBindings();
+        }
+
+        // The side of the box nearest to the point, and the offset along that side.
+        private TrueLineConnectionPoint GetTrueLineConnectionPoint(string objectID, Point position, bool isParent)
+        {
+            Thumb box = FindThumb(objectID);
+            Rect r = box == null ? new Rect(position, new Size(0, 0)) : ThumbRect(box);
+            var distances = new Dictionary<Quater, double>
+            {
+                [Quater.Right] = Math.Abs(position.X - r.Right), [Quater.Left] = Math.Abs(position.X - r.Left),
+                [Quater.Top] = Math.Abs(position.Y - r.Top), [Quater.Bottom] = Math.Abs(position.Y - r.Bottom),
+            };
+            Quater side = distances.OrderBy(d => d.Value).First().Key;
+            bool vertical = side == Quater.Right || side == Quater.Left;
+            double along = vertical ? Math.Min(Math.Max(position.Y - r.Top, 0), r.Height) : Math.Min(Math.Max(position.X - r.Left, 0), r.Width);
+            return new TrueLineConnectionPoint
+            {
+                quater = side,
+                point = along,
+                locationForCause = vertical ? new Point(side == Quater.Right ? r.Right : r.Left, r.Top + along) : new Point(r.Left + along, side == Quater.Top ? r.Top : r.Bottom),
+                angle = side == Quater.Right ? 0 : side == Quater.Bottom ? 90 : side == Quater.Left ? 180 : 270,
+            };
+        }
+
+        private void R_ParentCoordinateChanged(object sender, EventArgs e) => ((ArrowPolyline)sender).UpdateBindings();
+        private void R_SlaveCoordinateChanged(object sender, EventArgs e) => ((ArrowPolyline)sender).UpdateBindings();
+
+        // A click on a relation line selects it (thick) and no box.
+        private void refLine_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            deselectThumbs();
+            bulkSelection(sender as ArrowPolyline);
+            e.Handled = true;
+        }
+
+        private void deselectThumbs()
+        {
+            foreach (Thumb thumb in _selectedThumbs)
+                if (_thumbAndSpeedObj.TryGetValue(thumb, out SpeedObj obj)) obj.hideSizeChrome();
+            _selectedThumbs.Clear();
+        }
+
+        private void deselectAll()
+        {
+            deselectThumbs();
+            foreach (ArrowPolyline line in _selectedArrows)
+                line.StrokeThickness = _refLineStrokeThinkess;
+            _selectedArrows.Clear();
+            _selectedLine = null;
+        }
+
+        // Adds a line to the selection and draws it thick.
+        private void bulkSelection(ArrowPolyline line)
+        {
+            if (line == null) return;
+            if (!_selectedArrows.Contains(line)) _selectedArrows.Add(line);
+            _selectedLine = line;
+            line.StrokeThickness = _refLineStrokeThinkess * 3;
+        }
+
+        private void ClearArrowSelection()
+        {
+            foreach (ArrowPolyline line in _selectedArrows)
+                line.StrokeThickness = _refLineStrokeThinkess;
+            _selectedArrows.Clear();
+        }
+
+        private Task RedrawArrowAsync(ArrowPolyline arrow)
+        {
+            arrow.UpdateBindings();
+            return Task.CompletedTask;
+        }
+
+        // Removes the selected relation lines (with their hit lines) from the canvas and the registry.
+        private void DeleteSelectedLines()
+        {
+            var lines = _selectedArrows.ToList();
+            if (_selectedLine != null && !lines.Contains(_selectedLine)) lines.Add(_selectedLine);
+            foreach (ArrowPolyline line in lines)
+                RemoveRefLine(line);
+            _selectedArrows.Clear();
+            _selectedLine = null;
+        }
+
+        private void RemoveRefLine(ArrowPolyline line)
+        {
+            refLineList.Remove(line);
+            mainCanvas.Children.Remove(line);
+            foreach (UIElement hit in RefLineBackLinePolylines.Where(b => b.Name == "RefBack" + line.Name.Replace("MotionObject", "")).ToList())
+                mainCanvas.Children.Remove(hit);
+        }
+
+        // Removes the selected boxes, every line touching them and their comment arrows.
+        private void DeleteSelectedThumbs()
+        {
+            foreach (Thumb thumb in _selectedThumbs.ToList())
+            {
+                foreach (ArrowPolyline line in refLineList.Where(l => l.ParentThumbID == thumb.Name || l.SlaveThumbID == thumb.Name).ToList())
+                    RemoveRefLine(line);
+                foreach (ArrowLine arrow in _cmtArrowLines.Where(a => a.parentObjectID == thumb.Name).ToList())
+                {
+                    _cmtArrowLines.Remove(arrow);
+                    mainCanvas.Children.Remove(arrow);
+                }
+                mainCanvas.Children.Remove(thumb);
+                _thumbAndSpeedObj.Remove(thumb);
+                _thumbs.Remove(thumb);
+                _thumbTable.Remove(thumb.Name);
+                savedObjects.Remove(thumb.Name);
+            }
+            _selectedThumbs.Clear();
+        }
+
+        private void UpdateAfterDelete()
+        {
+            ClearSelectionMarkers();
+            UpdateCounters();
+            _edited = true;
+            AddHistoryOnChange();
+        }
+
+        // After a paste: the lines of the new boxes are routed and the change goes into the history.
+        private void AlignLine() => UpdateAllConnectionLines();
+
+        private void RefreshAfterPaste()
+        {
+            redrawAndRebuildArrowsAfterPaste();
+            UpdateCounters();
+            _edited = true;
+            AddHistoryOnChange();
+        }
+
+        // Pasted entities are named Copy<n>; n continues after the highest Copy number on the canvas.
+        private int getGapBetweenCopiedObjectAndPasteObject()
+        {
+            int max = 0;
+            foreach (Entity entity in GetEntityList())
+                if (entity.Name != null && entity.Name.StartsWith("Copy") && int.TryParse(entity.Name.Substring(4), out int n))
+                    max = Math.Max(max, n);
+            return max + 1;
+        }
+
+        private void SelectSingleThumb(Thumb thumb)
+        {
+            _currentThumb = thumb;
+            if (_thumbAndSpeedObj.TryGetValue(thumb, out SpeedObj obj)) obj.showSizeChrome();
+            Panel.SetZIndex(thumb, ++zIndexCode);
+        }
+
+        private void ClearSelectionState()
+        {
+            ClearArrowSelection();
+            _selectedLine = null;
+            _currentThumb = null;
+            _isMultiSelecting = false;
+        }
+
+        // A press on a box selects it (Ctrl adds it to the selection); a press while a relation line is being drawn picks its ends.
+        private void Thumb_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            Thumb thumb = (Thumb)sender;
+            if (_addRefLineMode)
+            {
+                PickRefLineEnd(thumb);
+                e.Handled = true;
+                return;
+            }
+            if (parentBox && parentLineStep == 1)
+            {
+                addParentLine(e);
+                e.Handled = true;
+                return;
+            }
+            if (!_ctrl && !_selectedThumbs.Contains(thumb)) deselectThumbs();
+            if (!_selectedThumbs.Contains(thumb)) _selectedThumbs.Add(thumb);
+            SelectSingleThumb(thumb);
+        }
+
+        // First box = parent, second box = child: the line is created with the parent's key columns as key pairs.
+        private async void PickRefLineEnd(Thumb thumb)
+        {
+            _refLineClickCount++;
+            if (_refLineClickCount == 1)
+            {
+                _refLineStartThumbName = thumb.Name;
+                return;
+            }
+            _refLineEndThumbName = thumb.Name;
+            _addRefLineMode = false;
+            _refLineClickCount = 0;
+            Cursor = null;
+            await CreateRefLine(_refLineStartThumbName, _refLineEndThumbName, _refLineType);
+            UpdateAllConnectionLines();
+            _edited = true;
+            AddHistoryOnChange();
+        }
+
+        // The preview starts at the side of the box nearest the press and follows the mouse.
+        private void StartCommentArrow(Thumb box, Point position)
+        {
+            commentTargetWaiting = false;
+            commentPointCount = 1;
+            TrueLineConnectionPoint cp = GetTrueLineConnectionPoint(box.Name, position, true);
+            _selectedCommentLine = new ArrowLine { Name = "curveLine" + DateTime.Now.Ticks, parentObjectID = box.Name, parentConnectionPoint = cp, Stroke = new SolidColorBrush(_cvTheme.ArrowLineColior), StrokeThickness = 2, IsHitTestVisible = false };
+            _selectedCommentLine.X1 = _selectedCommentLine.X2 = cp.locationForCause.X;
+            _selectedCommentLine.Y1 = _selectedCommentLine.Y2 = cp.locationForCause.Y;
+            mainCanvas.Children.Add(_selectedCommentLine);
+            Panel.SetZIndex(_selectedCommentLine, 9999);
+            mainCanvas.MouseMove -= CommentPreview_MouseMove;
+            mainCanvas.MouseMove += CommentPreview_MouseMove;
+        }
+
+        private void CommentPreview_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (_selectedCommentLine == null || !parentBox) return;
+            Point p = e.GetPosition(mainCanvas);
+            _selectedCommentLine.X2 = p.X;
+            _selectedCommentLine.Y2 = p.Y;
+            _selectedCommentLine.UpdateBindings();
+        }
+
+        // A canvas click while the mode is on: with a preview the arrow ends here (CommentArrowToClick), before a box was pressed the mode ends.
+        private void EndCommentArrow(object sender, MouseButtonEventArgs e)
+        {
+            if (commentPointCount == 1 && _selectedCommentLine != null)
+            {
+                CommentArrowToClick(sender, e);
+                _edited = true;
+            }
+            else
+                commentLineMode = false;
+            commentTargetWaiting = false;
+            commentPointCount = 0;
+            mainCanvas.MouseMove -= CommentPreview_MouseMove;
+        }
+
+        private void RunCanvasClickAction(MouseButtonEventArgs e)
+        {
+            _lastMousePoint = e.GetPosition(mainCanvas);
+            _canvasClicked = true;
+        }
+
+        private void NotifyCanvasChanged()
+        {
+            _edited = true;
+            UpdateCounters();
+            AddHistoryOnChange();
+        }
+
+        private void mouseClicked(string thumbName)
+        {
+            _edited = true;
+            if (thumbName.Length > 0) _ = UpdateConnectedLinesAsync(thumbName);
+            AddHistoryOnChange();
+        }
+
+        private SpeedObjSaveData createStaveObjData(Thumb thumb) => getSpeedObjSaveObj(thumb);
+        private SpeedObjSaveData getJsonObjectSaver(Thumb thumb) => getSpeedObjSaveObj(thumb);
+
+        // Corners of a (rotated) box on the canvas; the get*Point helpers give the group bounds setAlign uses.
+        private void getUISize(double pointerX, double pointerY, Thumb thumb, out Point tl, out Point tr, out Point bl, out Point br) => CoorXDragSelecting(0, 0, thumb, out tl, out tr, out bl, out br);
+        private double getTopPoint(Point tl, Point tr, Point bl, Point br) => new[] { tl.X, tr.X, bl.X, br.X }.Min();
+        private double getBottomPoint(Point tl, Point tr, Point bl, Point br) => new[] { tl.X, tr.X, bl.X, br.X }.Max();
+        private double getRightPoint(Point tl, Point tr, Point bl, Point br) => new[] { tl.Y, tr.Y, bl.Y, br.Y }.Min();
+        private double getLeftPoint(Point tl, Point tr, Point bl, Point br) => new[] { tl.Y, tr.Y, bl.Y, br.Y }.Max();
+
+        private static double to360Angle(double angle) => (angle % 360 + 360) % 360;
+
+        // Rotates a point about the origin by the angle in degrees.
+        private static Point RotatePoint(double angle, Point p)
+        {
+            double r = angle * Math.PI / 180, cos = Math.Cos(r), sin = Math.Sin(r);
+            return new Point(p.X * cos - p.Y * sin, p.X * sin + p.Y * cos);
+        }
+
+        private void EndMouseDrag()
+        {
+            if (_isDraggingThumb || _isDragging)
+                foreach (Thumb thumb in _selectedThumbs)
+                    _ = UpdateConnectedLinesAsync(thumb.Name);
+            _isDragging = false;
+            if (_selectionRectangle != null && !_isSelectionBoxCompleted)
+            {
+                mainCanvas.Children.Remove(_selectionRectangle);
+                _isSelectionBoxCompleted = true;
+            }
+        }
+
+        // View: scroll, viewport centre and the mouse on the content.
+        private void ScrollCanvasTo(double x, double y)
+        {
+            scrollViewer.ScrollToHorizontalOffset(Math.Max(0, x * zoom));
+            scrollViewer.ScrollToVerticalOffset(Math.Max(0, y * zoom));
+        }
+
+        private void refreshOnSetView() => updateMiniView();
+        private Point getContentMousePosition() => GetMousePosElement();
+        private Point getCenterOfViewport() => GetCenterPointElement();
+
+        private void ShowContentInfo() => HomeStatusBarText.Text = $"{Math.Round(zoom * 100)}%  {_thumbAndSpeedObj.Count}";
+
+        // The mini view shows a snapshot of the canvas and the visible part of it.
+        private void captureWorker() => updateMiniView();
+        private void CaptureWorker(int step) => Dispatcher.Invoke(updateMiniView);
+
+        private void cvScrollParent_ScrollChanged(object sender, ScrollChangedEventArgs e) => refreshOnSetView();
+        private void cvScrollParent_SizeChanged(object sender, SizeChangedEventArgs e) => refreshOnSetView();
+        private void cvScrollParent_MouseLeftButtonUp(object sender, MouseButtonEventArgs e) => EndMouseDrag();
+        private void cvScrollParent_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) => scrollViewer.ReleaseMouseCapture();
+
+        private void initScaling()
+        {
+            zoom = 1D;
+            canvasScaleTransform.ScaleX = 1D;
+            canvasScaleTransform.ScaleY = 1D;
+        }
+
+        // Lines are drawn again from the boxes' places; with a layout pass first when asked.
+        private void genArrows() => UpdateAllConnectionLines();
+
+        private void redrawCanvas(bool withLayout)
+        {
+            if (withLayout) mainCanvas.UpdateLayout();
+            foreach (ArrowPolyline line in refLineList) line.UpdateBindings();
+            foreach (ArrowLine arrow in _cmtArrowLines) arrow.UpdateBindings();
+        }
+
+        private async Task refreshCanvas() => await Dispatcher.InvokeAsync(UpdateAllConnectionLines, DispatcherPriority.Render);
+
+        private async Task reloadCanvasAsync()
+        {
+            await Task.Yield();
+            await Dispatcher.InvokeAsync(() => mainCanvas.UpdateLayout(), DispatcherPriority.Loaded);
+            UpdateAllConnectionLines();
+        }
+
+        private void onRefreshCompleted()
+        {
+            UpdateCounters();
+            updateMiniView();
+        }
+
+        private void showTipsMsg(string message) => HomeStatusBarText.Text = message;
+
+        // Every box on the canvas gets the drag, click and context handlers once.
+        private void allThumbEventRegister()
+        {
+            foreach (Thumb thumb in _thumbAndSpeedObj.Keys)
+            {
+                thumb.DragStarted -= Thumb_DragStarted; thumb.DragStarted += Thumb_DragStarted;
+                thumb.DragDelta -= Thumb_DragDelta; thumb.DragDelta += Thumb_DragDelta;
+                thumb.PreviewMouseLeftButtonDown -= Thumb_PreviewMouseLeftButtonDown; thumb.PreviewMouseLeftButtonDown += Thumb_PreviewMouseLeftButtonDown;
+                thumb.PreviewMouseUp -= Thumb_PreviewMouseUp; thumb.PreviewMouseUp += Thumb_PreviewMouseUp;
+                thumb.MouseRightButtonDown -= Thumb_MouseRightButtonDown; thumb.MouseRightButtonDown += Thumb_MouseRightButtonDown;
+            }
+        }
+
+        private void PreventMouseDown(bool prevent) => mainCanvas.IsHitTestVisible = !prevent;
+
+        private Task DrawSelectedPolyline(Thumb thumb) => UpdateConnectedLinesAsync(thumb.Name);
+
+        private string GetHistoryLogText() => $"history {_currentHistoryPos + 1}/{_projects?.Count ?? 0}";
+
+        private void refreshSaveButtonState(string reason)
+        {
+            _edited = true;
+            SpeedCsl.WriteLine("edited: " + reason);
+        }
     }
 }

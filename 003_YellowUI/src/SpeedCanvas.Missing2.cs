@@ -5,6 +5,8 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using System.Windows.Input;
+using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using YellowLib;
@@ -119,5 +121,70 @@ namespace YellowUI
 
         // Redraws the lines after objects were moved.
         private void RequestThumbMove() => UpdateAllConnectionLines();
+            // Comment arrows (SpeedCanvas.15) use the arrow StartCommentArrow (Missing1) put on the canvas.
+        private bool cancleTemp => parentBox && !commentTargetWaiting;
+        private ArrowLine m_curveLine => _selectedCommentLine;
+        private ArrowLine rubberBandPolyline => _selectedCommentLine;
+        private Thumb parentObj => FindThumb(_selectedCommentLine?.parentObjectID);
+        private Quater parentOrientation => _selectedCommentLine.parentConnectionPoint.quater;
+        private Theme preferences => _cvTheme;
+        private List<ArrowLine> arrowDrawingObjectsList => _cmtArrowLines;
+
+        // Thumb clicks (SpeedCanvas.15): the press point, and the two-click line mode of SERIAL_IO boxes.
+        private bool isMouseDown, isDrag, addParentMenu, sideParent;
+        private Point tempPoint;
+        private string parentObject = string.Empty, parentObject1 = string.Empty;
+        private RefLineType orientation;
+        private string cursorResourcePath => _pathStr;
+        private List<SpeedObj> canvasObjectList => speedObjList;
+        // Ctrl held: the clicked box joins the selection instead of replacing it.
+        private bool isWindowLoaded => (Keyboard.Modifiers & ModifierKeys.Control) != 0;
+
+        // Where a line leaves a box: the middle of the given side, or the press point moved onto that side.
+        private TrueLineConnectionPoint getConnectionPoint(string thumbName, Quater side, bool middle)
+        {
+            Rect r = ThumbRect(FindThumb(thumbName));
+            bool vertical = side == Quater.Left || side == Quater.Right;
+            double offset = middle ? (vertical ? r.Height : r.Width) / 2 : Math.Max(0, Math.Min(vertical ? r.Height : r.Width, vertical ? tempPoint.Y - r.Top : tempPoint.X - r.Left));
+            Point at = side == Quater.Left ? new Point(r.Left, r.Top + offset) : side == Quater.Right ? new Point(r.Right, r.Top + offset) : side == Quater.Top ? new Point(r.Left + offset, r.Top) : new Point(r.Left + offset, r.Bottom);
+            return new TrueLineConnectionPoint { quater = side, point = offset, locationForCause = at, angle = side == Quater.Right ? 0 : side == Quater.Bottom ? 90 : side == Quater.Left ? 180 : 270 };
+        }
+
+        // First click of a comment arrow on a box: the arrow starts at the box under the click.
+        private void addParentLine(MouseButtonEventArgs e)
+        {
+            Point p = e.GetPosition(mainCanvas);
+            Thumb box = thumbList.Where(t => ThumbRect(t).Contains(p)).OrderBy(Panel.GetZIndex).LastOrDefault();
+            if (box != null) StartCommentArrow(box, p);
+        }
+
+        private Task resizeCanvas(Thumb grownBy)
+        {
+            ResetThumbPositions();
+            return Task.CompletedTask;
+        }
+
+        private void hideAll()
+        {
+            HideSizeHandles();
+            _lineStartHandle.Visibility = Visibility.Hidden;
+            _lineEndHandle.Visibility = Visibility.Hidden;
+        }
+
+        private Task showSizeChromeThumb(List<Thumb> thumbs)
+        {
+            foreach (Thumb thumb in thumbs)
+                if (_thumbAndSpeedObj.TryGetValue(thumb, out SpeedObj obj)) obj.showSizeChrome();
+            return Task.CompletedTask;
+        }
+
+        private Task updateConnectLines(string thumbName) => UpdateConnectedLinesAsync(thumbName);
+
+        // Second click of the SERIAL_IO line mode: a relation line from the first box to this one.
+        private void setLineInfo()
+        {
+            _ = CreateRefLine(parentObject, parentObject1, orientation);
+            parentObject = string.Empty;
+        }
     }
 }

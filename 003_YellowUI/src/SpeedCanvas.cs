@@ -38,7 +38,7 @@ namespace YellowUI
             _speedObjs = new List<SpeedObj>();
             _thumbAndMoveStart = new List<Thumb>();
             _thumbAndMoveEnd = new List<Thumb>();
-            refLineList = new List<ArrowLine>();
+            refLineList = new List<ArrowPolyline>();
 
 
             _parent_Line = new Ellipse();
@@ -76,7 +76,7 @@ namespace YellowUI
 
             _titleSize = 27D;
             _subTitleSize = 82;
-            _lineColor = "";
+            _lineColor = _cvTheme.LineStroke;
 
             _currEntityViewStyle = EntityViewStyle.NONE;
             _insEntityViewStyle = EntityViewStyle.NONE;

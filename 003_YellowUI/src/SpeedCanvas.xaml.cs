@@ -47,7 +47,7 @@ namespace YellowUI
         /// </summary>
         private List<Thumb> _thumbEllisped = new List<Thumb>();
         private List<Thumb> _thumbChutried = new List<Thumb>();
-        private List<ArrowLine> _selectedArrows = new List<ArrowLine>();
+        private List<ArrowPolyline> _selectedArrows = new List<ArrowPolyline>();
 
         private Ellipse eAutoScrollNorth;
         private Ellipse eAutoScrollWest;
@@ -359,7 +359,7 @@ namespace YellowUI
         private bool _hideHeader = false;
         private bool _compactRender = false;
         private int _fieldHeight;
-        private int _headerHeight;
+        private double _headerHeight;
 
         private double _leftPinOffsetX;
         private double _leftPinOffsetY;

@@ -10,6 +10,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
+using YellowLib;
 
 namespace YellowUI
 {
@@ -772,6 +773,15 @@ namespace YellowUI
         {
 
         }
+
+        // Names the rows and the header use for members above.
+        internal void clearAllUC() => clearEditMode();
+        internal void OnCheckBoxChanged() => CheckEntityIdentity();
+        internal void Set_IsApply(bool? isChecked) => changeTypeListBy(isChecked);
+        internal frmDataTypeSelector dataTypeFrm { get => datatypeSelectorWindow; set => datatypeSelectorWindow = value; }
+        internal frmIdentityConfig identityFrm { get => identityColumnConfigWindow; set => identityColumnConfigWindow = value; }
+        // The row's column leaves the entity too, else the redraw rebuilds it from ColumnList.
+        internal void deleteCurrentRow(ucRowForWindow row, bool refresh) { _entity.ColumnList.Remove(row.getTableNormalizedColumn()); RemoveRow(row, refresh); }
 
         internal void RemoveRow(ucRowForWindow selectedRow, bool refresh = true)
         {

@@ -5,8 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Input;
 using YellowLib;
-using YellowEXIM.Source.UIUI.Windows;
-using YellowLib.Database;
 
 namespace YellowUI {
     public partial class ucRowForWindow : UserControl {
@@ -371,6 +369,18 @@ namespace YellowUI {
             if (RowMouseDown != null)
                 RowMouseDown(this, nSepMode, columnWidth);
         }
+
+        // Names ucEntityForWindow uses for members of this row.
+        internal void SetEntityUserControl(ucEntityForWindow control) => SetParentControl(control);
+        internal void ApplyColumnGeometry(double[] widths) => SetColumnWidthLike(widths);
+        internal void createColumnRoot() => anEntityColumn = new EntityColumn();
+        internal void SetEntityColumnData(EntityColumn column) => SetDataNamesByEntity(column);
+        internal void setFocusChanged(FocusedColumnType type) => SetFocusedColumn(type);
+        internal void changeTypeListBy(bool? isChecked) => SetChecked(isChecked);
+        internal void changeNameBy(string prefix) => SetName(prefix);
+        internal EntityColumn getTableNormalizedColumn() => GetColumnData();
+        internal void clearArrow(YellowLib.KeyboardHook.VKeys key) => setParentKey(key);
+        internal bool? isCheckedPrimaryKey() => onGetChkIsChecked();
 
         internal void SetParentControl(ucEntityForWindow control) {
             ParentControl = control;

@@ -1,4 +1,3 @@
-using DevExpress.Spreadsheet;
 using System.Windows.Media;
 
 namespace YellowUI

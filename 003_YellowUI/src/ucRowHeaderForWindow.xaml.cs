@@ -1,4 +1,5 @@
 using SpeedUI;
+using SpeedERD;
 using System.IO;
 using System.Reflection;
 using System.Windows;
@@ -236,6 +237,11 @@ namespace YellowUI
             // IsChecked is nullable and is passed on as it stands.
             parent.Set_IsApply(chk.IsChecked);
         }
+
+        // Names ucEntityForWindow uses for the members below.
+        internal void SetEntityUserControl(ucEntityForWindow v) => Set_Parent(v);
+        internal void SetShowParentKey(bool v = true) => Set_Checked(v);
+        internal double[] GetColumnGeometry() => Get_ColumnWidths();
 
         internal void Set_Parent(ucEntityForWindow v)
         {

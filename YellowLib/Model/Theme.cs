@@ -17,6 +17,13 @@ namespace YellowLib
         public Color ArrowLineColior { get; set; } = Colors.Black;
         public EntityColor Primary { get; set; } = new EntityColor();
         public EntityColor Secondary { get; set; } = new EntityColor();
+        // relation lines in the two right-click modes: rearranged (grey, dashed) and matching (line colour, solid)
+        public string RearrangeLineColor { get; set; } = "#FF808080";
+        public double RearrangeLineSize { get; set; } = 1;
+        public DoubleCollection RearrangeDashArray { get; set; } = new DoubleCollection { 4, 2 };
+        public string MatchingLineColor { get; set; } = "#FF000000";
+        public double MatchingLineSize { get; set; } = 1;
+        public DoubleCollection MatchingDashArray { get; set; } = new DoubleCollection();
     }
 
     // Colours of one entity style (Theme.Primary for tables, Theme.Secondary for child tables).

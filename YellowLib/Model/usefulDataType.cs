@@ -25,5 +25,6 @@ namespace YellowLib
         public string finalText { get; set; } = string.Empty;
 
         [JsonIgnore] public string Text => Title;
+        [JsonIgnore] public string dataType => Name;
     }
 }

@@ -105,6 +105,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         internal void OnCustomUnboundColumnData(CustomColumnDataEventArgs e) => CustomUnboundColumnData?.Invoke(this, e);
+        public object GetFocusedRow() => GridControl?.CurrentRow?.DataBoundItem;
     }
 }
 

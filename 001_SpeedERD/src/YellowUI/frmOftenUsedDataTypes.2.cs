@@ -30,8 +30,7 @@ namespace YellowUI
             currentProject = project;
             // _dbType must be set before loading, because it picks the file to read.
             _dbType = currentProject._databaseType;
-            LoadCommonInventory();
-            await getUsefulListData();
+            await LoadCommonInventory();
         }
 
         /// <summary>
@@ -50,24 +49,7 @@ namespace YellowUI
 
         async Task LoadCommonInventory()
         {
-            string jsonTxt = string.Empty;
-            // Each database kind reads its own file. Kinds not listed leave the path empty, so
-            // File.Exists fails and the current list stays as it is.
-            switch (_dbType)
-            {
-                case DatabaseType.NONE:
-                    jsonTxt = dataFilePath;
-                    break;
-                case DatabaseType.MSSQL:
-                    jsonTxt = logFilePath;
-                    break;
-                case DatabaseType.ORACLE:
-                    jsonTxt = templateFilePath;
-                    break;
-                case DatabaseType.MYSQL:
-                    jsonTxt = backupFilePath;
-                    break;
-            }
+            string jsonTxt = InventoryPath();
             // When the file is missing, dataTypes is not replaced and the grid is not rebound.
             if (System.IO.File.Exists(jsonTxt))
             {

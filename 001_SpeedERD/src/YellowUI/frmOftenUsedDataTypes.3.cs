@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Nodes;
 using YellowLib;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
@@ -25,11 +23,11 @@ namespace YellowUI
 			}
 			// First throws InvalidOperationException when no entry matches, so the click fails
 			// before anything is removed or saved.
-			usefulDataType selected = dataTypes.Where(MatchesNumberEditInt).First();
+			usefulDataType selected = dataTypes.Where(MatchesNumberEditLong).First();
 			bool removed = dataTypes.Remove(selected);
 			DialogResult result = MessageBox.Show(themeName);
-			SaveDataTypes();
-			await BindGrid();
+			SaveCommonInventory();
+			await BindUsefulListGrid();
 			ResetForm();
 		}
 
@@ -40,7 +38,7 @@ namespace YellowUI
 		async void frmOftenUsedDataTypes_Load(object sender, EventArgs e)
 		{
 			InitDataTypeList();
-			await getUsefulListData();
+			await LoadCommonInventory();
 		}
 	}
 }

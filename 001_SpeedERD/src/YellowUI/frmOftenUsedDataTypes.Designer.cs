@@ -106,7 +106,7 @@ namespace YellowUI
             this.captionLabel.Size = new System.Drawing.Size(1042, 63);
             this.captionLabel.TabIndex = 1;
             this.captionLabel.Text = resources.GetString("lbTitle.Text");
-            this.captionLabel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HandleIdleMouseMove);
+            this.captionLabel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BeginWindowDrag);
             this.captionLabel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FinishWindowDrag);
             this.captionLabel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ResetDragState);
             // 
@@ -298,7 +298,7 @@ namespace YellowUI
             this.bottomLeftCornerPanel.Size = new System.Drawing.Size(1042, 40);
             this.bottomLeftCornerPanel.TabIndex = 10;
             this.bottomLeftCornerPanel.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OnRefreshClick);
-            this.bottomLeftCornerPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HandleIdleMouseMove);
+            this.bottomLeftCornerPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BeginWindowDrag);
             this.bottomLeftCornerPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FinishWindowDrag);
             this.bottomLeftCornerPanel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ResetDragState);
             // 
@@ -348,7 +348,7 @@ namespace YellowUI
             this.closeButton.Size = new System.Drawing.Size(28, 40);
             this.closeButton.TabIndex = 2;
             this.closeButton.Visible = false;
-            this.closeButton.Click += new System.EventHandler(this.MinimizeWindow);
+            this.closeButton.Click += new System.EventHandler(this.CloseForm);
             // 
             // maximizeButton
             // 
@@ -385,7 +385,7 @@ namespace YellowUI
             this.minimizeButton.Name = "btnClose";
             this.minimizeButton.Size = new System.Drawing.Size(28, 40);
             this.minimizeButton.TabIndex = 0;
-            this.minimizeButton.Click += new System.EventHandler(this.CloseForm);
+            this.minimizeButton.Click += new System.EventHandler(this.MinimizeWindow);
             // 
             // titleBarPanel
             // 
@@ -838,7 +838,7 @@ namespace YellowUI
             this.btnDelete.TabIndex = 3;
             this.btnDelete.Text = "적용";
             this.btnDelete.ToolTip = "DataType 정보를 적용 합니다.";
-            this.btnDelete.Click += new System.EventHandler(this.OnDeleteClickAsync);
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // btnEdit
             // 
@@ -855,7 +855,7 @@ namespace YellowUI
             this.btnEdit.TabIndex = 2;
             this.btnEdit.Text = "취소";
             this.btnEdit.ToolTip = "입력하신 정보를 적용하지 않고  초기 화면으로 이동 합니다.";
-            this.btnEdit.Click += new System.EventHandler(this.OnLoadClickAsync);
+            this.btnEdit.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // btnNew
             // 
@@ -871,7 +871,7 @@ namespace YellowUI
             this.btnNew.TabIndex = 1;
             this.btnNew.Text = "완료";
             this.btnNew.ToolTip = "DataType 정보를 적용하고 초기 화면으로 이동 합니다.";
-            this.btnNew.Click += new System.EventHandler(this.OnSaveClickAsync);
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
             // 
             // saveButton
             // 
@@ -935,7 +935,7 @@ namespace YellowUI
             this.Text = "자주쓰는 DataType 값";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmOftenUsedDataTypes_FormClosing);
             this.Load += new System.EventHandler(this.frmOftenUsedDataTypes_Load);
-            this.Shown += new System.EventHandler(this.OnCloseClickAsync);
+            this.Shown += new System.EventHandler(this.OnResetClick);
             ((System.ComponentModel.ISupportInitialize)(this.dataGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView)).EndInit();
             this.headerPanel.ResumeLayout(false);

@@ -203,7 +203,7 @@ namespace YellowUI
 
 		private LabelControl detailLabel;
 
-		public global::DatabaseType _dbType = DatabaseType.MySQL;
+		public DatabaseType _dbType = DatabaseType.MySQL;
 
 		private List<usefulDataType> dataTypes = new List<usefulDataType>();
 
@@ -266,7 +266,7 @@ namespace YellowUI
 
 		private void OnRefreshClick(object sender, EventArgs e)
 		{
-			LoadDataTypes(null, null);
+			frmOftenUsedDataTypes_Load(null, null);
 		}
 
 		private void BeginRightEdgeResize(object sender, MouseEventArgs e)

@@ -56,6 +56,9 @@ namespace YellowUI.objects
         protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
         internal void NotifyPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        // Bindings on the named row item, or on an attribute slot's brushes (PK, FK...), take the current brushes.
+        internal void UpdateRowItemBackground(string item) => NotifyPropertyChanged(item);
+        internal void ApplyPropertiesToAttribSlots(string slot) { NotifyPropertyChanged(slot + "Background"); NotifyPropertyChanged(slot + "Foreground"); }
 
         private SolidColorBrush _pkBackground = new SolidColorBrush(Color.FromRgb(255, 235, 156));
         private SolidColorBrush _pkForeground = Brushes.Black;

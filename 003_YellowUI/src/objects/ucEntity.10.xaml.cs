@@ -8,12 +8,10 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
-using YellowUI.myclasses;
 using YellowLib;
 using System.Windows.Ink;
 using UserControl = System.Windows.Controls.UserControl;
 using Color = System.Windows.Media.Color;
-using DevExpress.Xpf.Core;
 using System.Windows.Media.Effects;
 
 namespace YellowUI.objects

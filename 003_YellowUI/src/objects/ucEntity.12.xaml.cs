@@ -6,10 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using Yellow.YellowGlobal;
 using YellowLib;
-using YellowLib.API;
-using YellowLib.Conformance;
 
 namespace YellowUI.objects
 {

@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
 using Newtonsoft.Json;
 using YellowLib;

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
 using YellowLib;
-using YellowUI.views;
 
 namespace YellowUI.objects
 {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -85,6 +86,41 @@ namespace YellowUI.objects
             DataContext = null;
             DataContext = _EntityInfo;
         }
+
+        // Members the other pieces call under these names.
+        TextBox activeTextBox;  // the cell editor that had keyboard focus last
+        protected override void OnPreviewGotKeyboardFocus(KeyboardFocusChangedEventArgs e) { base.OnPreviewGotKeyboardFocus(e); if (e.NewFocus is TextBox box) activeTextBox = box; }
+        TextBox CessBox => activeTextBox;
+        // The open editor of the focused row (only the edited cell's TextBox is visible), else the last one.
+        TextBox txtName => FindOpenEditor(Keyboard.FocusedElement as DependencyObject) ?? activeTextBox;
+        static TextBox FindOpenEditor(DependencyObject parent)
+        {
+            for (int i = 0; parent != null && i < System.Windows.Media.VisualTreeHelper.GetChildrenCount(parent); i++)
+            {
+                var child = System.Windows.Media.VisualTreeHelper.GetChild(parent, i);
+                if (child is TextBox box && box.IsVisible) return box;
+                var found = FindOpenEditor(child);
+                if (found != null) return found;
+            }
+            return null;
+        }
+        void FocusBindNextDescription() => FocusActiveTextBox();
+        internal void setStructureSelectedItem(bool? isChecked) => SetAllChecked(isChecked);
+        public event System.Action<int, int, string> ProgressUpdated;  // column count, rows loaded, text
+        int _ProgressLoadCount;
+        bool IsKeyColumnLoading, IsLineXMLLoading, isInitialized;
+        // The box's height follows its rows after a key moved or added one.
+        ucEntity _freezer => this;
+        System.Threading.Tasks.Task FreezeAsync(string entityName) => _parentCanvas.FitHeightEntityAsync(entityName);
+        void lblDelete_PreviewMouseDown(object sender, MouseButtonEventArgs e, bool fromKeyboard) => lblDelete_MouseLeftButtonDown(sender, e);
+        void PlusButtonInsertField() => _EntityInfo.ColumnList.Add(new EntityColumn { Name = string.Empty, Description = string.Empty, IsNameEditing = true });
+        // An entity always shows at least one (empty) row.
+        void addSampleRow() { if (_EntityInfo.ColumnList.Count == 0) PlusButtonInsertField(); }
+        DataType GetGlobalTypeFromTypeName(string name) => DataTypeList.FirstOrDefault(t => t.Name == name) ?? new DataType(name);
+        void RefreshColumnList() => ColumnsItemsControl.Items.Refresh();
+        void RefreshEntity() { DataContext = null; DataContext = _EntityInfo; }
+        System.Threading.Tasks.Task setEntityInfo(Entity entity) { _EntityInfo = entity; RefreshEntity(); return System.Threading.Tasks.Task.CompletedTask; }
+        System.Threading.Tasks.Task LoadEntityAsync() { RefreshEntity(); isInitialized = true; return System.Threading.Tasks.Task.CompletedTask; }
 
         // Code of the entity in the language the canvas menu names (its keys differ from GetEntityCoding's).
         internal string GetJoinCode(string language)

@@ -1,13 +1,11 @@
-using DevExpress.Spreadsheet;
-using DevExpress.Spreadsheet.Navigation;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraPrinting;
 using GemBox.Spreadsheet;
 using Newtonsoft.Json;
 using SpeedUI;
+using SpeedERD;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

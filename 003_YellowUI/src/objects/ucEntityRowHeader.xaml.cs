@@ -10,6 +10,7 @@ using YellowLib;
 
 
 namespace YellowUI.objects {
+    using SpeedUI = SpeedERD;
     public partial class ucEntityRowHeader : UserControl {
 
 

@@ -9,6 +9,7 @@ using System.Windows.Media;
 using System.Windows.Threading;
 using YellowLib;
 
+[assembly: ThemeInfo(ResourceDictionaryLocation.None, ResourceDictionaryLocation.SourceAssembly)]
 namespace YellowUI.objects;
 /// <summary>
 /// Template-based row for one table column. Template parts are looked up by the names "l1" to
@@ -51,7 +52,7 @@ public class ucEntityRowNew : Control
         nameof(IsEditing), typeof(bool), typeof(ucEntityRowNew), new PropertyMetadata(false));
 
     public static readonly RoutedEvent DeleteRequestedEvent = EventManager.RegisterRoutedEvent(
-        "DeleteRequested", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(ucEntityRow));
+        "DeleteRequested", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(ucEntityRowNew));
 
     private Label headerLabel;
 

@@ -9,7 +9,6 @@ using System.Windows.Controls;
 using Microsoft.Win32;
 using YellowLib;
 using Newtonsoft.Json;
-using YellowUI.drawings;
 
 namespace YellowUI.objects
 {

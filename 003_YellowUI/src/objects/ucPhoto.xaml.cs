@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using YellowLib;
-using YellowUI.drawings;
 
 namespace YellowUI.objects
 {

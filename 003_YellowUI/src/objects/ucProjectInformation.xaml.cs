@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using YellowLib;
-using YellowUI.drawings;
 
 namespace YellowUI.objects
 {
@@ -11,7 +10,7 @@ namespace YellowUI.objects
     /// </summary>
     public partial class ucProjectInformation : UserControl
     {
-        YellowUI.drawings.SpeedCanvas cv;
+        SpeedCanvas cv;
         public ucProjectInformation()
         {
             InitializeComponent();
