@@ -149,6 +149,24 @@ namespace SpeedERD
                 {
                 }
             }
+
+            /// <summary>
+            /// Sets a WPF label's content; fillLabel and setStaticLabel are other names of it.
+            /// </summary>
+            public static void updateText(System.Windows.Controls.Label obj, XmlNode node, String value)
+            {
+                try
+                {
+                    obj.Content = node.Attributes[value].Value.ToString();
+                }
+                catch
+                {
+                }
+            }
+
+            public static void fillLabel(System.Windows.Controls.Label obj, XmlNode node, String value) => updateText(obj, node, value);
+
+            public static void setStaticLabel(System.Windows.Controls.Label obj, XmlNode node, String value) => updateText(obj, node, value);
        
     }
 }

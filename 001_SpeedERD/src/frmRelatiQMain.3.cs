@@ -385,6 +385,7 @@ namespace SpeedERD
         private void CheckLicense2()
         {
             CheckLicense();
+            CheckStoredLicense();
         }
 
         /// <summary>

@@ -115,7 +115,7 @@ namespace SpeedERD
         internal string licenseOuterSalt = "<LICENSE_OUTER_SALT>";
         internal string licenseInnerPassword = "<LICENSE_INNER_PASSWORD>";
         internal string licenseInnerSalt = "<LICENSE_INNER_SALT>";
-        private string licenseFilePath = Application.StartupPath + "\\Ccy680415567384103192138.kyj";
+        private string licenseFilePath = LicenseFilePath;
         internal KeyInfo licenseInfo = new KeyInfo();
         private string pendingProjectName = string.Empty;
         private string pendingProjectPath = string.Empty;

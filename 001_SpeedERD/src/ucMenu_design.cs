@@ -231,7 +231,7 @@ namespace SpeedERD
                 bListChange = true;
                 // A missing theme folder throws here; the catch then leaves the list as it was and
                 // clears the flag.
-                string[] themeFiles = Directory.GetFiles(System.Windows.Forms.Application.StartupPath + "\\theme", "*.ERDConfig");
+                string[] themeFiles = Directory.GetFiles(System.Windows.Forms.Application.StartupPath + "\\Theme", "cst*.cst");
                 cbTheme.Properties.Items.Clear();
 
                 FileInfo info = null;
@@ -239,9 +239,9 @@ namespace SpeedERD
                 foreach (string file_tmp in themeFiles)
                 {
                     info = new FileInfo(file_tmp);
-                    // The list shows file names without the extension, e.g. "Dark.ERDConfig"
+                    // The list shows file names without "cst" and the extension, e.g. "cstDark.cst"
                     // becomes "Dark".
-                    name = info.Name.Replace(info.Extension, string.Empty);
+                    name = info.Name.Replace(info.Extension, string.Empty).Substring(3);
                     int index = cbTheme.Properties.Items.Add(name  );
                 }
 

@@ -145,8 +145,17 @@ namespace SpeedERD
 
         private void SpeedCanvas1_elementDoubleClick(object sender, EventArgs e)
         {
-            if ((sender as SpeedObj)?.InsertedObject is ucEntity entity)
-                entity.ShowEntityEditWindow();
+            if (!((sender as SpeedObj)?.InsertedObject is ucEntity entity)) return;
+            // OK writes name, description and columns into the same Entity; the box is then rebound to it.
+            frmEntityInfo info = new frmEntityInfo();
+            info._databaseType = _databaseType;
+            info.SetEntityName(entity._EntityInfo.Name);
+            info.setEntityInfo(entity._EntityInfo);
+            info.LoadFromCanvas(ref Canvas);
+            info.ShowDialog();
+            entity.DataContext = null;
+            entity.DataContext = entity._EntityInfo;
+            AddHistoryEntry();
         }
 
         private void SpeedCanvas1_objectAdded(object sender, EventArgs e)

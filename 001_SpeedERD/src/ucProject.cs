@@ -82,10 +82,9 @@ namespace SpeedERD
       Canvas.ZoomChanged += UpdateZoomDisplay;
       try
       {
-        // preft.ini holds only the suffix of the theme file name. Its text is appended to
-        // "preft\pref_" to build the path.
+        // preft.ini holds the file name of the last chosen theme in the Theme folder.
         string stringEncoding = System.IO.File.ReadAllText(Application.StartupPath + "\\preft.ini");
-        LoadThemeFile(Application.StartupPath + "\\preft\\pref_" + stringEncoding);
+        LoadThemeFile(Application.StartupPath + "\\Theme\\" + stringEncoding);
       }
       catch
       {
@@ -155,18 +154,18 @@ namespace SpeedERD
         // A missing required key makes ToString throw on null. Colors assigned before that point
         // stay in the shared theme object but are not applied to the canvas.
         theme.CanvasBackground =
-         (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["btn_CanvasBackgroundColorpl"].ToString());
+         (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["CanvasBackground"].ToString());
 
 
         theme.LineStroke =
-       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["btn_AddArrowColor"].ToString());
+       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["LineStroke"].ToString());
 
         theme.ChromeStroke =
-       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["btn_AddChromeColor"].ToString());
+       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["ChromeStroke"].ToString());
 
 
         theme.ChromeSquare =
-       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["btn_AddChromeSqureColor"].ToString());
+       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["ChromeSquare"].ToString());
 
 
         // The memo, group box and arrow line keys are optional. If one is missing or unparsable,
@@ -175,9 +174,9 @@ namespace SpeedERD
         {
 
           theme.MemoBackground =
-          (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["btn_AddChmMemoBackground"].ToString());
+          (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["MemoBackground"].ToString());
           theme.MemoForeground =
-          (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["btn_AddChmMemoForeground"].ToString());
+          (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["MemoForeground"].ToString());
 
         }
         catch
@@ -190,7 +189,7 @@ namespace SpeedERD
         {
 
           theme.GroupboxBackground =
-        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["btn_AddGroupBoxBackground"].ToString());
+        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["GroupboxBackground"].ToString());
         }
         catch
         {
@@ -199,7 +198,7 @@ namespace SpeedERD
         {
 
           theme.ArrowLineColior =
-        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["btn_AddChmBackGroundLineColor"].ToString());
+        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["ArrowLineColior"].ToString());
         }
         catch
         {
@@ -209,58 +208,57 @@ namespace SpeedERD
 
 
         theme.Primary.PanelBackground =
-       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["entityBackground"].ToString());
+       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Primary.PanelBackground"].ToString());
         theme.Primary.BorderLine =
-       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["entityTitleForeground"].ToString());
+       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Primary.BorderLine"].ToString());
         theme.Primary.Background =
-       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["entityTitleBackground"].ToString());
+       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Primary.Background"].ToString());
         theme.Primary.Foreground =
-       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["entityPrimaryForeground"].ToString());
+       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Primary.Foreground"].ToString());
         theme.Primary.EditTextBoxBackground =
-      (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["btn_EditTextBoxBackground"].ToString());
+      (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Primary.EditTextBoxBackground"].ToString());
         theme.Primary.EditTextBoxForeground =
-        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["textEditorForeground"].ToString());
+        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Primary.EditTextBoxForeground"].ToString());
 
 
         theme.Primary.PrimaryBackground =
-        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["entityPrimaryBackground"].ToString());
+        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Primary.PrimaryBackground"].ToString());
         theme.Primary.PrimaryForeground =
-        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["entityPrimaryForeground"].ToString());
+        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Primary.PrimaryForeground"].ToString());
         theme.Primary.ForeignBackground =
-      (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["ForeignBackground"].ToString());
+      (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Primary.ForeignBackground"].ToString());
         theme.Primary.ForeignForeground =
-        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["ForeignForeground"].ToString());
+        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Primary.ForeignForeground"].ToString());
 
 
         theme.Secondary.PanelBackground =
-       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["AutentityBackground"].ToString());
+       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Secondary.PanelBackground"].ToString());
         theme.Secondary.BorderLine =
-       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["AutentityTitleForeground"].ToString());
+       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Secondary.BorderLine"].ToString());
         theme.Secondary.Background =
-       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["AutentityTitleBackground"].ToString());
+       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Secondary.Background"].ToString());
         theme.Secondary.Foreground =
-       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["AutentityPrimaryForeground"].ToString());
+       (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Secondary.Foreground"].ToString());
         theme.Secondary.EditTextBoxBackground =
-      (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["AutbtnEditTextBoxBackground"].ToString());
+      (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Secondary.EditTextBoxBackground"].ToString());
         theme.Secondary.EditTextBoxForeground =
-        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["AuttextEditorForeground"].ToString());
+        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Secondary.EditTextBoxForeground"].ToString());
 
 
         theme.Secondary.PrimaryBackground =
-        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["AutentityPrimaryBackground"].ToString());
+        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Secondary.PrimaryBackground"].ToString());
         theme.Secondary.PrimaryForeground =
-        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["AutentityPrimaryForeground"].ToString());
+        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Secondary.PrimaryForeground"].ToString());
         theme.Secondary.ForeignBackground =
-      (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["AutForeignBackground"].ToString());
+      (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Secondary.ForeignBackground"].ToString());
         theme.Secondary.ForeignForeground =
-        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["AutForeignForeground"].ToString());
+        (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(colodData["Secondary.ForeignForeground"].ToString());
 
 
 
         Canvas.SetTheme(theme);
-        // The theme name is the file name without its extension, so "pref_Dark.ini" selects
-        // "pref_Dark".
-        designMenu.SetSelectedTheme(fileinfo.Name.Replace(fileinfo.Extension, string.Empty));
+        // The theme name is the file name without "cst" and its extension: "cstDark.cst" selects "Dark".
+        designMenu.SetSelectedTheme(fileinfo.Name.Replace(fileinfo.Extension, string.Empty).Substring(3));
 
         designMenu.SetCanvasPreview(theme);
 

@@ -5,6 +5,7 @@ using System.Windows.Controls.Primitives;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Threading;
+using YellowLib;
 
 namespace YellowUI
 {
@@ -93,7 +94,7 @@ namespace YellowUI
                 double newThumbBottom = newRootTop + thumbHeight + 20;
 
                 // 遞迴處理每個子 Thumb
-                await updataThumbPointAndLocate(root, newRootLeft, newThumbBottom, thumbTree);
+                await updataThumbPointAndLocate(root, newRootLeft, newThumbBottom, thumbTree, new HashSet<Thumb>());
             }
 
             await Dispatcher.BeginInvoke(new Action(() => resizeCanvasByThumbPosition()), DispatcherPriority.Loaded);

@@ -8,6 +8,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 using YellowLib;
+using RefLineShapeSelfShapeBackUIElement = YellowUI.SelfShapeBack;
 
 namespace YellowUI
 {
@@ -101,8 +102,8 @@ namespace YellowUI
 
             // A SpeedObj name is its thumb name without the "_thumb" suffix. The FW path rebuilds
             // thumb IDs by adding that suffix back.
-            SpeedObj obj1 = CslObjList.Where(X => X.Name == t1.Name.Replace("_thumb", "")).First();
-            SpeedObj obj2 = CslObjList.Where(X => X.Name == t2.Name.Replace("_thumb", "")).First();
+            SpeedObj obj1 = CslObjList.Where(X => X.ParentThumb == t1).First();
+            SpeedObj obj2 = CslObjList.Where(X => X.ParentThumb == t2).First();
 
 
             YellowUI.objects.ucEntity t1Entity = obj1.InsertedObject as YellowUI.objects.ucEntity;
@@ -353,8 +354,8 @@ namespace YellowUI
 
 
                 //查找这个父级实体是哪个实体
-                YellowUI.objects.ucEntity t1Entity = YellowUI.objects.ucEntity.GetUcEntity(parentObj.SpeedObjSaveData.ObjName);
-                YellowUI.objects.ucEntity t2Entity = YellowUI.objects.ucEntity.GetUcEntity(slaveObj.SpeedObjSaveData.ObjName);
+                YellowUI.objects.ucEntity t1Entity = parentObj.InsertedObject as YellowUI.objects.ucEntity;
+                YellowUI.objects.ucEntity t2Entity = slaveObj.InsertedObject as YellowUI.objects.ucEntity;
 
 
                 #region 20230331 如果发现在父级关键栏位中没有看到实际上已经创建好的连线，有可能是UI刷新延迟导致，这段是修正
@@ -438,24 +439,16 @@ namespace YellowUI
                 Panel.SetZIndex(line, -9999);
                 Panel.SetZIndex(backline, -99999);
 
-                // Thumb IDs are the object names plus "_thumb", matching how the create path
-                // strips that suffix.
-                line.ParentThumbID = parentObj.SpeedObjSaveData.ObjName + "_thumb";
+                line.ParentThumbID = parentObj.ParentThumb.Name;
 
-                line.SlaveThumbID = slaveObj.SpeedObjSaveData.ObjName + "_thumb";
+                line.SlaveThumbID = slaveObj.ParentThumb.Name;
+                Thumb Thumb1 = parentObj.ParentThumb, Thumb2 = slaveObj.ParentThumb;
 
                 line.MouseLeftButtonDown += RefLine_PreviewMouseLeftButtonDown;
                 backline.MouseLeftButtonDown += RefBackline_MouseLeftButtonDown;
 
 
                 line.KeyPairList = new List<KeyPair>();
-
-                //creator目前不用 RefLineType所以 暫時先用1和3代表
-                int creatorCount = ldt.EntityInfo.SeekPrimaryKey(ldt.EntityInfo.RefMainTable, Sugar.EntityColumnProperity.PrimaryKey, RefLineType.Dash);
-                SpeedCsl.WriteLine("CreateRefLineViaFW参数进入时父实体是 : " + parentObj.Name + " 父实体名称 " + ldt.getEntityDtName(parentObj.Name ) + " (父实体检查关键栏位数量" + creatorCount.ToString() + ")");   //第一次执行的时候父级实体并没有PK
-
-                int makerCount = ldt.EntityInfo.SeekPrimaryKey(ldt.EntityInfo.RefMainTable, Sugar.EntityColumnProperity.PrimaryKey, (RefLineType)3);
-                SpeedCsl.WriteLine("CreateRefLineViaFW参数进入时子实体是 : " + slaveObj.Name + " 子实体名称 " + ldt.getEntityDtName(parentObj.Name )+" (父实体检查关键栏位数量" + makerCount.ToString() + ")");
 
                 IEnumerable < EntityColumn > colList = ((YellowUI.objects.ucEntity)parentObj.InsertedObject)._EntityInfo.getPKList(line.refLineType);
 
@@ -468,12 +461,8 @@ namespace YellowUI
                 {
                     KeyPair kp = new KeyPair(col.ID, col.Name, string.Empty, col.Name);
 
-                    // The column and its underlying table column both point back to this line's
-                    // Id. The cast throws if a column is not a TableColumn.
+                    // The column points back to this line's Id.
                     col.RefLineName = line.refLine.Id;  //line.refLine.Id 正规的ID
-
-                    //EntityColumn 自己持有到自我的连线的指标
-                    ((TableColumn)col).Column.RefLineName = line.refLine.Id;  //line.refLine.Id 正规的ID
 
 
                     line.KeyPairList.Add(kp);

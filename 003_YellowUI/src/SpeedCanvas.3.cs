@@ -75,7 +75,7 @@ public partial class SpeedCanvas : UserControl
 			{
 				// First() throws if no SpeedObj carries the thumb's name; it is outside the try,
 				// so a selected thumb without a matching object aborts the whole reset.
-				speedObjList.Where((SpeedObj c) => c.Name == n.Name).First().hideSizeChrome();
+				speedObjList.Where((SpeedObj c) => c.ParentThumb == n).First().hideSizeChrome();
 				try
 				{
 					using IEnumerator<ArrowPolyline> enumerator2 = (from c in refLineList
@@ -197,7 +197,7 @@ public partial class SpeedCanvas : UserControl
 			{
 				// Same First() rule as in the reset: a selected thumb with no matching SpeedObj
 				// throws here, outside the try.
-				speedObjList.Where((SpeedObj _c) => _c.Name == item.Name).First().hideSizeChrome();
+				speedObjList.Where((SpeedObj _c) => _c.ParentThumb == item).First().hideSizeChrome();
 				try
 				{
 					using IEnumerator<ArrowPolyline> enumerator3 = (from c in refLineList
@@ -349,7 +349,7 @@ public partial class SpeedCanvas : UserControl
 			{
 				// A failed cast is only logged, leaving the thumb with no name, NaN size and
 				// position (0, 0).
-				EntitySave entitySave = (EntitySave)objinfo;
+				SpeedObjSaveData entitySave = (SpeedObjSaveData)objinfo;
 				thumb.Name = entitySave.ThumbId;
 				thumb.Width = entitySave.Size.Width;
 				thumb.Height = entitySave.Size.Height;
@@ -365,12 +365,21 @@ public partial class SpeedCanvas : UserControl
 		{
 			// Unlike the entity branch this cast is unguarded, so a wrong objinfo type throws to
 			// the caller.
-			Memo memo = (Memo)objinfo;
+			SpeedObjSaveData memo = (SpeedObjSaveData)objinfo;
 			thumb.Name = memo.ThumbId;
 			thumb.Width = memo.Size.Width;
 			thumb.Height = memo.Size.Height;
 			shapeName = memo.ThumbId.Replace("thumb_", "");
 			location = memo.Location;
+		}
+		// Photos, group boxes and project cards are restored the same way from their saved data.
+		if (getSpeedObjectType != SpeedObjType.Entity && getSpeedObjectType != SpeedObjType.Memo && objinfo is SpeedObjSaveData other)
+		{
+			thumb.Name = other.ThumbId;
+			thumb.Width = other.Size.Width;
+			thumb.Height = other.Size.Height;
+			shapeName = other.ThumbId.Replace("thumb_", "");
+			location = other.Location;
 		}
 		// A saved id already in the table replaces the older thumb there, while both stay in
 		// _thumbs.

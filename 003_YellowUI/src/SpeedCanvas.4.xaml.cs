@@ -206,7 +206,7 @@ namespace YellowUI
                             UIElement topElement = UIHelper.GetTopElementUnderMouse(mainCanvas);
                             if (topElement != null)
                             {
-                                if (topElement.GetType().ToString() != "<paste-target-type>")
+                                if (topElement != mainCanvas && topElement != invisibleBlackRect)
                                 {
                                     SpeedCsl.WriteLine("마우스 아래 객체 : " + topElement.GetType().ToString());
                                     SpeedCsl.WriteLine("붙여넣기 취소");

@@ -67,6 +67,10 @@ namespace YellowUI
             menu.Items.Add(newMenuItem("JSON (Clipboard)", JsonObjectToClipBoard));
             menu.Items.Add(newMenuItem("Report", MenuItemReport_Click));
             root.ContextMenu = menu;
+            // the pieces look the one menu up under these names
+            Resources["ContextMenuLeftDown"] = menu;
+            Resources["SpeedCanvas_ContextMenu"] = menu;
+            Resources["NewContextMenu"] = menu;
 
             // 畫布
             scrollViewer = new bobsScrollViewer();
@@ -77,6 +81,15 @@ namespace YellowUI
             canvasScaleTransform = new ScaleTransform(1d, 1d);
             mainCanvas.LayoutTransform = canvasScaleTransform;
             scrollViewer.Content = mainCanvas;
+            // pan with Space + drag, and the mini view follows scrolling (SpeedCanvas.7.xaml.cs, Missing1)
+            scrollViewer.ScrollChanged += cvScrollParent_ScrollChanged;
+            scrollViewer.SizeChanged += cvScrollParent_SizeChanged;
+            scrollViewer.MouseLeftButtonUp += cvScrollParent_MouseLeftButtonUp;
+            scrollViewer.PreviewMouseLeftButtonUp += cvScrollParent_PreviewMouseLeftButtonUp;
+            scrollViewer.PreviewMouseLeftButtonDown += cvScrollParent_PreviewMouseLeftButtonDown;
+            scrollViewer.PreviewKeyDown += cvScrollParent_PreviewKeyDown;
+            scrollViewer.PreviewMouseMove += cvScrollParent_PreviewMouseMove;
+            scrollViewer.PreviewKeyUp += cvScrollParent_PreviewKeyUp;
 
             Grid.SetRow(scrollViewer, 0);
             root.Children.Add(scrollViewer);

@@ -53,6 +53,8 @@ namespace YellowUI
 
         private async void SpeedCanvas_MouseMove(object sender, MouseEventArgs e)
         {
+            if (!_isSelectionBoxCompleted && e.LeftButton == MouseButtonState.Pressed)
+                GrowSelectionBox(e.GetPosition(mainCanvas));
             for (int i = 0; i < ArrowsInUIPath.Count; i++)
             {
                 var thumbSource = ArrowsInUIPath[i].Source;

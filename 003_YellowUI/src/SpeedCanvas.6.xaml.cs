@@ -84,6 +84,9 @@ namespace YellowUI
             }
 
             ArrowPolyline r = new ArrowPolyline();
+            // the line keeps its saved record (id, name, key pairs); the right-click mode below only styles it
+            r.refLine = e;
+            RefLineType savedType = e.refLineType;
             r.refLineType = e.refLineType;
             r.Name = e.Id;
             r.ParentThumbID = e.ParentThumbID;
@@ -157,6 +160,7 @@ namespace YellowUI
                     r.ArrowLength = 2;
                 }
             }
+            r.refLineType = savedType;
             // The line is added to both the tracking list and the canvas; lookups by Name
             // elsewhere use the list, and rendering uses the canvas.
             refLineList.Add(r);

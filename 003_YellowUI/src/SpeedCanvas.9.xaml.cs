@@ -17,6 +17,7 @@ namespace YellowUI
             {
                 await Task.Delay(2000);
             }
+            UpdateAllConnectionLines();
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
+using System.Windows.Shapes;
 using YellowLib;
 using YellowUI.objects;
 
@@ -26,12 +27,7 @@ namespace YellowUI
         public CanvasColor GetBackgroundColor() => new CanvasColor { A = _backgroundColor.A, R = _backgroundColor.R, G = _backgroundColor.G, B = _backgroundColor.B };
 
         // Each line's saved record, with the points it is drawn through now.
-        public List<RefLine> GetRefLineSaveList()
-        {
-            foreach (ArrowPolyline line in refLineList)
-                line.refLine.Points = line.Points.ToList();
-            return refLineList.Select(l => l.refLine).ToList();
-        }
+        public List<RefLine> GetRefLineSaveList() => refLineList.Select(RefLine_Ext).ToList();
 
         public List<ucEntity> GetucEntityList() => speedObjList.Select(s => s.InsertedObject).OfType<ucEntity>().ToList();
 
@@ -56,7 +52,9 @@ namespace YellowUI
 
         private void _worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            DrawSpeedObj(_cvCurrentProject.SpeedObjSaveDataList[e.ProgressPercentage], 0);
+            SpeedObjSaveData data = _cvCurrentProject.SpeedObjSaveDataList[e.ProgressPercentage];
+            savedObjects[data.ThumbId] = data;
+            DrawSpeedObj(data, 0);
             progressBar.Value = e.ProgressPercentage + 1;
             _onFinishedHandler?.Invoke(_cvCurrentProject.SpeedObjSaveDataList.Count, e.ProgressPercentage + 1);
         }
@@ -158,6 +156,9 @@ namespace YellowUI
             Canvas.SetLeft(thumb, Canvas.GetLeft(thumb) + e.HorizontalChange);
             Canvas.SetTop(thumb, Canvas.GetTop(thumb) + e.VerticalChange);
             _ = Thumb_DragDelta(thumb);
+            _ = UpdateConnectedLinesAsync(thumb.Name);
+            foreach (Thumb other in _selectedThumbs.Where(t => t != thumb))
+                _ = UpdateConnectedLinesAsync(other.Name);
             _edited = true;
         }
 
@@ -585,10 +586,16 @@ namespace YellowUI
                     _ = UpdateConnectedLinesAsync(thumb.Name);
             _isDragging = false;
             if (_selectionRectangle != null && !_isSelectionBoxCompleted)
-            {
-                mainCanvas.Children.Remove(_selectionRectangle);
-                _isSelectionBoxCompleted = true;
-            }
+                HideDragSelectiveBox();
+        }
+
+        // The rubber band spans from the press point to the mouse.
+        private void GrowSelectionBox(Point mouse)
+        {
+            Canvas.SetLeft(_selectionRectangle, Math.Min(mouse.X, _selectionStartPoint.X));
+            Canvas.SetTop(_selectionRectangle, Math.Min(mouse.Y, _selectionStartPoint.Y));
+            _selectionRectangle.Width = Math.Abs(mouse.X - _selectionStartPoint.X);
+            _selectionRectangle.Height = Math.Abs(mouse.Y - _selectionStartPoint.Y);
         }
 
         // View: scroll, viewport centre and the mouse on the content.
@@ -611,7 +618,12 @@ namespace YellowUI
         private void cvScrollParent_ScrollChanged(object sender, ScrollChangedEventArgs e) => refreshOnSetView();
         private void cvScrollParent_SizeChanged(object sender, SizeChangedEventArgs e) => refreshOnSetView();
         private void cvScrollParent_MouseLeftButtonUp(object sender, MouseButtonEventArgs e) => EndMouseDrag();
-        private void cvScrollParent_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) => scrollViewer.ReleaseMouseCapture();
+        private void cvScrollParent_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+            if (!isResizing) return;
+            isResizing = false;
+            scrollViewer.ReleaseMouseCapture();
+        }
 
         private void initScaling()
         {
@@ -666,10 +678,264 @@ namespace YellowUI
 
         private string GetHistoryLogText() => $"history {_currentHistoryPos + 1}/{_projects?.Count ?? 0}";
 
+        // After a move or a style change the canvas counts as edited and a history step is taken (an unchanged state adds none).
         private void refreshSaveButtonState(string reason)
         {
             _edited = true;
             SpeedCsl.WriteLine("edited: " + reason);
+            AddHistoryOnChange();
+        }
+    
+        private List<Resources.LineItem> _lineItems;
+        // A change of the background is recorded in the history half a second after the last one.
+        private DispatcherTimer _thumbChangeTimer;
+        private DispatcherTimer ThumbChangeTimer
+        {
+            get
+            {
+                if (_thumbChangeTimer != null) return _thumbChangeTimer;
+                _thumbChangeTimer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(500) };
+                _thumbChangeTimer.Tick += (s, e) => { _thumbChangeTimer.Stop(); AddHistoryOnChange(); };
+                return _thumbChangeTimer;
+            }
+        }
+
+        // Escape ends the comment-arrow mode too.
+        private bool c86a77184aeb39ec35b76b2bd4043340e { get => commentLineMode; set => commentLineMode = value; }
+        private string hint_Text => "Space + drag: move the view, Ctrl + wheel: zoom";
+
+        // Layout spacing of the automatic layouts (9.xaml.cs).
+        private const double ThumbMargin = 20, PaddingWhenTop = 40, _postErrorPadding = 10, _overlapXPadding = 50;
+
+        // Light grid lines every 25 units behind every object.
+        private Rectangle _gridRect;
+        private void Draw_5x5_grid()
+        {
+            if (_gridRect == null)
+            {
+                var tile = new GeometryDrawing(null, new Pen(new SolidColorBrush(Color.FromArgb(40, 128, 128, 128)), 0.5), new RectangleGeometry(new Rect(0, 0, 25, 25)));
+                _gridRect = new Rectangle { Fill = new DrawingBrush(tile) { TileMode = TileMode.Tile, Viewport = new Rect(0, 0, 25, 25), ViewportUnits = BrushMappingMode.Absolute }, IsHitTestVisible = false };
+                mainCanvas.Children.Add(_gridRect);
+                Panel.SetZIndex(_gridRect, -999998);
+            }
+            _gridRect.Width = Math.Max(mainCanvas.ActualWidth, mainCanvas.Width > 0 ? mainCanvas.Width : 0);
+            _gridRect.Height = Math.Max(mainCanvas.ActualHeight, mainCanvas.Height > 0 ? mainCanvas.Height : 0);
+        }
+
+        private void UpdateLayoutAfterLoad()
+        {
+            resizeCanvasByThumbPosition();
+            UpdateAllConnectionLines();
+        }
+
+        private void UpdateArrowPolyline() => UpdateAllConnectionLines();
+
+        // A line found by a search is put on the canvas between its boxes.
+        private Task AddNewSearchObj_Click(RefLine line, EventArgs e)
+        {
+            loadRefLine(line);
+            return UpdateConnectedLinesAsync(line.SlaveThumbID);
+        }
+
+        private void AddSaveDataObject(SpeedObjSaveData data, int depth) => DrawSpeedObj(data, depth);
+
+        private string BuildSaveDataText(SpeedObjSaveData data, int indent) => Newtonsoft.Json.JsonConvert.SerializeObject(data, indent > 0 ? Newtonsoft.Json.Formatting.Indented : Newtonsoft.Json.Formatting.None);
+
+        // Relation line names "<parent>-><child>对象<n>": the highest n in use for the name.
+        private int referenceLineMaxCount(string refName)
+        {
+            int max = 0;
+            foreach (ArrowPolyline line in refLineList.Where(l => l.RefLineName != null && l.RefLineName.StartsWith(refName)))
+                if (int.TryParse(line.RefLineName.Substring(refName.Length).Replace("对象", ""), out int n))
+                    max = Math.Max(max, n);
+            return max;
+        }
+
+        // End shapes of the lines follow the lines' end points.
+        private Task UpdateReferencedShapesAsync()
+        {
+            UpdateAllConnectionLines();
+            return Task.CompletedTask;
+        }
+
+        private Task RefIf(string slaveThumbID) => UpdateConnectedLinesAsync(slaveThumbID);
+
+        private void UpdateRefLines() => UpdateAllConnectionLines();
+
+        private void UpdateRefLineView(RefLineDesignStyle style) => OnRefLineDesignStylehanged(style);
+
+        // The status bar shows how many entities and columns the canvas holds.
+        private void SetCanvasEntityName() => UpdateCounters();
+
+        // The floating side panel and the envelope/union buttons of a selection close on a canvas mouse up.
+        private void PanelCollapse() => HideSizeHandles();
+
+        private void HideEnvelopeAndUnionButtons()
+        {
+            _lineStartHandle.Visibility = Visibility.Hidden;
+            _lineEndHandle.Visibility = Visibility.Hidden;
+        }
+
+        // Scrolls to the entity with the name and selects it.
+        private void showEntityByAlias(string entityName)
+        {
+            SpeedObj obj = speedObjList.FirstOrDefault(o => o.InsertedObject is ucEntity u && u.GetEntityInfo().Name == entityName);
+            if (obj?.ParentThumb == null) return;
+            Rect r = ThumbRect(obj.ParentThumb);
+            ScrollCanvasTo(r.Left - 40, r.Top - 40);
+            deselectThumbs();
+            _selectedThumbs.Add(obj.ParentThumb);
+            SelectSingleThumb(obj.ParentThumb);
+        }
+
+        private MenuItem FindMenuItem(ItemsControl menu, string name) => GetMenuItem(menu, name);
+
+        // The AI item of the context menu is shown only while GPT use is on.
+        private void OnUseGPTValueChanged(bool useGpt)
+        {
+            MenuItem item = GetMenuItem((ContextMenu)FindResource("NewContextMenu"), "MenuItems3");
+            if (item != null) item.Visibility = useGpt ? Visibility.Visible : Visibility.Collapsed;
+        }
+
+        // A click on a box's inner control selects its thumb.
+        private void Obj_onElementClicked(object sender, EventArgs e)
+        {
+            Thumb thumb = ((SpeedObj)sender).ParentThumb;
+            if (thumb != null) SelectSingleThumb(thumb);
+        }
+
+        private void Obj_progressUpdated(int max, int value)
+        {
+            progressBar.Maximum = max;
+            progressBar.Value = value;
+            _onFinishedHandler?.Invoke(max, value);
+        }
+    
+        // Tree layouts (9.xaml.cs): the boxes as trees along the relation lines, parent to child.
+        private List<Thumb> ChildrenOf(Thumb parent) => refLineList.Where(l => l.ParentThumbID == parent.Name && l.SlaveThumbID != parent.Name).Select(l => FindThumb(l.SlaveThumbID)).Where(t => t != null).Distinct().ToList();
+
+        private Relations _db => new Relations(this);
+
+        // Parent/child view of the boxes; the roots are the boxes no relation line ends at.
+        private class Relations
+        {
+            readonly SpeedCanvas _canvas;
+            public Relations(SpeedCanvas canvas) => _canvas = canvas;
+            public List<Thumb> _최상위들 { get; private set; } = new List<Thumb>();
+
+            public Relations 자식들()
+            {
+                var children = new HashSet<string>(_canvas.refLineList.Where(l => l.ParentThumbID != l.SlaveThumbID).Select(l => l.SlaveThumbID));
+                _최상위들 = _canvas._thumbAndSpeedObj.Keys.Where(b => !children.Contains(b.Name)).ToList();
+                return this;
+            }
+        }
+
+        // Sizes are measured before a layout reads them.
+        private void CanvasInit() => mainCanvas.UpdateLayout();
+
+        private static double pixelAlign(double value) => Math.Round(value);
+
+        // tree[box] = the box itself, then its children not yet in a tree; returns the depth and the widest level's width.
+        private (double level, double width) mitosis(Thumb root, Dictionary<Thumb, List<Thumb>> tree)
+        {
+            var level = new List<Thumb> { root };
+            tree[root] = new List<Thumb> { root };
+            double depth = 0, width = Math.Max(root.ActualWidth, 0);
+            while (level.Count > 0)
+            {
+                var next = new List<Thumb>();
+                foreach (Thumb node in level)
+                    foreach (Thumb child in ChildrenOf(node).Where(c => !tree.ContainsKey(c)))
+                    {
+                        tree[node].Add(child);
+                        tree[child] = new List<Thumb> { child };
+                        next.Add(child);
+                    }
+                if (next.Count > 0) depth++;
+                width = Math.Max(width, next.Sum(t => t.ActualWidth + ThumbMargin));
+                level = next;
+            }
+            return (depth, width);
+        }
+
+        private int GetMaxDepth(Thumb node, Dictionary<Thumb, List<Thumb>> tree)
+        {
+            if (!tree.TryGetValue(node, out List<Thumb> list)) return 0;
+            return list.Where(c => c != node).Select(c => GetMaxDepth(c, tree) + 1).DefaultIfEmpty(0).Max();
+        }
+
+        // Places a box's descendants in a column under it, indented by ThumbMargin per level; returns their places, the column's height and width.
+        private Task<(List<(Thumb thumb, double newLeft, double newTop)>, double, double)> cc2cdf3b128323ebe6d1f5f7269d52911(Thumb node, Dictionary<Thumb, List<Thumb>> trees)
+        {
+            var places = new List<(Thumb thumb, double newLeft, double newTop)>();
+            Rect r = ThumbRect(node);
+            double top = r.Top + r.Height + ThumbMargin, width = r.Width;
+            void Place(Thumb parent, double left)
+            {
+                if (!trees.TryGetValue(parent, out List<Thumb> kids)) return;
+                foreach (Thumb kid in kids.Where(k => k != parent))
+                {
+                    places.Add((kid, left, top));
+                    width = Math.Max(width, left - r.Left + kid.ActualWidth);
+                    top += kid.ActualHeight + ThumbMargin;
+                    Place(kid, left + ThumbMargin);
+                }
+            }
+            Place(node, r.Left + ThumbMargin);
+            return Task.FromResult((places, top - r.Top, width));
+        }
+
+        // Level of every box on a relation path: roots 0, children one more than their parent (first point's X).
+        private Dictionary<Thumb, List<Point>> cb57b72f147e1f9169f91b2fb75f2f058()
+        {
+            var levels = new Dictionary<Thumb, List<Point>>();
+            var queue = new Queue<Thumb>(_db.자식들()._최상위들.Where(t => refLineList.Any(l => l.ParentThumbID == t.Name)));
+            foreach (Thumb root in queue) levels[root] = new List<Point> { new Point(0, 1) };
+            while (queue.Count > 0)
+            {
+                Thumb node = queue.Dequeue();
+                foreach (Thumb child in ChildrenOf(node).Where(c => !levels.ContainsKey(c)))
+                {
+                    levels[child] = new List<Point> { new Point(levels[node][0].X + 1, 1) };
+                    queue.Enqueue(child);
+                }
+            }
+            return levels;
+        }
+    
+        // A box of the type at the place and size, with its inner control created at once (RestoreObjectsAsync fills it).
+        private SpeedObj ThumbControl(double width, double height, double left, double top, SpeedObjType type, string id)
+        {
+            var data = new SpeedObjSaveData { objType = type, ThumbId = id, Location = new Point(left, top), Size = new Size(width, height) };
+            savedObjects[id] = data;
+            Thumb thumb = FindThumb(DrawSpeedObj(data, 0)) ?? _thumbTable[id];
+            thumb.ApplyTemplate();
+            SpeedObj obj = (SpeedObj)VisualTreeHelper.GetChild(thumb, 0);
+            obj.InsertObject(type, this);
+            return obj;
+        }
+
+        // The id of the object worked on: the current box.
+        private string _objId => _currentThumb?.Name ?? string.Empty;
+
+        // The table data changed elsewhere: the canvas is drawn again from the newest history snapshot.
+        private void ReloadDataFromOODB()
+        {
+            if (_projects == null || _projects.Count == 0) return;
+            DeleteAllThumb();
+            LoadProjectData(Math.Max(0, _currentHistoryPos));
+        }
+
+        // Loads a diagram saved as plain JSON (a Project) onto the canvas, replacing it when isNew.
+        private Task ImportChartFile(bool isNew)
+        {
+            var dialog = new Microsoft.Win32.OpenFileDialog { Filter = "Chart (*.json)|*.json|All files (*.*)|*.*" };
+            if (dialog.ShowDialog() != true) return Task.CompletedTask;
+            Project project = Newtonsoft.Json.JsonConvert.DeserializeObject<Project>(System.IO.File.ReadAllText(dialog.FileName));
+            if (!isNew) project.SpeedObjSaveDataList.InsertRange(0, GetObjSaveDataList());
+            LoadProject2(project, isNew);
+            return Task.CompletedTask;
         }
     }
 }

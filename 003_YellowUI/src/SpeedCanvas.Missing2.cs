@@ -10,6 +10,7 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using YellowLib;
+using YellowUI.objects;
 
 namespace YellowUI
 {
@@ -185,6 +186,58 @@ namespace YellowUI
         {
             _ = CreateRefLine(parentObject, parentObject1, orientation);
             parentObject = string.Empty;
+        }
+            // Relation lines built by CreateRefLine (SpeedCanvas.17): names of the canvas's lists and theme there.
+        private Theme CurrentTheme => _cvTheme;
+        private List<SpeedObj> CslObjList => speedObjList;
+        private List<ucEntity> entities => GetucEntityList();
+        private List<ArrowPolyline> refLineBackList => RefLineBackLinePolylines;
+        private List<RefLineParentShape> RefLineParentShapeList => _refLineParentShapes;
+        private List<RefLineSlaveShape> RefLineSlaveShapeList => _refLineSlaveShapes;
+        private readonly List<SelfShapeBack> _refLineShapeSelfShapeBackList = new List<SelfShapeBack>();
+        private RefLineDesignStyle RefLineDesignStyle => GlobalSettings.RefLineDesignStyle;
+        private ArrowPolyline _currentRefLine;
+        private long RefIdKey;
+        private bool FrameworkDesignLoaded, _frameworkDesignLoading;
+        private string _lastUpdateRefLineThumbName = string.Empty, _lastUpdateRefLineSequence = string.Empty;
+        private Action RefLine_SizeChanged_progress => UpdateAllConnectionLines;
+
+        private long NewRefIdKey() => RefIdKey + 1;
+
+        // Lines whose name is the given parent/child name plus "_n".
+        private int CountRefLineToSameParent(string lineName) => refLineList.Count(l => l.RefLineName != null && l.RefLineName.StartsWith(lineName + "_"));
+
+        private Task UpdateRefLineAutoSline()
+        {
+            UpdateAllConnectionLines();
+            return Task.CompletedTask;
+        }
+
+        // The child entity keeps the records of the lines that end at it.
+        private void RefreshEntityRefLineInfo(string slaveThumbID)
+        {
+            Thumb slave = FindThumb(slaveThumbID);
+            if (slave == null || !_thumbAndSpeedObj.TryGetValue(slave, out SpeedObj obj) || !(obj.InsertedObject is ucEntity entity)) return;
+            entity.RefLineList = refLineList.Where(l => l.SlaveThumbID == slaveThumbID).Select(l => RefLine_Ext(l)).ToList();
+        }
+
+        // The line's saved record, with its id, name and current points.
+        private RefLine RefLine_Ext(ArrowPolyline line)
+        {
+            if (string.IsNullOrEmpty(line.refLine.Id)) line.refLine.Id = line.Name;
+            line.refLine.Points = line.Points.ToList();
+            return line.refLine;
+        }
+
+        private SpeedObjSaveData CslObj2SpeedObjSaveData(Thumb thumb) => getSpeedObjSaveObj(thumb);
+            // Tree layout (Module2-3): the status line, a measure pass before and the lines redrawn after.
+        private string layoutStatusText { get => StatusText; set => StatusText = value; }
+        private List<ArrowPolyline> arrowPolylines => CanvasLines.ToList();
+        private void prepareLayout() => mainCanvas.UpdateLayout();
+        private void updateLayoutState()
+        {
+            RequestThumbMove();
+            _edited = true;
         }
     }
 }

@@ -13,7 +13,7 @@ namespace YellowLib
         public static byte[] EncryptStringToBytes(string plainText, byte[] key, byte[] iv)
         {
             using (Aes aes = Aes.Create())
-            using (ICryptoTransform t = aes.CreateEncryptor(key, iv))
+            using (ICryptoTransform t = aes.CreateEncryptor(Fit(key, 16, 24, 32), Fit(iv, 16)))
             {
                 byte[] data = Encoding.UTF8.GetBytes(plainText);
                 return t.TransformFinalBlock(data, 0, data.Length);
@@ -23,8 +23,18 @@ namespace YellowLib
         public static string DecryptStringFromBytes(byte[] cipherText, byte[] key, byte[] iv)
         {
             using (Aes aes = Aes.Create())
-            using (ICryptoTransform t = aes.CreateDecryptor(key, iv))
+            using (ICryptoTransform t = aes.CreateDecryptor(Fit(key, 16, 24, 32), Fit(iv, 16)))
                 return Encoding.UTF8.GetString(t.TransformFinalBlock(cipherText, 0, cipherText.Length));
+        }
+
+        // Keys and IVs of other lengths (the licence keys) are cut or zero-padded to an AES size.
+        private static byte[] Fit(byte[] bytes, params int[] sizes)
+        {
+            foreach (int n in sizes)
+                if (bytes.Length == n) return bytes;
+            byte[] fitted = new byte[sizes[sizes.Length - 1]];
+            Array.Copy(bytes, fitted, Math.Min(bytes.Length, fitted.Length));
+            return fitted;
         }
 
         public static string encryptFromStringToBse64(string plainText, string password = DefaultPassword)

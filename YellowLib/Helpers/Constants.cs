@@ -37,7 +37,7 @@ namespace YellowLib
 
     public static class MyConstant
     {
-        public const string _Str_File_RecentlyLastFileV10 = "\\theme\\{0}.ERDConfig";
+        public const string _Str_File_RecentlyLastFileV10 = "\\Theme\\cst{0}.cst";
         public const string _Str_File_LastGenFileInfoV10 = "\\preft.ini";
     }
 

@@ -56,6 +56,7 @@ namespace LicenseServer
                     body = "{\"uuid\":\"\"}";
                 string status = method == "GET" ? "200 OK" : "404 Not Found";
 
+                Console.WriteLine(method + " " + target + " -> " + status + " " + body);
                 byte[] data = Encoding.UTF8.GetBytes(body);
                 byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: " + data.Length + "\r\nConnection: close\r\n\r\n");
                 stream.Write(head, 0, head.Length);

@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -10,7 +11,7 @@ using YellowUI.objects;
 namespace YellowUI
 {
     // Box template of a canvas thumb: hosts one ucEntity, ucDescription, ucPhoto, ucGroupbox or ucProjectInformation and its size chrome.
-    public partial class SpeedObj : ContentControl
+    public partial class SpeedObj : DocumentHost
     {
         public delegate void clickedHandler(object sender, EventArgs e);
         public delegate void progressUpdatedHandler(int max, int value);
@@ -30,14 +31,20 @@ namespace YellowUI
             MouseDoubleClick += (s, e) => doubleClick?.Invoke(this, e);
         }
 
-        public UserControl InsertedObject { get; private set; }
+        public UserControl InsertedObject { get; internal set; }
         public SpeedObjType _insertedObjectType { get; private set; }
         public SpeedObjType ObjType => _insertedObjectType;
-        public string ID => Name;
+        // the id relation lines and comment arrows use: the name of the box's thumb
+        public string ID => ParentThumb?.Name ?? Name;
         public Thumb ParentThumb => TemplatedParent as Thumb;
         public Thumb tThumb => ParentThumb;
         public Thumb _Thumb => ParentThumb;
         public Thumb Thumb => ParentThumb;
+        public string Id => ID;
+        public UserControl MyControl => InsertedObject;
+        public DocumentHost _DocumentHost => this;
+        public override object GetSpeedObject() => InsertedObject;
+        public object getObjectType() => InsertedObject;
 
         // Creates the inner control for the object type once; later calls keep the first one.
         public UserControl InsertObject(SpeedObjType type, SpeedCanvas canvas)
@@ -51,6 +58,7 @@ namespace YellowUI
                 case SpeedObjType.Photo: InsertedObject = new ucPhoto(); break;
                 case SpeedObjType.GroupBox: var g = new ucGroupbox(); g.SetCanvas(canvas); InsertedObject = g; break;
                 case SpeedObjType.Projectinformation: InsertedObject = new ucProjectInformation(); break;
+                case SpeedObjType.List: InsertedObject = new ucList(); break;
                 default: InsertedObject = new UserControl(); break;
             }
             _chrome.Child = InsertedObject;
@@ -68,6 +76,12 @@ namespace YellowUI
                 case ucGroupbox g: if (data.groupBoxBackgroundColor != null) g.setBackGround(data.groupBoxBackgroundColor, true); break;
                 case ucProjectInformation i: i.restoreSavedData(data); break;
             }
+        }
+
+        public Task ApplySaveDataAsync(SpeedObjSaveData data)
+        {
+            ApplySaveData(data);
+            return Task.CompletedTask;
         }
 
         public void showSizeChrome() => _chrome.BorderBrush = new SolidColorBrush(_chromeColor);

@@ -179,5 +179,18 @@ namespace YellowUI.objects
 				isEdit = true;
 			}
 		}
+
+		// Names the canvas uses for the members above.
+		internal void SetTheme(Theme t) => setTheme(t);
+		internal void setDescription(SpeedCanvas cv) => setCanvas(cv);
+		internal void SetFills(CanvasColor cc) => setBackground(cc);
+		internal void OnUserBackgroundColorChanged(CanvasColor cc) => setBackground(cc);
+		internal string GetCmbDescriptionText() => getMemoValue();
+		internal string GetMemoText() => getMemoValue();
+		internal string GetDescription() => getMemoValue();
+		internal string save() => getMemoValue();
+		internal bool _drawShadowBorder;
+		// Shows the memo's shadow when _drawShadowBorder is set, else none.
+		internal void ForcedChangeEvent() => mainBorder.Effect = _drawShadowBorder ? new DropShadowEffect() : null;
 	}
 }

@@ -122,6 +122,24 @@ namespace YellowUI.objects
         System.Threading.Tasks.Task setEntityInfo(Entity entity) { _EntityInfo = entity; RefreshEntity(); return System.Threading.Tasks.Task.CompletedTask; }
         System.Threading.Tasks.Task LoadEntityAsync() { RefreshEntity(); isInitialized = true; return System.Threading.Tasks.Task.CompletedTask; }
 
+        // Members the canvas calls under these names.
+        internal void SetTheme(Theme t) => ChangeTheme(t);
+        internal double GetColumnYPosition(string columnId) => GettopOfTargetPK(_EntityInfo.ColumnList.FirstOrDefault(c => c.ID == columnId)?.Name);
+        internal string cce96b25c0549cf658f643170e2ebd955(string language) => GetJoinCode(language.Replace("ToClipBoard", string.Empty));
+        internal string DtName => _EntityInfo.Name;
+        internal List<string> err_messages => errors;
+        internal bool isRowChecked() => _EntityInfo.ColumnList.Any(c => c.IsChecked);
+        internal void SetUsefulDataType(usefulDataType type) => SaveEntityColumnChanged(type);
+        internal void ClearHighlight() => ERRORCHECK_blinkStop();
+        internal void ThreadStop() => _blinktimer.Stop();
+        internal void SetFills(CanvasColor cc) => brd.Background = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(cc.A, cc.R, cc.G, cc.B));
+        // Columns left without a name are dropped (the box keeps at least one row).
+        internal void RemoveEmptyColumns()
+        {
+            foreach (var column in _EntityInfo.ColumnList.Where(c => string.IsNullOrEmpty(c.Name)).ToList())
+                if (_EntityInfo.ColumnList.Count > 1) _EntityInfo.ColumnList.Remove(column);
+        }
+
         // Code of the entity in the language the canvas menu names (its keys differ from GetEntityCoding's).
         internal string GetJoinCode(string language)
         {

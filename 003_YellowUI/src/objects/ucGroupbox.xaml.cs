@@ -79,5 +79,11 @@ namespace YellowUI.objects
         { 
             _cv = cv;
         }
+
+        // Names the canvas uses for the members above.
+        internal void SetTheme(YellowLib.Theme t) => refreshTheme(t);
+        internal void SetFills(CanvasColor cc) => setBackGround(cc);
+        internal void OnUserBackgroundColorChanged(CanvasColor cc, bool NotRefresh) => setBackGround(cc, NotRefresh);
+        internal void setDescription(SpeedCanvas cv) => SetCanvas(cv);
     }
 }

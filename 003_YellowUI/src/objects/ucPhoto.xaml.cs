@@ -140,5 +140,14 @@ namespace YellowUI.objects
             image1.Source = null;            
             _nowTheme = null;
         }
+
+        // Names the canvas uses for the members above.
+        internal void SetTheme(YellowLib.Theme t) => refreshTheme(t);
+        internal void SetFills(CanvasColor cc) => Background = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(cc.A, cc.R, cc.G, cc.B));
+        internal byte[] PhotoImageBytes() => getBytes();
+        internal byte[] GetImageData() => getBytes();
+        internal byte[] getBackgroundImage() => getBytes();
+        internal byte[] GetImageBytes() => getBytes();
+        internal void Release() => cleanAll();
     }
 }

@@ -40,5 +40,7 @@ namespace YellowUI.objects
             // stored with the project, so it changes each time the info is loaded.
             this.txtcreatedDATE.Text = DateTime.Now.ToLongDateString();
         }
+
+        internal void SetProjectInfo(ProjectInfo info) => loadProjectInfo(info);
     }
 }
