@@ -477,6 +477,7 @@ namespace SpeedERD
 
 		private void frmEntityInfo_Load(object sender, EventArgs e)
 		{
+			setTypeCombobox();
 		}
 
 		/// <summary>

@@ -240,4 +240,88 @@ namespace YellowUI
             _edited = true;
         }
     }
+
+    // Members the boxes (ucEntity, ucDescription, ucPhoto, ucGroupbox, ucEntityForWindow) call; a box is found by its thumb's name (the box's Name).
+    public partial class SpeedCanvas
+    {
+        internal ucEntity EntityBox(string key) => string.IsNullOrEmpty(key) ? null : GetucEntityList().FirstOrDefault(u => u.Name == key || u._EntityInfo.ObjectName == key)
+            ?? GetucEntityList().FirstOrDefault(u => u._EntityInfo.Name == key);
+        private Thumb ThumbOf(UIElement box) => speedObjList.FirstOrDefault(s => s.InsertedObject == box)?.ParentThumb;
+
+        internal void EndAllEditing() => EditModeCloseAll();
+        internal void ClearSelection() => deselectAll();
+        internal void ToastLabelClear() => restoreDefaultTips();
+        internal void updateMe() => NotifyCanvasChanged();
+        internal void refreshValue() => NotifyCanvasChanged();
+        internal void refreshSelectedPanel() => NotifyCanvasChanged();
+        internal void RedrawLine(ArrowPolyline line) => RouteRefLine(line);
+
+        // The relation lines that end at the box (it is their child).
+        internal List<ArrowPolyline> FindPolyLineName(string thumbName) => refLineList.Where(l => l.SlaveThumbID == thumbName).ToList();
+        internal List<ArrowPolyline> GetArrowListByEntityName(string thumbName) => FindPolyLineName(thumbName);
+        internal Task<Entity> GetEntityByGuid(string thumbName) => Task.FromResult(EntityBox(thumbName)?.GetEntityInfo());
+        internal Task<Entity> GetEntityByThumbIdAsync(string thumbName) => GetEntityByGuid(thumbName);
+
+        // Scrolls the box whose cell took the focus into view.
+        internal void NavigateTabIndex(ucEntity box)
+        {
+            Thumb thumb = ThumbOf(box);
+            if (thumb != null) ShowObjectInView(thumb.Name);
+        }
+
+        internal void BringSelectedEntityToTop(string thumbName)
+        {
+            Thumb thumb = ThumbOf(EntityBox(thumbName));
+            if (thumb != null) Canvas.SetZIndex(thumb, ++zIndexCode);
+        }
+
+        // The data type panel shows while any entity has checked rows (its pick goes to them through UpdateCheckedRowDataType).
+        internal void SyncShowPanel() => _ucDataType.Visibility = GetucEntityList().Any(u => u.isRowChecked()) ? Visibility.Visible : Visibility.Collapsed;
+
+        // The box's height follows its rows (a 54 high header, 27 per row, the borders), and its lines follow the box.
+        internal void FitHeightEntity(string thumbName)
+        {
+            ucEntity box = EntityBox(thumbName);
+            Thumb thumb = ThumbOf(box);
+            if (thumb == null) return;
+            thumb.Height = 54 + 27 * Math.Max(1, box._EntityInfo.ColumnList.Count) + 6;
+            thumb.UpdateLayout();
+            _ = UpdateConnectedLinesAsync(thumb.Name);
+        }
+
+        internal Task FitHeightEntityAsync(string thumbName)
+        {
+            FitHeightEntity(thumbName);
+            return Task.CompletedTask;
+        }
+
+        // The edited box's data is stored as its saved object and the change joins the undo history.
+        internal Task SaveEntityToJson(string thumbName)
+        {
+            Thumb thumb = ThumbOf(EntityBox(thumbName));
+            if (thumb != null) savedObjects[thumb.Name] = getSpeedObjSaveObj(thumb);
+            NotifyCanvasChanged();
+            return Task.CompletedTask;
+        }
+
+        internal Task UpdateEntity(string thumbName) => SaveEntityToJson(thumbName);
+
+        // A parent's key columns changed: its lines carry the new key set and each child rebuilds its foreign keys.
+        internal Task RefreshParentKeys(string thumbName)
+        {
+            ucEntity parent = EntityBox(thumbName);
+            if (parent == null) return Task.CompletedTask;
+            string parentId = ThumbOf(parent)?.Name ?? thumbName;
+            foreach (ArrowPolyline line in refLineList.Where(l => l.ParentThumbID == parentId).ToList())
+            {
+                List<EntityColumn> keys = parent._EntityInfo.getPKList(line.refLineType);
+                line.KeyPairList.RemoveAll(k => !keys.Any(c => c.ID == k.ParentColumnID));
+                foreach (EntityColumn key in keys.Where(c => !line.KeyPairList.Any(k => k.ParentColumnID == c.ID)))
+                    line.KeyPairList.Add(new KeyPair(key.ID, key.Name, string.Empty, key.Name));
+                EntityBox(line.SlaveThumbID)?.RefreshForeignKeys();
+                RouteRefLine(line);
+            }
+            return SaveEntityToJson(parentId);
+        }
+    }
 }

@@ -54,13 +54,15 @@ namespace YellowUI
             switch (type)
             {
                 case SpeedObjType.Entity: InsertedObject = new ucEntity(canvas); break;
-                case SpeedObjType.Memo: InsertedObject = new ucDescription(); break;
-                case SpeedObjType.Photo: InsertedObject = new ucPhoto(); break;
+                case SpeedObjType.Memo: var d = new ucDescription(); d.setCanvas(canvas); InsertedObject = d; break;
+                case SpeedObjType.Photo: var p = new ucPhoto(); p.SetCanvas(canvas); InsertedObject = p; break;
                 case SpeedObjType.GroupBox: var g = new ucGroupbox(); g.SetCanvas(canvas); InsertedObject = g; break;
-                case SpeedObjType.Projectinformation: InsertedObject = new ucProjectInformation(); break;
+                case SpeedObjType.Projectinformation: var i = new ucProjectInformation(); i.SetCanvas(canvas); InsertedObject = i; break;
                 case SpeedObjType.List: InsertedObject = new ucList(); break;
                 default: InsertedObject = new UserControl(); break;
             }
+            // an entity box is named after its thumb: the canvas finds it, its lines and its saved data by that name
+            if (InsertedObject is ucEntity u && ParentThumb != null) { u.Name = ParentThumb.Name; u._EntityInfo.ObjectName = ParentThumb.Name; }
             _chrome.Child = InsertedObject;
             return InsertedObject;
         }

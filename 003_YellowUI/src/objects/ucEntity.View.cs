@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
@@ -74,7 +75,7 @@ namespace YellowUI.objects
         }
 
         // Edits this entity in FrmEntityEdit and takes the edited entity back.
-        internal void ShowEntityEditWindow()
+        public void ShowEntityEditWindow()
         {
             var frm = new FrmEntityEdit();
             frm.SetDatabaseType(Dbtype);
@@ -119,7 +120,7 @@ namespace YellowUI.objects
         DataType GetGlobalTypeFromTypeName(string name) => DataTypeList.FirstOrDefault(t => t.Name == name) ?? new DataType(name);
         void RefreshColumnList() => ColumnsItemsControl.Items.Refresh();
         void RefreshEntity() { DataContext = null; DataContext = _EntityInfo; }
-        System.Threading.Tasks.Task setEntityInfo(Entity entity) { _EntityInfo = entity; RefreshEntity(); return System.Threading.Tasks.Task.CompletedTask; }
+        System.Threading.Tasks.Task setEntityInfo(Entity entity) { _EntityInfo = entity; if (!string.IsNullOrEmpty(Name)) entity.ObjectName = Name; RefreshEntity(); return System.Threading.Tasks.Task.CompletedTask; }
         System.Threading.Tasks.Task LoadEntityAsync() { RefreshEntity(); isInitialized = true; return System.Threading.Tasks.Task.CompletedTask; }
 
         // Members the canvas calls under these names.
@@ -150,6 +151,100 @@ namespace YellowUI.objects
                 case "fSharp": return GetEntityCoding("fsharp f#");
                 default: return GetEntityCoding(language);
             }
+        }
+
+        // Members the canvas calls on an entity box.
+        string _connString, _dbProvider;  // the database the restored table came from
+        internal bool GetIsKeyUpDown() => _isEditingRowNow || _EntityInfo.IsTableNameEditing || _EntityInfo.ColumnList.Any(c => c.IsNameEditing || c.IsDescriptionEditing
+            || c.IsDataTypeEditing || c.IsDefaultValueEditing || c.IsNullEditing || c.IsIdentityEditing || c.IsParentKeyEditing);
+
+        // Ends every editor of the box.
+        internal void SendCommandSetMode()
+        {
+            _EntityInfo.IsTableNameEditing = false;
+            foreach (var c in _EntityInfo.ColumnList)
+                c.IsNameEditing = c.IsDescriptionEditing = c.IsDataTypeEditing = c.IsDefaultValueEditing = c.IsNullEditing = c.IsIdentityEditing = c.IsParentKeyEditing = false;
+            _EntityInfo.UpdateTableDisplayText();
+        }
+
+        // NameTypeOnly shows name and type only; every other style shows all cells.
+        internal System.Threading.Tasks.Task SetEntityStyle(EntityViewStyle style)
+        {
+            _entityViewStyle = style;
+            bool brief = style == EntityViewStyle.NameTypeOnly;
+            table_head_col4.Width = brief ? new GridLength(0) : new GridLength(1, GridUnitType.Star);
+            table_head_col6.Width = new GridLength(brief ? 0 : 60);
+            table_head_col7.Width = new GridLength(brief ? 0 : 40);
+            table_head_col8.Width = new GridLength(brief ? 0 : 60);
+            return System.Threading.Tasks.Task.CompletedTask;
+        }
+
+        // The parents' key columns are the keys this entity can take; the colours follow (a child is drawn in the secondary colours).
+        internal System.Threading.Tasks.Task LoadParentEntities(System.Collections.ObjectModel.ObservableCollection<Entity> parents)
+        {
+            _EntityInfo.ParentEntityList = parents;
+            parentPKList = parents.SelectMany(p => p.getPKList(RefLineType.Identifying)).ToList();
+            SetTheme();
+            return System.Threading.Tasks.Task.CompletedTask;
+        }
+        internal void SearchReferencingTables() => LoadParentEntities(_parentCanvas.getParentEntityList(_EntityInfo.Name));
+        internal void RefreshForeignKeys() => UpdateHeightThreadEntity();
+        internal void ConvertToControl(SpeedObjDataSaveList data) { if (!string.IsNullOrEmpty(data?.BaseEntityName)) _EntityInfo.Name = data.BaseEntityName; RefreshEntity(); }
+        internal void SetConnectionInformation(string connString, string dbProvider) { _connString = connString; _dbProvider = dbProvider; }
+        // marks drawn over the rows
+        internal void clearlabelStartTerms() => columCanvas.Children.Clear();
+        internal string c3d85f42af78837fa5bc04a91103cff3b() => GetDictionaryLayout();
+        internal string c21ca2c7c8b0ddb9be5248623ec151ae6() => GetClassSQL(DDLDMLType.CREATE);
+
+        // SQL of the table from its columns; values are parameters (@name, :name on Oracle), rows are found by the primary key.
+        internal string GetClassSQL(DDLDMLType type)
+        {
+            string t = _EntityInfo.Name, nl = Environment.NewLine, p = Dbtype == DatabaseType.Oracle8 || Dbtype == DatabaseType.Oracle9i10g11g ? ":" : "@";
+            var cols = _EntityInfo.ColumnList.Where(c => !string.IsNullOrEmpty(c.Name)).ToList();
+            var keys = cols.Where(c => c.TypeInfo.PrimaryKey).ToList();
+            if (keys.Count == 0) keys = cols.Take(1).ToList();
+            string where = string.Join(" AND ", keys.Select(c => $"{c.Name} = {p}{c.Name}"));
+            switch (type)
+            {
+                case DDLDMLType.CREATE:
+                    var lines = cols.Select(c => $"    {c.Name} {c.TypeInfo}{IdentitySQL(c)}{(c.TypeInfo.AllowNull && !c.TypeInfo.PrimaryKey ? "" : " NOT NULL")}{(string.IsNullOrEmpty(c.TypeInfo.Default) ? "" : " DEFAULT " + c.TypeInfo.Default)}").ToList();
+                    if (cols.Any(c => c.TypeInfo.PrimaryKey)) lines.Add($"    CONSTRAINT PK_{t} PRIMARY KEY ({string.Join(", ", cols.Where(c => c.TypeInfo.PrimaryKey).Select(c => c.Name))})");
+                    return $"CREATE TABLE {t} ({nl}{string.Join("," + nl, lines)}{nl});";
+                case DDLDMLType.SELECT:
+                    return $"SELECT {string.Join(", ", cols.Select(c => c.Name))}{nl}FROM {t};";
+                case DDLDMLType.INSERT:
+                    var values = cols.Where(c => !c.TypeInfo.IdentityProperty).ToList();
+                    return $"INSERT INTO {t} ({string.Join(", ", values.Select(c => c.Name))}){nl}VALUES ({string.Join(", ", values.Select(c => p + c.Name))});";
+                case DDLDMLType.UPDATE:
+                    return $"UPDATE {t}{nl}SET {string.Join(", ", cols.Except(keys).Select(c => $"{c.Name} = {p}{c.Name}"))}{nl}WHERE {where};";
+                default:
+                    return $"DELETE FROM {t}{nl}WHERE {where};";
+            }
+        }
+
+        string IdentitySQL(EntityColumn c)
+        {
+            if (!c.TypeInfo.IdentityProperty) return string.Empty;
+            switch (Dbtype)
+            {
+                case DatabaseType.MSSQL: return $" IDENTITY({c.TypeInfo.Seed},{c.TypeInfo.Increment})";
+                case DatabaseType.MySQL: return " AUTO_INCREMENT";
+                case DatabaseType.SQLite: return string.Empty;
+                default: return $" GENERATED BY DEFAULT AS IDENTITY (START WITH {c.TypeInfo.Seed} INCREMENT BY {c.TypeInfo.Increment})";
+            }
+        }
+
+        // SELECT of the table joined with its parents (and theirs) on the key pairs of the relation lines.
+        internal string GetJoinSQL()
+        {
+            var parents = new List<ucEntity>();
+            var conditions = new List<string>();
+            _parentCanvas.getParentEntitySpeedObjList(this, ref parents, ref conditions);
+            var tables = new[] { this }.Concat(parents).ToList();
+            string nl = Environment.NewLine;
+            string columns = string.Join("," + nl + "       ", tables.SelectMany(u => u._EntityInfo.ColumnList.Where(c => !string.IsNullOrEmpty(c.Name) && (u == this || string.IsNullOrEmpty(c.ParentColumnID))).Select(c => $"{u._EntityInfo.Name}.{c.Name}")));
+            string joins = string.Concat(parents.Select((u, i) => $"{nl}INNER JOIN {u._EntityInfo.Name} ON {conditions[i]}"));
+            return $"SELECT {columns}{nl}FROM {_EntityInfo.Name}{joins};";
         }
     }
 }
