@@ -75,7 +75,7 @@ namespace YellowUI.objects
         }
 
         // Edits this entity in FrmEntityEdit and takes the edited entity back.
-        public void ShowEntityEditWindow()
+        internal void ShowEntityEditWindow()
         {
             var frm = new FrmEntityEdit();
             frm.SetDatabaseType(Dbtype);

@@ -9,7 +9,6 @@ using System.Windows.Media;
 using System.Windows.Threading;
 using YellowLib;
 
-[assembly: ThemeInfo(ResourceDictionaryLocation.None, ResourceDictionaryLocation.SourceAssembly)]
 namespace YellowUI.objects;
 /// <summary>
 /// Template-based row for one table column. Template parts are looked up by the names "l1" to
@@ -259,6 +258,8 @@ public class ucEntityRowNew : Control
         RaiseEvent(e);
     }
 
+    // The default look (Themes/Generic.xaml), set directly: an assembly ThemeInfo attribute would stop Mono reading this assembly's WinForms resources.
+    static readonly ResourceDictionary GenericTheme = new ResourceDictionary { Source = new Uri("/YellowUI;component/themes/generic.xaml", UriKind.Relative) };
     /// <summary>
     /// 初始化
     /// </summary>
@@ -273,6 +274,7 @@ public class ucEntityRowNew : Control
     /// </summary>
     public ucEntityRowNew()
     {
+        if (Style == null) Style = (Style)GenericTheme[typeof(ucEntityRowNew)];
         LoadDataTypes();//预加载所有数据类型
         _blinktimer = new DispatcherTimer();
         _blinktimer.Interval = TimeSpan.FromMilliseconds(400.0);
