@@ -6,21 +6,21 @@ namespace SpeedERD
     public partial class frm_reverseMySQL
     {
         frmProjectStart startForm;
-        internal void SetProjectStartForm(frmProjectStart f) { startForm = f; LicenseInfo.IsValid = f.mainForm?.isLicensed == true; }
+        internal void SetProjectStartForm(frmProjectStart f) { startForm = f; LicenseInfo.startForm = f; }
         partial void HandBack(Project project) => startForm?.ApplyProject(project, DatabaseType.MySQL);
     }
 
     public partial class frm_reverseMSSQL
     {
         frmProjectStart startForm;
-        internal void SetProjectStartForm(frmProjectStart f) { startForm = f; ver.IsValid = f.mainForm?.isLicensed == true; }
+        internal void SetProjectStartForm(frmProjectStart f) { startForm = f; ver.startForm = f; }
         partial void HandBack(Project project) => startForm?.ApplyProject(project, DatabaseType.MSSQL);
     }
 
     public partial class frm_reverseORACLE
     {
         frmProjectStart startForm;
-        internal void SetProjectStartForm(frmProjectStart f) { startForm = f; m_ERDMgr.IsValid = f.mainForm?.isLicensed == true; }
+        internal void SetProjectStartForm(frmProjectStart f) { startForm = f; m_ERDMgr.startForm = f; }
         partial void HandBack(Project project) => startForm?.ApplyProject(project, DatabaseType.ORACLE);
     }
 }

@@ -60,10 +60,11 @@ namespace SpeedERD
         }
     }
 
-    // The licence state the reverse steps read, under each step's names; false until the start form passes the main window's.
+    // The main window's licence state as the reverse steps read it, under each step's names; false without a start form.
     internal class ReverseLicence
     {
-        internal bool IsValid { get; set; }
+        internal frmProjectStart startForm;
+        internal bool IsValid => startForm != null && startForm.mainForm != null && startForm.mainForm.IsLicenseActivated;
         internal ReverseLicence License => this;
         internal ReverseLicence Main => this;
         internal ReverseLicence mainUI => this;
