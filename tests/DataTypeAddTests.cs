@@ -30,6 +30,11 @@ public class DataTypeAddTests
         Get<CheckBox>(form, "chkPrimary").Checked = primary;
     }
 
+    static void Clear()
+    {
+        if (File.Exists(MssqlFile)) File.Delete(MssqlFile);
+    }
+
     static List<usefulDataType> Saved()
     {
         using (var file = File.OpenRead(MssqlFile)) return (List<usefulDataType>)new BinaryFormatter().Deserialize(file);
@@ -38,7 +43,7 @@ public class DataTypeAddTests
     [Fact]
     public void A_defined_column_type_is_saved_for_its_database()
     {
-        File.Delete(MssqlFile);
+        Clear();
         try
         {
             var form = Open();
@@ -52,13 +57,13 @@ public class DataTypeAddTests
             Assert.False(saved.isNull);
             Assert.True(form.IsDisposed);
         }
-        finally { File.Delete(MssqlFile); }
+        finally { Clear(); }
     }
 
     [Fact]
     public void Identity_values_are_kept_only_while_identity_is_on()
     {
-        File.Delete(MssqlFile);
+        Clear();
         try
         {
             var form = Open();
@@ -76,13 +81,13 @@ public class DataTypeAddTests
             Assert.Equal((true, 100, 5), (saved[0].isIdentity, saved[0].seed, saved[0].increment));
             Assert.Equal((false, 0, 0), (saved[1].isIdentity, saved[1].seed, saved[1].increment));
         }
-        finally { File.Delete(MssqlFile); }
+        finally { Clear(); }
     }
 
     [Fact]
     public void An_exact_duplicate_is_refused_and_the_dialog_stays_open()
     {
-        File.Delete(MssqlFile);
+        Clear();
         try
         {
             var first = Open();
@@ -98,6 +103,6 @@ public class DataTypeAddTests
             Assert.False(second.IsDisposed);
             second.Close();
         }
-        finally { File.Delete(MssqlFile); }
+        finally { Clear(); }
     }
 }

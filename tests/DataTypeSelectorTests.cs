@@ -74,6 +74,7 @@ public class DataTypeSelectorTests
     [Fact]
     public void Saved_presets_of_the_database_are_offered_from_either_file_format()
     {
+        Directory.CreateDirectory(Path.GetDirectoryName(MssqlPresets));
         try
         {
             using (var file = File.Create(MssqlPresets))

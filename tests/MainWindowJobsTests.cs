@@ -112,6 +112,41 @@ public class MainWindowJobsTests
     }
 
     [Fact]
+    public void J4_a_cleared_list_stays_cleared_when_the_next_file_is_opened()
+    {
+        string list = Path.GetTempFileName();
+        try
+        {
+            frmRelatiQMain main = MainWindow(list);
+            DialogDriver.Call(main, "AddRecentFile", "/tmp/old.speCode");
+            using (frmProjectStart start = StartForm(main, list))
+            {
+                start.Show();
+                DialogDriver.Call(start, "LoadRecentFiles");
+                DialogDriver.Answering("Yes", () => DialogDriver.Click(start, "lblRefreshFiles_Click"));
+            }
+            DialogDriver.Call(main, "AddRecentFile", "/tmp/new.speCode");
+            frmRelatiQMain next = MainWindow(list);
+            DialogDriver.Call(next, "LoadRecentFiles");
+            Assert.Equal(new[] { "/tmp/new.speCode" }, DialogDriver.Get<List<RecentlyFile>>(next, "recentFiles").Select(r => r.FullPath));
+        }
+        finally { File.Delete(list); }
+    }
+
+    [Fact]
+    public void J33_the_links_window_moves_with_a_drag_on_its_panel()
+    {
+        using (var links = new frmLinks())
+        {
+            links.Show();
+            var start = links.Location;
+            DialogDriver.Call(links, "panel_MouseDown", links, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+            DialogDriver.Call(links, "panel_MouseMove", links, new MouseEventArgs(MouseButtons.Left, 0, 15, 13, 0));
+            Assert.Equal(new System.Drawing.Point(start.X + 5, start.Y + 3), links.Location);
+        }
+    }
+
+    [Fact]
     public void J33_the_links_window_hidden_label_opens_the_reactivation_window()
     {
         frmRelatiQMain main = MainWindow(null);

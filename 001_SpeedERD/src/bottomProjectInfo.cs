@@ -46,7 +46,12 @@ namespace SpeedERD
             ProjectID = project.Name;
         }
 
-        internal void SetMainForm(frmRelatiQMain form) => mainForm = form;
+        // A new project's tab gets its close button the way an opened file's tab does.
+        internal void SetMainForm(frmRelatiQMain form)
+        {
+            mainForm = form;
+            CloseBtn_Visible_Timer();
+        }
 
         internal void InitializeFromMain(frmRelatiQMain form)
         {

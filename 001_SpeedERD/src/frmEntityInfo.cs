@@ -899,7 +899,14 @@ namespace SpeedERD
 
 		private void btnOftenDataType_Click(object sender, EventArgs e)
 		{
-
+			// The presets of this database, as ucMenu_Edit.EditDataTypes takes them, fill the other-type combo.
+			using (var dataTypesForm = new YellowUI.frmOftenUsedDataTypes())
+			{
+				dataTypesForm.SetDbType(_databaseType);
+				dataTypesForm.ShowDialog(this);
+				usefulDataTypeList = dataTypesForm.usefulList;
+			}
+			set();
 		}
 
 		private void set()

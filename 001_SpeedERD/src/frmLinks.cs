@@ -125,6 +125,7 @@ namespace SpeedERD
 
         private void panel_MouseDown(object sender, MouseEventArgs e)
         {
+            BeginDrag(sender, e);
         }
 
         private void panel_MouseMove(object sender, MouseEventArgs e)

@@ -809,6 +809,7 @@ namespace SpeedERD
 			}
 			// File.Delete does not throw when the file is already gone. The reload then shows an
 			// empty list and hides this link.
+			ownerForm.SaveRecentlyFile(new List<RecentlyFile>());
 			File.Delete(recentFilePath);
 			LoadRecentFiles();
 			MessageBox.Show(completeMessage);

@@ -141,7 +141,9 @@ namespace SpeedERD
             // The new view takes the active project's setting before loading, so it must be copied
             // before activeProject2 is replaced.
             ucProject.Set_AloneExeSetting(activeProject2.Get_AloneExeSetting());
-            ucProject.LoadProjectFile(sPath);
+            // A file that doesn't decrypt or parse is reported here; thrown, it would end the worker thread and the program.
+            try { ucProject.LoadProjectFile(sPath); }
+            catch (Exception ex) { MessageBox.Show(ex.Message); return; }
             projectViews.Add(ucProject);
 
             contentPanel.Controls.Add(ucProject);
@@ -305,6 +307,7 @@ namespace SpeedERD
 
         public void SaveRecentlyFile(List<RecentlyFile> recentlyFileList)
         {
+            recentFiles = recentlyFileList;
             string json = JsonConvert.SerializeObject(recentlyFileList, Newtonsoft.Json.Formatting.None, new JsonSerializerSettings() { ReferenceLoopHandling = ReferenceLoopHandling.Ignore });
             // The list is stored as UTF-8 JSON encrypted with AES. Reading it back needs the same
             // key, IV and encoding.
@@ -463,10 +466,8 @@ namespace SpeedERD
 
                 // Switched to Normal first so a drag always works on a normal window.
                 this.WindowState = FormWindowState.Normal;
-                // X is the starting Left plus the cursor's screen delta. Y changes by how far the
-                // pointer in sender coordinates is from the grab offset: grabbed 10 px below the
-                // top, a move to e.Y 14 shifts the form down 4.
-                this.Location = new Point(splitterPosition + selectedIndex, this.Location.Y + (e.Location.Y - panelHeight));
+                // X is the starting Left plus the cursor's screen delta; Y keeps the grab offset below the top.
+                this.Location = new Point(splitterPosition + selectedIndex, Cursor.Position.Y - panelHeight);
                 this.Update();
             }
         }

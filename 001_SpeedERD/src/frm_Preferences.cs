@@ -410,7 +410,7 @@ namespace SpeedERD
             // fields set below, with any others at their type defaults.
             if (Config == null) Config = new YellowLib.Config();
             
-            Config.DefaultZoom = Convert.ToDouble(this.comboBoxEdit1.Text);
+            if (double.TryParse(this.comboBoxEdit1.Text, out double zoom)) Config.DefaultZoom = zoom;
             if (radioGroup1.SelectedIndex == 0)
             {
                 // Index 0 means edit mode on at startup; LoadConfig maps it back the same way.

@@ -463,7 +463,7 @@ namespace SpeedERD
 
         void lblColumnName_Click(object sender, EventArgs e)
         {
-
+            BeginNameEdit();
         }
 
         void lblDataType_Click(object sender, EventArgs e)
@@ -475,12 +475,12 @@ namespace SpeedERD
 
         void lblNull_NotNull_Click(object sender, EventArgs e)
         {
-
+            if (_isNull) ShowNullEditor();
         }
 
         void lblIdentProperties_Click(object sender, EventArgs e)
         {
-
+            if (_isIdentity) ShowIdentityEditor();
         }
 
         /// <summary>

@@ -110,7 +110,7 @@ namespace SpeedERD
 
         internal void SetZoomValue(double zoom)
         {
-            scaleCombo.Text = zoom.ToString();
+            scaleCombo.Text = zoom.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         internal void StatusMessage(string msg, Color color)

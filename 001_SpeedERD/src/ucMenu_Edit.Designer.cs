@@ -104,7 +104,7 @@ namespace SpeedERD
             ProcessPendingEvents();
             try
             {
-                project.SetZoom(Double.Parse(scaleCombo.Text));
+                project.SetZoom(Double.Parse(scaleCombo.Text, System.Globalization.CultureInfo.InvariantCulture));
                 project.FocusCanvas();
             }
             catch

@@ -5,7 +5,7 @@ using DevExpress.XtraEditors;
 
 namespace SpeedERD
 {
-    // First menu strip of a project tab: save as, DDL script, create the database directly, preferences.
+    // First menu strip of a project tab: the start dialog (open / new), the design strip, save as, DDL script, create the database directly, preferences.
     public class ucMenu_File : UserControl
     {
         private ucProject project;
@@ -17,6 +17,8 @@ namespace SpeedERD
             AddButton("Create database", (s, e) => project.GenerateDDL(true));
             AddButton("DDL script", (s, e) => project.GenerateDDL(false));
             AddButton("Save as", (s, e) => project.SaveProjectAs());
+            AddButton("Design", (s, e) => project.setMenu("menu_Design"));
+            AddButton("Open / New", (s, e) => project.NotifyMainForm(true));
         }
 
         private void AddButton(string text, EventHandler click)

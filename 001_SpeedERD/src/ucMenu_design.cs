@@ -268,7 +268,10 @@ namespace SpeedERD
         internal void SetSelectedTheme(string themeName)
         {
             _currentThemeName = themeName;
+            // Shows the loaded theme without forwarding it again (the project may not have its main form yet).
+            bListChange = true;
             cbTheme.Text = _currentThemeName;
+            bListChange = false;
         }
 
         /// <summary>

@@ -82,8 +82,10 @@ namespace SpeedERD
         internal void Set_AloneExeSetting(bool value) => aloneExeSetting = value;
 
         // Key down from the global hook: space pans, the rest goes to the canvas (Delete, Escape).
+        // A canvas with the keyboard focus gets the key through its own PreviewKeyDown; sent twice, Ctrl+V would paste twice.
         internal void DeleteHotKey(KeyboardHook.VKeys key)
         {
+            if (Canvas.IsKeyboardFocusWithin) return;
             if (key == KeyboardHook.VKeys.Space) Canvas.SetSpaceDown();
             else Canvas.SetKeyDownFromOther(key);
         }
@@ -92,6 +94,7 @@ namespace SpeedERD
         internal void setKey(KeyboardHook.VKeys key)
         {
             if (key == KeyboardHook.VKeys.Space) Canvas.SetSpaceUp();
+            else Canvas.SetKeyUpFromOther(key);
         }
 
         internal void ApplyDataType(usefulDataType dataType) => Canvas.UpdateCheckedRowDataType(dataType);

@@ -359,6 +359,7 @@ namespace SpeedERD
       Project = e;
       editMenu.SetProjectInfo(ref Project);
       Canvas.SetProjectInfo(ref Project);
+      MainForm.RefreshBottomProject(this);
     }
     internal void SetEntityViewStyle(EntityViewStyle e)
     {
@@ -461,7 +462,7 @@ namespace SpeedERD
         if (_FileName == "")
         {
           SaveFileDialog saveFileDialog = new SaveFileDialog();
-          saveFileDialog.Filter = "ERD files (*.erd)|*.erd|All files (*.*)|*.*";
+          saveFileDialog.Filter = "SpeedERD File|*.speCode";
           DialogResult _Dr = saveFileDialog.ShowDialog();
 
           if (saveFileDialog.FileName == "")

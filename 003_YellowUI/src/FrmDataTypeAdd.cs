@@ -652,8 +652,9 @@ namespace YellowUI
             try
             {
                 // FileMode.Create truncates an existing file, so the list written here must
-                // already hold every earlier template. If the DataTypeAdd folder or the path is
-                // missing, the exception message is shown and nothing is written.
+                // already hold every earlier template. The DataTypeAdd folder is made when missing;
+                // with no path the exception message is shown and nothing is written.
+                Directory.CreateDirectory(Path.GetDirectoryName(TmpStr));
                 FileStream st = new System.IO.FileStream(TmpStr, FileMode.Create);
                 BinaryFormatter bf = new BinaryFormatter();
                 bf.Serialize(st, _usefulDataTypeList);

@@ -66,6 +66,11 @@ namespace YellowUI
             menu.Items.Add(newMenuItem("JSON", JsonObject));
             menu.Items.Add(newMenuItem("JSON (Clipboard)", JsonObjectToClipBoard));
             menu.Items.Add(newMenuItem("Report", MenuItemReport_Click));
+            // the AI test-data item, shown while GPT use is on (UserControl_Initialized, OnUseGPTValueChanged)
+            MenuItem ai = newMenuItem("AI Test Data", MenuItemAI_Click);
+            ai.Name = "MenuItems3";
+            ai.Visibility = Visibility.Collapsed;
+            menu.Items.Add(ai);
             root.ContextMenu = menu;
             // the pieces look the one menu up under these names
             Resources["ContextMenuLeftDown"] = menu;
@@ -81,6 +86,9 @@ namespace YellowUI
             canvasScaleTransform = new ScaleTransform(1d, 1d);
             mainCanvas.LayoutTransform = canvasScaleTransform;
             scrollViewer.Content = mainCanvas;
+            // a brush makes the empty canvas hit-testable, so a click can place a box before any project or theme colours it
+            _backgroundColor = Colors.White;
+            scrollViewer.Background = mainCanvas.Background = new SolidColorBrush(_backgroundColor);
             // pan with Space + drag, and the mini view follows scrolling (SpeedCanvas.7.xaml.cs, Missing1)
             scrollViewer.ScrollChanged += cvScrollParent_ScrollChanged;
             scrollViewer.SizeChanged += cvScrollParent_SizeChanged;

@@ -64,6 +64,9 @@ namespace YellowUI
             foreach (RefLine line in _cvCurrentProject.LineList)
                 loadRefLine(line);
             UpdateAllConnectionLines();
+            // comment arrows hang on boxes, which join the registry when loaded: drawn after that, those whose box is there
+            List<CommentArrow> arrows = _cvCurrentProject.CmtArrowList;
+            Dispatcher.BeginInvoke(new Action(() => arrows.Where(a => thumbList.Any(t => t.Name == a.parentObjectID)).ToList().ForEach(AddContentLine)), DispatcherPriority.ContextIdle);
             _entityViewStyle = _cvCurrentProject.lastViewStyle;
             readyDone();
             mainCanvas.Children.Remove(_wpfLoading);
@@ -107,6 +110,14 @@ namespace YellowUI
         }
 
         public void HideMiniView() => _frmMiniView?.Hide();
+
+        // Key up from the host's keyboard hook: clears the flags the WPF key-up clears.
+        public void SetKeyUpFromOther(KeyboardHook.VKeys key)
+        {
+            if (key == KeyboardHook.VKeys.LControlKey || key == KeyboardHook.VKeys.RControlKey) _ctrl = false;
+            if (key == KeyboardHook.VKeys.Z) _undoKeyDown = false;
+            if (key == KeyboardHook.VKeys.Y) _redoKeyDown = false;
+        }
 
         // The project tab lost focus: floating windows of this canvas go out of sight.
         public void Deactivated()
