@@ -303,9 +303,8 @@ namespace YellowUI.objects
                     await _parentCanvas.SaveEntityToJson(this.Name.Replace("Entity_", string.Empty));
                 }
 
-                // Only keys on a column's name box are marked handled; if the DataContext is not
-                // an EntityColumn, the key is passed on.
-                e.Handled = true;
+                // Only the keys acted on are marked handled, so typed text still reaches the name box.
+                e.Handled = e.Key == Key.Escape || e.Key == Key.Left || e.Key == Key.Right;
             }
         }
 
@@ -362,7 +361,7 @@ namespace YellowUI.objects
                     await _parentCanvas.SaveEntityToJson(this.Name.Replace("Entity_", string.Empty));
                 }
 
-                e.Handled = true;
+                e.Handled = e.Key == Key.Escape || e.Key == Key.Left;
             }
         }
 

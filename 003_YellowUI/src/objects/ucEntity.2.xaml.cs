@@ -240,6 +240,7 @@ namespace YellowUI.objects
             _blinktimer.Stop();
 
             brd.BorderBrush = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FFFF9B00"));
+            brd.BorderThickness = new Thickness(1);
             _isBlinking = false;
 
         }
@@ -476,7 +477,7 @@ namespace YellowUI.objects
 
         private void txtIsParentKey_KeyDown(object sender, KeyEventArgs e)
         {
-            
+            TextBox_PreviewKeyDown(sender, e);
         }
 
 

@@ -390,10 +390,10 @@ namespace YellowUI.objects
                                     return;
                                 }
                                 SpeedCsl.WriteLine("tbIdentity_KeyDown2");
-                                // The dialog is placed at the screen position of the row's tbId2
+                                // The dialog is placed at the screen position of the row's TxtIdentity
                                 // box, so it opens at the edited cell. PointToScreen returns
                                 // device pixels, which matches a Windows Forms Location.
-                                Point clickPoint = FindChild<TextBox>(container, "tbId2").PointToScreen(new Point(0, 0));
+                                Point clickPoint = FindChild<TextBox>(container, "TxtIdentity").PointToScreen(new Point(0, 0));
                                 // One dialog instance is created lazily and reused for every
                                 // column and card. SetColumn and ClearColumn bracket each use, so
                                 // the dialog never keeps the previous column bound.

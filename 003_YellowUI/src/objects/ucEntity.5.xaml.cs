@@ -46,7 +46,7 @@ namespace YellowUI.objects
 
                     if (_rootEntiy != null)
                     {
-                        
+                        ShowDataTypeSelector(_EntityColumn);
                     }
                 }
             }
@@ -424,6 +424,7 @@ namespace YellowUI.objects
 
         private void ItemRowLoaded(object sender, RoutedEventArgs e)
         {
+            WireCellEditors(sender);
             if (ProgressUpdated != null)
                 ProgressUpdated(_EntityInfo.ColumnList.Count, _ProgressLoadCount + 1, string.Format("Loading column: {0}", _ProgressLoadCount + 1));
 

@@ -35,8 +35,9 @@ namespace YellowUI.objects
         string msgPrimaryKeyType = "A primary key cannot have this data type.";
 
         private void UserControl_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) => ERRORCHECK_blinkStop();
+        // Up, Drop (AllowDrop is off), wheel and the scroll viewer's events need nothing: the canvas drags the box, the viewer scrolls itself.
         private void UserControl_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) { }
-        private void UserControl_PreviewMouseDoubleClick(object sender, MouseButtonEventArgs e) => _EntityInfo.IsTableNameEditing = true;
+        private void UserControl_PreviewMouseDoubleClick(object sender, MouseButtonEventArgs e) { if (e.GetPosition(this).Y < row1def1.ActualHeight) _EntityInfo.IsTableNameEditing = true; }
         private void UserControl_SizeChanged(object sender, SizeChangedEventArgs e) => columCanvas.Width = ActualWidth;
         private void UserControl_Drop(object sender, DragEventArgs e) { }
         private void UserControl_MouseWheel(object sender, MouseWheelEventArgs e) { }
@@ -54,7 +55,38 @@ namespace YellowUI.objects
         private void txtMemo_LostFocus(object sender, RoutedEventArgs e) => EndCellEdit(sender, c => c.IsDescriptionEditing = false);
         private void txtDataType_LostFocus(object sender, RoutedEventArgs e) => EndCellEdit(sender, c => c.IsDataTypeEditing = false);
         private void txtDefault_LostFocus(object sender, RoutedEventArgs e) => EndCellEdit(sender, c => c.IsDefaultValueEditing = false);
-        private void txtDataType_KeyDown(object sender, KeyEventArgs e) { if (e.Key == Key.Enter || e.Key == Key.Escape) EndCellEdit(sender, c => c.IsDataTypeEditing = false); }
+        private void txtDataType_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Key == Key.Enter && sender is FrameworkElement f && f.DataContext is EntityColumn c && string.IsNullOrEmpty(c.ParentColumnID)) ShowDataTypeSelector(c);
+            if (e.Key == Key.Enter || e.Key == Key.Escape) EndCellEdit(sender, x => x.IsDataTypeEditing = false);
+        }
+
+        // Type, size and decimals of the column from frmDataTypeSelector; the cell shows the result.
+        void ShowDataTypeSelector(EntityColumn column)
+        {
+            enumFrm.SetDatabaseType(Dbtype);
+            enumFrm.SetEntitySource(this);
+            enumFrm.SetEditedColumn(ref column);
+            enumFrm.ShowDialog();
+            column.DataTypeString = column.TypeInfo.ToString();
+            column.IsDataTypeEditing = false;
+            column.OnPropertyChangedInternal(nameof(EntityColumn.TypeInfo));
+        }
+
+        // A cell editor takes the keyboard when its flag shows it (a click or a key moved the edit there).
+        void WireCellEditors(object row)
+        {
+            foreach (var box in ((row as Border)?.Child as Panel)?.Children.OfType<TextBox>() ?? Enumerable.Empty<TextBox>())
+            {
+                box.IsVisibleChanged -= CellEditor_IsVisibleChanged;
+                box.IsVisibleChanged += CellEditor_IsVisibleChanged;
+            }
+        }
+        void CellEditor_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            if ((bool)e.NewValue && sender is TextBox box)
+                box.Dispatcher.BeginInvoke(new System.Action(() => { box.Focus(); box.SelectAll(); }), System.Windows.Threading.DispatcherPriority.Input);
+        }
         private void txtDefault_KeyDown(object sender, KeyEventArgs e) { if (e.Key == Key.Enter || e.Key == Key.Escape) EndCellEdit(sender, c => c.IsDefaultValueEditing = false); }
 
         private void BeginCellEdit(object sender, MouseButtonEventArgs e, System.Action<EntityColumn> edit)

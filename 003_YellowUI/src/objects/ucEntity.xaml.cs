@@ -124,6 +124,7 @@ namespace YellowUI.objects
 
 
             _parentCanvas = cv;
+            YellowUI.module.MainProcess.Canvas = cv;
             this.InitializeComponent();
 
             initLanguageSupporter();
@@ -160,6 +161,7 @@ namespace YellowUI.objects
             SpeedCsl.WriteLine("ucEntity 생성자 호출됨");
 
             _parentCanvas = cv;
+            YellowUI.module.MainProcess.Canvas = cv;
             Dbtype = type;
             this.InitializeComponent();
 

@@ -755,10 +755,13 @@ public class ucEntityRowNew : Control
 
     private void setRowCanvasTheme(Color borderLine)
     {
+        _BorderLine = new SolidColorBrush(borderLine);
     }
 
     private void SetRowColor(SolidColorBrush background, SolidColorBrush foreground)
     {
+        Background = background;
+        Foreground = foreground;
     }
 
     public async Task SetEntityStyle(EntityViewStyle style, double entityWidth = 0)
