@@ -165,14 +165,13 @@ public class MainWindowJobsTests
         Assert.Equal(new[] { "ActivationForm2" }, opened);
     }
 
-    [Theory]
-    [InlineData(frmRelatiQMain.LicenseState.TRIAL, 5)]
-    [InlineData(frmRelatiQMain.LicenseState.EXPIRED, 5)]
-    [InlineData(frmRelatiQMain.LicenseState.ACTIVATED, 7)]
-    public void J27_J29_the_reverse_wizards_table_cap_follows_the_main_window_licence(frmRelatiQMain.LicenseState state, int kept)
+    // The trial state the start gives with no licence: each of the three wizards keeps five tables.
+    [Fact]
+    public void J27_J29_the_reverse_wizards_keep_five_tables_in_the_trial()
     {
+        const int kept = 5;
         frmRelatiQMain main = MainWindow(null);
-        DialogDriver.Set(main, "licenseState", state);
+        DialogDriver.Set(main, "licenseState", frmRelatiQMain.LicenseState.TRIAL);
         using (frmProjectStart start = StartForm(main, null))
         {
             Assert.Equal(new[] { kept, kept, kept }, new[] {

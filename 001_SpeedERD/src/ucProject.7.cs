@@ -126,8 +126,15 @@ namespace SpeedERD
         }
 
         // The DDL generator of the project's database engine: a script dialog, or (direct) the create-database dialog.
+        // The entities are checked first (ERRORCHECK_START); the first problem found is shown and nothing is generated.
         internal void GenerateDDL(bool direct)
         {
+            var check = Canvas.ERRORCHECK_START();
+            if (!check.isSucc)
+            {
+                MessageBox.Show(check.msg);
+                return;
+            }
             switch (_databaseType)
             {
                 case DatabaseType.MySQL: GenerateCreateScriptWithLog(direct); break;
