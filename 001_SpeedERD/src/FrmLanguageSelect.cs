@@ -9,7 +9,6 @@ namespace SpeedERD
     public class FrmLanguageSelect : XtraForm
     {
         private readonly string langPath = Application.StartupPath + @"\Lang";
-        private ucMenu_Edit editMenu;
         private ComboBoxEdit languageCombo = new ComboBoxEdit();
         private SimpleButton okButton = new SimpleButton();
 
@@ -29,7 +28,6 @@ namespace SpeedERD
 
         internal void Init(ucMenu_Edit menu)
         {
-            editMenu = menu;
             if (!Directory.Exists(langPath)) return;
             foreach (string dir in Directory.GetDirectories(langPath))
                 if (File.Exists(Path.Combine(dir, "settings.xml")) && Path.GetFileName(dir) != "Cur")

@@ -8,7 +8,6 @@ namespace SpeedERD
     // About box: version, licence state and the licence status text of the main window.
     public class frmAbout : XtraForm
     {
-        private frmRelatiQMain mainForm;
         private LabelControl versionLabel = new LabelControl();
         private LabelControl licenseLabel = new LabelControl();
         private LabelControl statusLabel = new LabelControl();
@@ -32,6 +31,7 @@ namespace SpeedERD
             versionLabel.Text = "Ver " + Assembly.GetExecutingAssembly().GetName().Version;
         }
 
+        private frmRelatiQMain mainForm;
         internal void SetMainForm(frmRelatiQMain form) => mainForm = form;
 
         internal void SetFileName(string text) => statusLabel.Text = text;

@@ -4,9 +4,9 @@ using YellowLib;
 namespace SpeedERD
 {
     // SQL Server to diagram wizard: connection, tables, generated diagram.
-    public partial class frm_reverseMSSQL : frm_reverseWizard
+    public class frm_reverseMSSQL : frm_reverseWizard
     {
-        internal readonly ReverseLicence ver = new ReverseLicence();
+        internal ReverseLicence ver => licence;
         readonly TextEdit tbHost = new TextEdit(), tbPort = new TextEdit { Text = "1433" }, tbDatabase = new TextEdit(), tbUser = new TextEdit(), tbPw = new TextEdit();
         readonly ucReverseMSSQL_STEP2 step2 = new ucReverseMSSQL_STEP2();
         readonly ucReverseMSSQL_STEP3 step3 = new ucReverseMSSQL_STEP3();
@@ -36,12 +36,6 @@ namespace SpeedERD
             return true;
         }
 
-        partial void HandBack(Project project);
-
-        protected override void Finish()
-        {
-            HandBack(step3.GetProject());
-            DialogResult = System.Windows.Forms.DialogResult.OK;
-        }
+        protected override void Finish() => HandBack(step3.GetProject(), DatabaseType.MSSQL);
     }
 }

@@ -3,9 +3,9 @@ using YellowLib;
 namespace SpeedERD
 {
     // MySQL to diagram wizard: connection and database, tables, generated diagram.
-    public partial class frm_reverseMySQL : frm_reverseWizard
+    public class frm_reverseMySQL : frm_reverseWizard
     {
-        internal readonly ReverseLicence LicenseInfo = new ReverseLicence();
+        internal ReverseLicence LicenseInfo => licence;
         readonly ucReverseMySQL_STEP1 step1 = new ucReverseMySQL_STEP1();
         readonly ucReverseMySQL_STEP2 step2 = new ucReverseMySQL_STEP2();
         readonly ucReverseMySQL_STEP3 step3 = new ucReverseMySQL_STEP3();
@@ -38,12 +38,6 @@ namespace SpeedERD
             return true;
         }
 
-        partial void HandBack(Project project);
-
-        protected override void Finish()
-        {
-            HandBack(step3.GetProject());
-            DialogResult = System.Windows.Forms.DialogResult.OK;
-        }
+        protected override void Finish() => HandBack(step3.GetProject(), DatabaseType.MySQL);
     }
 }

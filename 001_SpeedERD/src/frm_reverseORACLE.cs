@@ -4,9 +4,9 @@ using YellowLib;
 namespace SpeedERD
 {
     // Oracle to diagram wizard: connection (service name as database), tables, generated diagram.
-    public partial class frm_reverseORACLE : frm_reverseWizard
+    public class frm_reverseORACLE : frm_reverseWizard
     {
-        internal readonly ReverseLicence m_ERDMgr = new ReverseLicence();
+        internal ReverseLicence m_ERDMgr => licence;
         readonly TextEdit tbHost = new TextEdit(), tbPort = new TextEdit { Text = "1521" }, tbService = new TextEdit(), tbUser = new TextEdit(), tbPw = new TextEdit();
         readonly ucReverseORACLE_STEP2 step2 = new ucReverseORACLE_STEP2();
         readonly ucReverseORACLE_STEP3 step3 = new ucReverseORACLE_STEP3();
@@ -36,12 +36,6 @@ namespace SpeedERD
             return true;
         }
 
-        partial void HandBack(Project project);
-
-        protected override void Finish()
-        {
-            HandBack(step3.GetProject());
-            DialogResult = System.Windows.Forms.DialogResult.OK;
-        }
+        protected override void Finish() => HandBack(step3.GetProject(), DatabaseType.ORACLE);
     }
 }

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using YellowLib;
 
 namespace SpeedERD
 {
@@ -12,6 +13,17 @@ namespace SpeedERD
         protected readonly SimpleButton btnNext = new SimpleButton { Text = "Next", Size = new Size(90, 28), Location = new Point(400, 8) };
         Control[] steps;
         protected int step = -1;
+        frmProjectStart startForm;
+        internal readonly ReverseLicence licence = new ReverseLicence();
+
+        // frmProjectStart opens the wizard; the finished diagram goes back to it through ApplyProject.
+        internal void SetProjectStartForm(frmProjectStart f) { startForm = f; licence.startForm = f; }
+
+        protected void HandBack(Project project, DatabaseType type)
+        {
+            startForm?.ApplyProject(project, type);
+            DialogResult = DialogResult.OK;
+        }
 
         protected void SetSteps(params Control[] all)
         {

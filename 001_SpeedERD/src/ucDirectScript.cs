@@ -14,7 +14,6 @@ namespace SpeedERD
         readonly SimpleButton btnTest = new SimpleButton { Text = "Test", Location = new Point(125, 170), Size = new Size(151, 24) };
         readonly SimpleButton btnCreate = new SimpleButton { Text = "Create", Location = new Point(310, 10), Size = new Size(151, 30), Enabled = false };
         readonly RichTextBox txtScript = new RichTextBox { Dock = DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 9.75f) };
-        ucProject _parent;
         List<string> _sqls = new List<string>();
 
         protected ucDirectScript(string port, string databaseLabel)
@@ -48,6 +47,7 @@ namespace SpeedERD
         /// <summary>Splits one generated script into the statements sent one by one.</summary>
         protected abstract IEnumerable<string> Split(string script);
 
+        ucProject _parent;
         internal void SetProject(ucProject project) => _parent = project;
 
         internal void SetScripts(List<string> scripts)

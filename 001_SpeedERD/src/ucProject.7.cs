@@ -13,7 +13,6 @@ namespace SpeedERD
     public partial class ucProject : UserControl
     {
         private bool aloneExeSetting;
-        private string status = string.Empty;
 
         internal string FileName { get; set; } = string.Empty;
         internal bool IsSaved { get; set; } = true;
@@ -51,10 +50,9 @@ namespace SpeedERD
             editMenu.Visible = menu.StartsWith("menu_Edit", StringComparison.OrdinalIgnoreCase);
         }
 
-        // "" is the edit view, "Report" the design view; other states ("Cancelled") only record themselves.
+        // "" is the edit view, "Report" the design view; other states ("Cancelled") change nothing.
         internal void SetStatus(string s)
         {
-            status = s;
             if (s == "") setMenu("menu_Edit");
             else if (s == "Report") setMenu("menu_Design");
         }

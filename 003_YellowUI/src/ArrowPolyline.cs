@@ -44,15 +44,14 @@ namespace YellowUI
         public void UpdateBindings() { InvalidateMeasure(); InvalidateVisual(); }
 
         // The canvas the line is drawn on; DrawLine routes the line again between its boxes there.
-        SpeedCanvas HostCanvas()
+        internal static SpeedCanvas HostCanvas(DependencyObject node)
         {
-            DependencyObject node = this;
             while (node != null && !(node is SpeedCanvas)) node = VisualTreeHelper.GetParent(node) ?? LogicalTreeHelper.GetParent(node);
             return node as SpeedCanvas;
         }
-        public void DrawLine() => HostCanvas()?.RedrawLine(this);
+        public void DrawLine() => HostCanvas(this)?.RedrawLine(this);
         // the child entity's column that this line created (its RefLineName is the line's Id)
-        public EntityColumn childColumn => HostCanvas()?.EntityBox(SlaveThumbID)?._EntityInfo.ColumnList.FirstOrDefault(c => c.RefLineName == refLine.Id);
+        public EntityColumn childColumn => HostCanvas(this)?.EntityBox(SlaveThumbID)?._EntityInfo.ColumnList.FirstOrDefault(c => c.RefLineName == refLine.Id);
 
         public void Dispose() => (Parent as System.Windows.Controls.Panel)?.Children.Remove(this);
         public string ParentEntityThumbID => ParentThumbID;

@@ -45,14 +45,10 @@ namespace YellowUI
         }
     }
 
-    // Objects whose data was stored: each insert is written to the program log.
+    // Objects whose data was stored (nothing keeps a record of them).
     public static class SpeedObjectInformation
     {
-        public static Task InsertObjData(string objId)
-        {
-            SpeedCsl.WriteLine("object data stored: " + objId);
-            return Task.CompletedTask;
-        }
+        public static Task InsertObjData(string objId) => Task.CompletedTask;
     }
 
     // Suffixes of the names of a box's thumb.
@@ -107,28 +103,8 @@ namespace YellowUI
 
 namespace YellowUI
 {
-    // WPF window of the GPT prompt: the same prompt and answer as frmGPT2.
-    public class frmGPT_wpf : Window
-    {
-        readonly TextBox _prompt = new TextBox { AcceptsReturn = true, Height = 120, TextWrapping = TextWrapping.Wrap };
-        readonly TextBox _answer = new TextBox { IsReadOnly = true, TextWrapping = TextWrapping.Wrap, VerticalScrollBarVisibility = ScrollBarVisibility.Auto };
-
-        public frmGPT_wpf()
-        {
-            Title = "GPT";
-            Width = 560;
-            Height = 480;
-            var send = new Button { Content = "Send" };
-            send.Click += async (s, e) => _answer.Text = frmGPT2.ReplyText(await ChatGPTService.GetEntityDefinition(_prompt.Text));
-            var panel = new DockPanel();
-            DockPanel.SetDock(_prompt, Dock.Top);
-            DockPanel.SetDock(send, Dock.Top);
-            panel.Children.Add(_prompt);
-            panel.Children.Add(send);
-            panel.Children.Add(_answer);
-            Content = panel;
-        }
-    }
+    // WPF window of the GPT prompt (the canvas creates it; frmGPT2 is the one shown).
+    public class frmGPT_wpf : Window { }
 
     // List box of the tables whose foreign keys reference a base entity, read from the project's database.
     public class ucList : UserControl

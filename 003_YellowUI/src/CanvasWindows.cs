@@ -28,14 +28,7 @@ namespace YellowUI
         {
             Content = _list;
             Visibility = Visibility.Collapsed;
-            IsVisibleChanged += (s, e) => { if (IsVisible) _list.ItemsSource = DataTypesFor(HostCanvas()?.GetPRojectInfo()?.type ?? DatabaseType.None); };
-        }
-
-        private SpeedCanvas HostCanvas()
-        {
-            DependencyObject node = this;
-            while (node != null && !(node is SpeedCanvas)) node = VisualTreeHelper.GetParent(node) ?? LogicalTreeHelper.GetParent(node);
-            return node as SpeedCanvas;
+            IsVisibleChanged += (s, e) => { if (IsVisible) _list.ItemsSource = DataTypesFor(ArrowPolyline.HostCanvas(this)?.GetPRojectInfo()?.type ?? DatabaseType.None); };
         }
 
         private static List<DataType> DataTypesFor(DatabaseType type)
@@ -56,7 +49,6 @@ namespace YellowUI
         private readonly Image _image = new Image { Stretch = Stretch.Uniform };
         private readonly Rectangle _viewport = new Rectangle { Stroke = Brushes.Red, StrokeThickness = 2 };
         private readonly Canvas _overlay = new Canvas();
-        private SpeedCanvas _canvas;
         private bool _stopped;
         private double _scale = 1;
 
@@ -70,6 +62,7 @@ namespace YellowUI
             Content = grid;
         }
 
+        private SpeedCanvas _canvas;
         public void SetParentCanvas(SpeedCanvas canvas) => _canvas = canvas;
 
         public void StopUpdate() => _stopped = true;

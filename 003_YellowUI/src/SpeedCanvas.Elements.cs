@@ -30,22 +30,16 @@ namespace YellowUI
         internal TextBlock _n_NoteCntTxt;
         private Rectangle invisibleBlackRect = new Rectangle();
 
-        // other names the pieces use for the one main canvas, scroll viewer and loading overlay
+        // other names the pieces use for the one main canvas
         internal Canvas GeoCanvas => mainCanvas;
         internal Canvas LineCanvas => mainCanvas;
         internal Canvas shapeCanvas => mainCanvas;
         internal Canvas Canvas_Main => mainCanvas;
-        internal Canvas setCanvas => mainCanvas;
-        internal Canvas viewCanvas => mainCanvas;
-        internal Canvas CanvasUI => mainCanvas;
         internal Canvas MyMainCanvas => mainCanvas;
         internal Canvas OperatorCanvas => mainCanvas;
         internal Canvas LayOutCanvas => mainCanvas;
         internal Canvas canvasAllianceBorder => mainCanvas;
-        internal ucLoading LoadingIndicator => _wpfLoading;
-        internal ucLoading ImgLoading => _wpfLoading;
         internal List<Thumb> currentThumbs => _selectedThumbs;
-        internal Project nowProject { get => _cvCurrentProject; set => _cvCurrentProject = value; }
         internal int zIndex { get => zIndexCode; set => zIndexCode = value; }
 
         // line handles: four pointers of the selected reference line, their labels, two move handles, comment-line end handles

@@ -66,7 +66,7 @@ namespace YellowUI
             UpdateAllConnectionLines();
             // comment arrows hang on boxes, which join the registry when loaded: drawn after that, those whose box is there
             List<CommentArrow> arrows = _cvCurrentProject.CmtArrowList;
-            Dispatcher.BeginInvoke(new Action(() => arrows.Where(a => thumbList.Any(t => t.Name == a.parentObjectID)).ToList().ForEach(AddContentLine)), DispatcherPriority.ContextIdle);
+            Dispatcher.BeginInvoke(new Action(() => arrows.Where(a => FindThumb(a.parentObjectID) != null).ToList().ForEach(AddContentLine)), DispatcherPriority.ContextIdle);
             _entityViewStyle = _cvCurrentProject.lastViewStyle;
             readyDone();
             mainCanvas.Children.Remove(_wpfLoading);
@@ -245,6 +245,15 @@ namespace YellowUI
             return new Rect(double.IsNaN(left) ? 0 : left, double.IsNaN(top) ? 0 : top, t.ActualWidth > 0 ? t.ActualWidth : t.Width, t.ActualHeight > 0 ? t.ActualHeight : t.Height);
         }
 
+        // The connection point `along` the given side of the box (angle 0 right, 90 bottom, 180 left, 270 top).
+        private static TrueLineConnectionPoint SidePoint(Rect r, Quater side, double along) => new TrueLineConnectionPoint
+        {
+            quater = side,
+            point = along,
+            locationForCause = side == Quater.Left ? new Point(r.Left, r.Top + along) : side == Quater.Right ? new Point(r.Right, r.Top + along) : side == Quater.Top ? new Point(r.Left + along, r.Top) : new Point(r.Left + along, r.Bottom),
+            angle = side == Quater.Right ? 0 : side == Quater.Bottom ? 90 : side == Quater.Left ? 180 : 270,
+        };
+
         private Thumb FindThumb(string name) => _thumbAndSpeedObj.Keys.FirstOrDefault(t => t.Name == name);
 
         // Routes every relation line between its boxes and starts every comment arrow at its box.
@@ -302,16 +311,8 @@ namespace YellowUI
             Thumb box = FindThumb(arrow.parentObjectID);
             if (box == null) return;
             Rect r = ThumbRect(box);
-            Point start = new Point(r.Left + r.Width / 2, r.Top + r.Height / 2);
             TrueLineConnectionPoint cp = arrow.parentConnectionPoint;
-            if (cp != null)
-                switch (cp.quater)
-                {
-                    case Quater.Right: start = new Point(r.Right, r.Top + cp.point); break;
-                    case Quater.Left: start = new Point(r.Left, r.Top + cp.point); break;
-                    case Quater.Top: start = new Point(r.Left + cp.point, r.Top); break;
-                    case Quater.Bottom: start = new Point(r.Left + cp.point, r.Bottom); break;
-                }
+            Point start = cp == null ? new Point(r.Left + r.Width / 2, r.Top + r.Height / 2) : SidePoint(r, cp.quater, cp.point).locationForCause;
             arrow.X1 = start.X;
             arrow.Y1 = start.Y;
             arrow.UpdateBindings();
@@ -329,14 +330,7 @@ namespace YellowUI
             };
             Quater side = distances.OrderBy(d => d.Value).First().Key;
             bool vertical = side == Quater.Right || side == Quater.Left;
-            double along = vertical ? Math.Min(Math.Max(position.Y - r.Top, 0), r.Height) : Math.Min(Math.Max(position.X - r.Left, 0), r.Width);
-            return new TrueLineConnectionPoint
-            {
-                quater = side,
-                point = along,
-                locationForCause = vertical ? new Point(side == Quater.Right ? r.Right : r.Left, r.Top + along) : new Point(r.Left + along, side == Quater.Top ? r.Top : r.Bottom),
-                angle = side == Quater.Right ? 0 : side == Quater.Bottom ? 90 : side == Quater.Left ? 180 : 270,
-            };
+            return SidePoint(r, side, vertical ? Math.Min(Math.Max(position.Y - r.Top, 0), r.Height) : Math.Min(Math.Max(position.X - r.Left, 0), r.Width));
         }
 
         private void R_ParentCoordinateChanged(object sender, EventArgs e) => ((ArrowPolyline)sender).UpdateBindings();
@@ -360,9 +354,7 @@ namespace YellowUI
         private void deselectAll()
         {
             deselectThumbs();
-            foreach (ArrowPolyline line in _selectedArrows)
-                line.StrokeThickness = _refLineStrokeThinkess;
-            _selectedArrows.Clear();
+            ClearArrowSelection();
             _selectedLine = null;
         }
 
@@ -431,9 +423,7 @@ namespace YellowUI
         private void UpdateAfterDelete()
         {
             ClearSelectionMarkers();
-            UpdateCounters();
-            _edited = true;
-            AddHistoryOnChange();
+            NotifyCanvasChanged();
         }
 
         // After a paste: the lines of the new boxes are routed and the change goes into the history.
@@ -442,9 +432,7 @@ namespace YellowUI
         private void RefreshAfterPaste()
         {
             redrawAndRebuildArrowsAfterPaste();
-            UpdateCounters();
-            _edited = true;
-            AddHistoryOnChange();
+            NotifyCanvasChanged();
         }
 
         // Pasted entities are named Copy<n>; n continues after the highest Copy number on the canvas.
@@ -693,7 +681,6 @@ namespace YellowUI
         private void refreshSaveButtonState(string reason)
         {
             _edited = true;
-            SpeedCsl.WriteLine("edited: " + reason);
             AddHistoryOnChange();
         }
     

@@ -45,9 +45,7 @@ namespace YellowUI
         // Removes every object and line from the canvas before a project is drawn again.
         private Task DeleteAll()
         {
-            foreach (UIElement element in mainCanvas.Children.OfType<UIElement>().Where(c => c is Thumb || c is ArrowPolyline || c is ArrowLine).ToList())
-                mainCanvas.Children.Remove(element);
-            _thumbAndSpeedObj.Clear();
+            DeleteAllThumb();
             return Task.CompletedTask;
         }
 
@@ -146,9 +144,7 @@ namespace YellowUI
         {
             Rect r = ThumbRect(FindThumb(thumbName));
             bool vertical = side == Quater.Left || side == Quater.Right;
-            double offset = middle ? (vertical ? r.Height : r.Width) / 2 : Math.Max(0, Math.Min(vertical ? r.Height : r.Width, vertical ? tempPoint.Y - r.Top : tempPoint.X - r.Left));
-            Point at = side == Quater.Left ? new Point(r.Left, r.Top + offset) : side == Quater.Right ? new Point(r.Right, r.Top + offset) : side == Quater.Top ? new Point(r.Left + offset, r.Top) : new Point(r.Left + offset, r.Bottom);
-            return new TrueLineConnectionPoint { quater = side, point = offset, locationForCause = at, angle = side == Quater.Right ? 0 : side == Quater.Bottom ? 90 : side == Quater.Left ? 180 : 270 };
+            return SidePoint(r, side, middle ? (vertical ? r.Height : r.Width) / 2 : Math.Max(0, Math.Min(vertical ? r.Height : r.Width, vertical ? tempPoint.Y - r.Top : tempPoint.X - r.Left)));
         }
 
         // First click of a comment arrow on a box: the arrow starts at the box under the click.
@@ -168,8 +164,7 @@ namespace YellowUI
         private void hideAll()
         {
             HideSizeHandles();
-            _lineStartHandle.Visibility = Visibility.Hidden;
-            _lineEndHandle.Visibility = Visibility.Hidden;
+            HideEnvelopeAndUnionButtons();
         }
 
         private Task showSizeChromeThumb(List<Thumb> thumbs)
@@ -207,11 +202,7 @@ namespace YellowUI
         // Lines whose name is the given parent/child name plus "_n".
         private int CountRefLineToSameParent(string lineName) => refLineList.Count(l => l.RefLineName != null && l.RefLineName.StartsWith(lineName + "_"));
 
-        private Task UpdateRefLineAutoSline()
-        {
-            UpdateAllConnectionLines();
-            return Task.CompletedTask;
-        }
+        private Task UpdateRefLineAutoSline() => UpdateReferencedShapesAsync();
 
         // The child entity keeps the records of the lines that end at it.
         private void RefreshEntityRefLineInfo(string slaveThumbID)

@@ -9,25 +9,28 @@ namespace App.Images
 {
     public static class CNTP
     {
-        public static DateTime GetNetTime(string server = "pool.ntp.org", int timeoutMs = 1500)
+        const string Server = "pool.ntp.org";
+        const int TimeoutMs = 1500;
+
+        public static DateTime GetNetTime()
         {
             try
             {
-                Task<DateTime> query = Task.Run(() => Query(server, timeoutMs));
-                if (query.Wait(timeoutMs)) return query.Result;
+                Task<DateTime> query = Task.Run(() => Query());
+                if (query.Wait(TimeoutMs)) return query.Result;
             }
             catch (Exception) { }
             return DateTime.Now;
         }
 
-        private static DateTime Query(string server, int timeoutMs)
+        private static DateTime Query()
         {
             byte[] data = new byte[48];
             data[0] = 0x1B;
-            IPAddress address = Dns.GetHostAddresses(server).First(a => a.AddressFamily == AddressFamily.InterNetwork);
+            IPAddress address = Dns.GetHostAddresses(Server).First(a => a.AddressFamily == AddressFamily.InterNetwork);
             using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
             {
-                socket.SendTimeout = socket.ReceiveTimeout = timeoutMs;
+                socket.SendTimeout = socket.ReceiveTimeout = TimeoutMs;
                 socket.Connect(new IPEndPoint(address, 123));
                 socket.Send(data);
                 socket.Receive(data);

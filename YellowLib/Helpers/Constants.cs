@@ -83,11 +83,3 @@ namespace YellowLib
         public const string Underscore = "_";
     }
 }
-
-namespace YellowLib.Define
-{
-    public static class RDefine
-    {
-        public const string STRING_FORMAT_DATE21 = "yyyy-MM-dd HH:mm:ss";
-    }
-}

@@ -52,8 +52,6 @@ namespace YellowLib
 
     public class YellowWebClient : WebClient
     {
-        public int Timeout { get; set; } = 10000;
-
         public YellowWebClient()
         {
             Encoding = Encoding.UTF8;
@@ -62,7 +60,7 @@ namespace YellowLib
         protected override WebRequest GetWebRequest(Uri address)
         {
             WebRequest request = base.GetWebRequest(address);
-            if (request != null) request.Timeout = Timeout;
+            if (request != null) request.Timeout = 10000;
             return request;
         }
     }

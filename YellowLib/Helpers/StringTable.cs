@@ -10,8 +10,6 @@ namespace App.Images
         public static string GetString(int id) => Find(id);
 
         public static string ResultString(int id) => Find(id);
-
-        public static string cc57b2cecc8aefb403c90d4a5377d4699(int id) => Find(id);
     }
 }
 

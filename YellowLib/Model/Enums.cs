@@ -50,9 +50,9 @@ namespace YellowLib
     // Kind of relationship line: solid (identifying, FK + key on the child), dashed (FK only), dash-dot (link table).
     public enum RefLineType
     {
-        Solid = 0, Normal = 0, Identifying = 0, View = 0, IdentifyingRelationshipWithFK = 0, _StandardRefLine = 0, Left1 = 0, OneToMain = 0, TableSlave = 0, vertical = 0,
-        Dashed = 1, Dash = 1, Intermittent = 1, IntoSubTable = 1, normal = 1, Cmt = 1, Entity = 1, NonIdentifyingRelationshipWithFK = 1, _IdentifyingRefLine = 1, Right1 = 1, MainToOne = 1, Table = 1,
-        DashDot = 2, TransDash = 2, IntoSubTableEntity = 2, horizition = 2, Line = 2, _NonIdentifyingRefLine = 2, One1 = 2, Many2Many = 2, Custom = 2,
+        Solid = 0, Normal = 0, Identifying = 0, View = 0, _StandardRefLine = 0, Left1 = 0, OneToMain = 0, TableSlave = 0, vertical = 0,
+        Dashed = 1, Dash = 1, Intermittent = 1, IntoSubTable = 1, normal = 1, Cmt = 1, Entity = 1, _IdentifyingRefLine = 1, Right1 = 1, MainToOne = 1, Table = 1,
+        DashDot = 2, TransDash = 2, IntoSubTableEntity = 2, horizition = 2, _NonIdentifyingRefLine = 2, One1 = 2, Many2Many = 2, Custom = 2,
         Dot = 3,
         toPK = 4,
         Rearrange = 5,
@@ -92,8 +92,8 @@ namespace YellowLib
         RIGHT = 1, RIGIHT = 1,
         TOP = 2,
         BOTTOM = 3,
-        VERTICAL = 4, CENTER = 4,
-        HORIZONTAL = 5, WIDTH_SAME = 5,
+        VERTICAL = 4,
+        HORIZONTAL = 5,
     }
 
     // How relationship lines are shown: drawn lines, or hidden behind marks.

@@ -12,28 +12,29 @@ namespace YellowLib
         public string GPTApiKey { get; set; } = string.Empty;
     }
 
-    // The running program's settings: a Config kept in memory, with change events, plus the current edit mode.
+    // The running program's settings, with change events, plus the current edit mode.
     public static class GlobalSettings
     {
-        static readonly Config _config = new Config();
+        static RefLineDesignStyle _refLineDesignStyle;
+        static bool _useGPT;
 
         public static event Action<RefLineDesignStyle> OnRefLineDesignStylehanged;
         public static event Action<bool> OnUseGPTValueChanged;
 
         public static bool IsAllTimeEditMode { get; set; }
-        public static double DefaultZoom { get => _config.DefaultZoom; set => _config.DefaultZoom = value; }
-        public static string GPTApiKey { get => _config.GPTApiKey; set => _config.GPTApiKey = value; }
+        public static double DefaultZoom { get; set; } = 1.0;
+        public static string GPTApiKey { get; set; } = string.Empty;
 
         public static RefLineDesignStyle RefLineDesignStyle
         {
-            get => _config.RefLineDesignStyle;
-            set { _config.RefLineDesignStyle = value; OnRefLineDesignStylehanged?.Invoke(value); }
+            get => _refLineDesignStyle;
+            set { _refLineDesignStyle = value; OnRefLineDesignStylehanged?.Invoke(value); }
         }
 
         public static bool UseGPT
         {
-            get => _config.UseGPT;
-            set { _config.UseGPT = value; OnUseGPTValueChanged?.Invoke(value); }
+            get => _useGPT;
+            set { _useGPT = value; OnUseGPTValueChanged?.Invoke(value); }
         }
     }
 

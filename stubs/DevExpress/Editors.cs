@@ -208,9 +208,6 @@ namespace DevExpress.XtraEditors
                     radios.Add(r); Controls.Add(r);
                 }
             }
-            var align = p.ItemHorzAlignment == RadioItemHorzAlignment.Far ? ContentAlignment.MiddleRight
-                : p.ItemHorzAlignment == RadioItemHorzAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
-            foreach (var r in radios) r.TextAlign = align;
             SelectedIndex = selected;
             PerformLayout();
         }

@@ -1,11 +1,9 @@
-// Stand-in for DevExpress: wait panel (XtraWaitForm), splash screen (XtraSplashScreen) and the WPF TextEdit (Xpf.Editors).
+// Stand-in for DevExpress: wait panel (XtraWaitForm) and the WPF TextEdit (Xpf.Editors).
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
-using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraWaitForm
 {
@@ -26,34 +24,6 @@ namespace DevExpress.XtraWaitForm
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public int BarAnimationElementThickness { get => bar.Height; set => bar.Height = Math.Max(1, value); }
         public override string Text { get => caption.Text; set => caption.Text = value; }
-    }
-}
-
-namespace DevExpress.XtraSplashScreen
-{
-    /// <summary>Base form of splash screens.</summary>
-    public class SplashScreen : XtraForm
-    {
-        public SplashScreen() { FormBorderStyle = FormBorderStyle.None; StartPosition = FormStartPosition.CenterScreen; ShowInTaskbar = false; }
-    }
-
-    /// <summary>Shows a splash form at once and closes it ClosingDelay ms after the parent form appears.</summary>
-    public class SplashScreenManager : Component
-    {
-        public SplashScreenManager(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut)
-        {
-            if (splashFormType == null) return;
-            var splash = (Form)Activator.CreateInstance(splashFormType);
-            splash.Show();
-            splash.Update();
-            parentForm.Shown += (s, e) =>
-            {
-                var t = new Timer { Interval = Math.Max(1, ClosingDelay) };
-                t.Tick += (s2, e2) => { t.Dispose(); splash.Close(); };
-                t.Start();
-            };
-        }
-        public int ClosingDelay { get; set; }
     }
 }
 

@@ -12,14 +12,13 @@ using DevExpress.XtraEditors.Mask;
 namespace DevExpress.XtraEditors.Controls
 {
     public enum BorderStyles { Default, NoBorder }
-    public enum ButtonPredefines { Glyph, Combo, Clear, Search }
+    public enum ButtonPredefines { Combo, Clear, Search }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum CameraMenuItemVisibility { Auto }
 
     /// <summary>A button of a button editor.</summary>
     public class EditorButton
     {
-        public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
         public ButtonPredefines Kind { get; set; }
     }
@@ -50,7 +49,6 @@ namespace DevExpress.XtraEditors.Controls
         public int Add(object item) { int i = items.Add(item); changed(); return i; }
         public void AddRange(object[] list) { foreach (var o in list) items.Add(o); changed(); }
         public void Clear() { items.Clear(); changed(); }
-        public int Count => items.Count;
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 }
@@ -104,7 +102,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
-        public RepositoryItemComboBox() : this(new ArrayList()) { }
         internal RepositoryItemComboBox(IList items) { Items = new ComboBoxItemCollection(items, OnChanged); }
         public ComboBoxItemCollection Items { get; }
     }

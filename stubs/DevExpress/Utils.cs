@@ -97,9 +97,7 @@ namespace DevExpress.LookAndFeel
     /// <summary>Component that holds the application-wide look and feel.</summary>
     public class DefaultLookAndFeel : Component
     {
-        public DefaultLookAndFeel() { }
         public DefaultLookAndFeel(IContainer container) { container?.Add(this); }
-        public bool EnableBonusSkins { get; set; }
         public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
     }
 }

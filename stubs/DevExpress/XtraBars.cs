@@ -14,7 +14,7 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Navigation
 {
-    public enum ItemShowMode { Default, Text }
+    public enum ItemShowMode { Text }
 
     public class NavigationPageDefaultProperties
     {
@@ -56,12 +56,11 @@ namespace DevExpress.XtraBars.Navigation
 
 namespace DevExpress.XtraBars.Alerter
 {
-    public enum AlertFormLocation { TopLeft, TopRight, BottomLeft, BottomRight }
+    public enum AlertFormLocation { BottomRight }
 
-    /// <summary>Shows short-lived pop-up messages in a corner of the screen.</summary>
+    /// <summary>Shows short-lived pop-up messages in the bottom right corner of the screen.</summary>
     public class AlertControl : Component
     {
-        public AlertControl() { }
         public AlertControl(IContainer container) { container?.Add(this); }
         public AlertFormLocation FormLocation { get; set; } = AlertFormLocation.BottomRight;
 
@@ -71,9 +70,7 @@ namespace DevExpress.XtraBars.Alerter
             f.Controls.Add(new Label { Text = text, Dock = DockStyle.Fill, Padding = new Padding(8, 0, 8, 8) });
             f.Controls.Add(new Label { Text = caption, Dock = DockStyle.Top, Height = 28, Padding = new Padding(8, 8, 8, 0), Font = new Font(f.Font, FontStyle.Bold) });
             var area = owner != null ? Screen.FromControl(owner).WorkingArea : Screen.PrimaryScreen.WorkingArea;
-            bool left = FormLocation == AlertFormLocation.TopLeft || FormLocation == AlertFormLocation.BottomLeft;
-            bool top = FormLocation == AlertFormLocation.TopLeft || FormLocation == AlertFormLocation.TopRight;
-            f.Location = new Point(left ? area.Left + 8 : area.Right - f.Width - 8, top ? area.Top + 8 : area.Bottom - f.Height - 8);
+            f.Location = new Point(area.Right - f.Width - 8, area.Bottom - f.Height - 8);
             var timer = new Timer { Interval = 5000 };
             timer.Tick += (s, e) => { timer.Dispose(); f.Close(); };
             foreach (Control c in f.Controls) c.Click += (s, e) => f.Close();

@@ -10,11 +10,11 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum LabelAutoSizeMode { None, Horizontal, Vertical }
     public enum FormBorderEffect { Default, Shadow }
     public enum ImageAlignToText { None, LeftTop, LeftCenter, RightCenter, TopCenter, BottomCenter }
     public enum ImageLocation { Default, MiddleLeft }
-    public enum RadioItemHorzAlignment { Near, Center, Far }
+    public enum RadioItemHorzAlignment { Near }
     public enum RadioGroupItemsLayout { Default, Flow }
 
     /// <summary>Application-wide editor settings.</summary>
@@ -76,7 +76,7 @@ namespace DevExpress.XtraEditors
         public LabelAutoSizeMode AutoSizeMode
         {
             get => mode;
-            set { mode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; FitHeight(); }
+            set { mode = value; AutoSize = value == LabelAutoSizeMode.Horizontal; FitHeight(); }
         }
         public string ToolTip { get => tip; set { tip = value; Tips.Set(this, value); } }
         void FitHeight()

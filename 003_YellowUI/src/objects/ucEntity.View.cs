@@ -153,7 +153,7 @@ namespace YellowUI.objects
         void RefreshColumnList() => ColumnsItemsControl.Items.Refresh();
         void RefreshEntity() { DataContext = null; DataContext = _EntityInfo; }
         System.Threading.Tasks.Task setEntityInfo(Entity entity) { _EntityInfo = entity; if (!string.IsNullOrEmpty(Name)) entity.ObjectName = Name; RefreshEntity(); return System.Threading.Tasks.Task.CompletedTask; }
-        System.Threading.Tasks.Task LoadEntityAsync() { RefreshEntity(); isInitialized = true; return System.Threading.Tasks.Task.CompletedTask; }
+        System.Threading.Tasks.Task LoadEntityAsync() { RefreshEntity(); return System.Threading.Tasks.Task.CompletedTask; }
 
         // Members the canvas calls under these names.
         internal void SetTheme(Theme t) => ChangeTheme(t);
@@ -186,7 +186,6 @@ namespace YellowUI.objects
         }
 
         // Members the canvas calls on an entity box.
-        string _connString, _dbProvider;  // the database the restored table came from
         internal bool GetIsKeyUpDown() => _isEditingRowNow || _EntityInfo.IsTableNameEditing || _EntityInfo.ColumnList.Any(c => c.IsNameEditing || c.IsDescriptionEditing
             || c.IsDataTypeEditing || c.IsDefaultValueEditing || c.IsNullEditing || c.IsIdentityEditing || c.IsParentKeyEditing);
 
@@ -222,6 +221,7 @@ namespace YellowUI.objects
         internal void SearchReferencingTables() => LoadParentEntities(_parentCanvas.getParentEntityList(_EntityInfo.Name));
         internal void RefreshForeignKeys() => UpdateHeightThreadEntity();
         internal void ConvertToControl(SpeedObjDataSaveList data) { if (!string.IsNullOrEmpty(data?.BaseEntityName)) _EntityInfo.Name = data.BaseEntityName; RefreshEntity(); }
+        string _connString, _dbProvider;  // the database the restored table came from
         internal void SetConnectionInformation(string connString, string dbProvider) { _connString = connString; _dbProvider = dbProvider; }
         // marks drawn over the rows
         internal void clearlabelStartTerms() => columCanvas.Children.Clear();
