@@ -117,5 +117,8 @@ namespace YellowLib
         public static string GetSwiftDataType(string typeName) => Pick(typeName, "Int32", "Int64", "Decimal", "Double", "Bool", "Date", "Data", "UUID", "String");
         public static string GetDartDataType(string typeName) => Pick(typeName, "int", "int", "double", "double", "bool", "DateTime", "Uint8List", "String", "String");
         public static string GetFSharpDataType(string typeName) => Pick(typeName, "int", "int64", "decimal", "float", "bool", "DateTime", "byte[]", "Guid", "string");
+        public static string GetPhpDataType(string typeName) => Pick(typeName, "int", "int", "float", "float", "bool", "\\DateTime", "string", "string", "string");
+        public static string GetPythonDataType(string typeName) => Pick(typeName, "int", "int", "Decimal", "float", "bool", "datetime", "bytes", "UUID", "str");
+        public static string GetJsonSampleValue(string typeName) => Pick(typeName, "0", "0", "0.0", "0.0", "false", "\"\"", "\"\"", "\"\"", "\"\"");
     }
 }

@@ -181,9 +181,19 @@ namespace YellowUI.objects
                 case "cs": return GetEntityCoding("c#");
                 case "cpp": return GetEntityCoding("c++");
                 case "fSharp": return GetEntityCoding("fsharp f#");
+                // The menu also offers PHP, Python and JSON, which GetEntityCoding has no branch for.
+                case "php": return CodeLines("/** " + _EntityInfo.Description + " */", "class " + _EntityInfo.Name + " {", "}",
+                    c => "    public " + YellowLib.DataTypeForCoding.GetPhpDataType(c.TypeInfo.TypeName.Name) + " $" + c.Name + ";  // " + c.Description);
+                case "python": return CodeLines("# " + _EntityInfo.Description, "@dataclass" + Environment.NewLine + "class " + _EntityInfo.Name + ":", null,
+                    c => "    " + c.Name + ": " + YellowLib.DataTypeForCoding.GetPythonDataType(c.TypeInfo.TypeName.Name) + "  # " + c.Description);
+                case "json": return "{" + Environment.NewLine + string.Join("," + Environment.NewLine, _EntityInfo.ColumnList.Select(c =>
+                    "    \"" + c.Name + "\": " + YellowLib.DataTypeForCoding.GetJsonSampleValue(c.TypeInfo.TypeName.Name))) + Environment.NewLine + "}";
                 default: return GetEntityCoding(language);
             }
         }
+
+        string CodeLines(string comment, string head, string tail, Func<EntityColumn, string> line)
+            => string.Join(Environment.NewLine, new[] { comment, head }.Concat(_EntityInfo.ColumnList.Select(line)).Concat(tail == null ? new string[0] : new[] { tail }));
 
         // Members the canvas calls on an entity box.
         internal bool GetIsKeyUpDown() => _isEditingRowNow || _EntityInfo.IsTableNameEditing || _EntityInfo.ColumnList.Any(c => c.IsNameEditing || c.IsDescriptionEditing
